@@ -1,6 +1,6 @@
 namespace DaldaDex
 {
-    internal partial class BuildDefinitionForm : System.Windows.Forms.Form
+    internal partial class frmBD : System.Windows.Forms.Form
     {
         private void InitializeComponent()
         {
@@ -241,7 +241,7 @@ namespace DaldaDex
             btnMainUP = new System.Windows.Forms.Button();
             lblType = new System.Windows.Forms.Label();
             TVGroupNames = new System.Windows.Forms.TreeView();
-            drawingControl = new vdControls.vdFramedControl();
+            VD = new vdControls.vdFramedControl();
             splitContainer1 = new System.Windows.Forms.SplitContainer();
             splitContainer2 = new System.Windows.Forms.SplitContainer();
             splitContainer4 = new System.Windows.Forms.SplitContainer();

@@ -6,7 +6,7 @@ using Point = System.Drawing.Point;
 
 namespace DaldaDex
 {
-	internal partial class BuildDefinitionForm : Form
+	internal partial class frmBD : Form
 	{
 		/// <summary>
 		/// Lays out the layer and component editors, zoom popup and menus; several fields start

@@ -1,6 +1,6 @@
 namespace DaldaDex
 {
-    partial class BuildDefinitionForm
+    partial class frmBD
     {
         private void InitializeComponentPart2()
         {

@@ -4,11 +4,11 @@ using System.Windows.Forms;
 
 namespace DaldaDex
 {
-    partial class BuildDefinitionForm : Form
+    partial class frmBD : Form
     {
         void InitializeComponentPart5()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(BuildDefinitionForm));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmBD));
             lblGroupName.TextAlign = ContentAlignment.BottomLeft;
             btnMainDelete.Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
             btnMainDelete.Location = new Point(126, 58);
@@ -52,19 +52,19 @@ namespace DaldaDex
             TVGroupNames.DrawNode += TV_DrawNode;
             TVGroupNames.AfterSelect += TVGroupNames_AfterSelect;
 
-            drawingControl.AccessibleRole = AccessibleRole.Pane;
-            drawingControl.BorderStyle = BorderStyle.FixedSingle;
-            drawingControl.DisplayPolarCoord = false;
-            drawingControl.Dock = DockStyle.Fill;
-            drawingControl.HistoryLines = 0U;
-            drawingControl.LoadCommandstxt = true;
-            drawingControl.LoadMenutxt = true;
-            drawingControl.Location = new Point(0, 0);
-            drawingControl.Margin = new Padding(5);
-            drawingControl.Name = "VD";
-            drawingControl.PropertyGridWidth = 300U;
-            drawingControl.Size = new Size(871, 235);
-            drawingControl.TabIndex = 101;
+            VD.AccessibleRole = AccessibleRole.Pane;
+            VD.BorderStyle = BorderStyle.FixedSingle;
+            VD.DisplayPolarCoord = false;
+            VD.Dock = DockStyle.Fill;
+            VD.HistoryLines = 0U;
+            VD.LoadCommandstxt = true;
+            VD.LoadMenutxt = true;
+            VD.Location = new Point(0, 0);
+            VD.Margin = new Padding(5);
+            VD.Name = "VD";
+            VD.PropertyGridWidth = 300U;
+            VD.Size = new Size(871, 235);
+            VD.TabIndex = 101;
 
             splitContainer1.BorderStyle = BorderStyle.FixedSingle;
             splitContainer1.Dock = DockStyle.Fill;
@@ -126,7 +126,7 @@ namespace DaldaDex
             splitContainer3.Name = "splitContainer3";
             splitContainer3.Orientation = Orientation.Horizontal;
             splitContainer3.Panel1.Controls.Add(TC);
-            splitContainer3.Panel2.Controls.Add(drawingControl);
+            splitContainer3.Panel2.Controls.Add(VD);
             splitContainer3.Size = new Size(873, 625);
             splitContainer3.SplitterDistance = 383;
             splitContainer3.SplitterWidth = 5;
@@ -139,7 +139,6 @@ namespace DaldaDex
             ClientSize = new Size(1184, 661);
             Controls.Add(splitContainer1);
             Controls.Add(menuStrip1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
             Margin = new Padding(4, 3, 4, 3);
             Name = "frmBD";
             Padding = new Padding(6);

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DrareRel;
-using cqXCreateEngine;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using System;
@@ -17,7 +16,7 @@ using MiviTro.Professional.vdTables;
 
 namespace DaldaDex
 {
-    partial class BuildDefinitionForm : Form
+    partial class frmBD : Form
     {
 
         private void xHighLitePLine(int xNo)
@@ -140,7 +139,7 @@ namespace DaldaDex
         private void MSVDZoomW_Click(object sender, EventArgs e)
         {
             string xCmd = "ZoomW";
-            drawingControl.CommandLine.PostExecuteCommand(xCmd.Trim ());
+            VD.CommandLine.PostExecuteCommand(xCmd.Trim ());
         }
         private void MSVDZoomAll_Click(object sender, EventArgs e)
         {
@@ -384,10 +383,10 @@ namespace DaldaDex
             try
             {
                 vdSelection xSelList = null;
-                string selName = "VDGRIPSET_" + drawingControl.BaseControl.ActiveDocument.ActiveLayOut.Handle.ToStringValue() + (drawingControl.BaseControl.ActiveDocument.ActiveLayOut.ActiveViewPort != null ? drawingControl.BaseControl.ActiveDocument.ActiveLayOut.ActiveViewPort.Handle.ToStringValue() : "");
-                xSelList = drawingControl.BaseControl.ActiveDocument.ActiveLayOut.Document.Selections.FindName(selName);
+                string selName = "VDGRIPSET_" + VD.BaseControl.ActiveDocument.ActiveLayOut.Handle.ToStringValue() + (VD.BaseControl.ActiveDocument.ActiveLayOut.ActiveViewPort != null ? VD.BaseControl.ActiveDocument.ActiveLayOut.ActiveViewPort.Handle.ToStringValue() : "");
+                xSelList = VD.BaseControl.ActiveDocument.ActiveLayOut.Document.Selections.FindName(selName);
                 if (Create && (xSelList == null))
-                    xSelList = drawingControl.BaseControl.ActiveDocument.ActiveLayOut.Document.Selections.Add(selName);
+                    xSelList = VD.BaseControl.ActiveDocument.ActiveLayOut.Document.Selections.Add(selName);
                 return xSelList;
 
             }
@@ -430,7 +429,6 @@ namespace DaldaDex
             {
             }
         }
-        private static List<string> mLstShowPtNames = new List<string>();
 
         private void mnuToolsClearShowPtList_Click(object sender, EventArgs e)
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace DaldaDex
 {
-    internal partial class BuildDefinitionForm
+    internal partial class frmBD
     {
         /// <summary>
         /// Splitters are fixed; the PLine and DataEdit condition boxes start disabled.

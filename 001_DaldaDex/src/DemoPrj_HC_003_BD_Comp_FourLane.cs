@@ -1,8 +1,6 @@
 using ACadLib;
 using DrareRel;
 using CQGetSecData.Common;
-using DevExpress.Spreadsheet;
-using DevExpress.Utils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1762,7 +1762,6 @@ public partial class frmLevels : System.Windows.Forms.Form
 		base.Controls.Add(this.splitContainer2);
 		base.Controls.Add(this.menuStripLevelData);
 		base.Controls.Add(this.statusStrip1);
-		base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 		base.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 		base.Name = "frmLevels";
 		base.Padding = new System.Windows.Forms.Padding(6);

@@ -1,4 +1,3 @@
-using CQLib;
 using DrareRel;
 using System;
 using System.Collections.Generic;

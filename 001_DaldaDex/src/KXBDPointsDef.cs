@@ -8,7 +8,7 @@ namespace DaldaDex
     /// Static helper for the point-definition panel. ShowControls picks the field layout for the
     /// selected point style, and xPopMessage builds the explanation text for that style.
     /// </summary>
-    class KXBDPointsDef
+    partial class KXBDPointsDef
     {
         /// <summary>
         /// Resets every input to empty, then sets up fields 3 to 11 for the style named by the

@@ -513,7 +513,7 @@ namespace DaldaDex
 
         internal static void xDrawText3(string TextString, gPoint xInsPoint
             , string xHorAln, string xVerAln, double xSize, double xOr, int xColor, double dX, double dY
-            , string xPreFix, string xSuffix, string xPrecision, double HS, double VS)
+            , string xPreFix, string xSuffix, string xPrecision, double HS = 1, double VS = 1)
         {
             try
             {

@@ -14,7 +14,7 @@ using MiviTro.Professional.Constants;
 using MiviTro.Generics;
 using MiviTro.Serialize;
 
-using KXCS;
+using static DaldaDex.KXCS;
 using DrareRel;
 using DaldaDex;
 

@@ -23,7 +23,7 @@ namespace DaldaDex
     /// Static helpers that test whether a profile's points, taken as offsets from a centre at
     /// (0,0), turn in one rotational direction from each point to the next.
     /// </summary>
-    public static class KXEngine
+    public static partial class KXEngine
     {
         /// <summary>
         /// Decides whether the step from a point in sector Q1 with slope SL1 to one in sector Q2

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DrareRel;
-using DrareRel.BCFunctions;
+using static DrareRel.BCFunctions;
 
 namespace DaldaDex
 {

@@ -194,7 +194,7 @@ namespace DaldaDex
                 }
                 mP = mP.OrderBy(p => p.SeqNo).ToList();
                 RetPoint.OS = xOS;
-                RetPoint.Z = mP[^1].Z;
+                RetPoint.Z = mP[mP.Count - 1].Z;
                 return true;
             }
             catch (System.Exception)
@@ -1008,7 +1008,7 @@ namespace DaldaDex
                 return false;
             }
         }
-        public static bool CheckProjFolderStructure(MiviTro.Professional.vdObjects.vdDocument xVDDoc)
+        public static bool CheckProjFolderStructure(MiviTro.Professional.vdObjects.vdDocument xVDDoc = null)
         {
             try
             {

@@ -1,5 +1,4 @@
 using DrareRel;
-using DevExpress.Spreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DrareRel;
 using DevExpress.Spreadsheet;
 using System.IO;
-using DevExpress.XtraSpreadsheet;
 using DaldaDex;
 
 namespace DaldaDex {

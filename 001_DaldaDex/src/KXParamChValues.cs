@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using DrareRel;
-using DevExpress.Spreadsheet;
 
 namespace DaldaDex
 {

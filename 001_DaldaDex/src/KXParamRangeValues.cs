@@ -1,6 +1,5 @@
 using DrareRel;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -988,7 +988,7 @@ namespace DaldaDex
         /// 2 shows constants only. Groups and children are ordered by SeqNo. The parent node is
         /// removed only when the flag is set and the filtered group is empty.
         /// </summary>
-        public static void xPopTV(TreeView TV, int xFlag, bool xDelParentIfNoChild = false) //xFlag =0 all, 1 variables, 2 constants
+        public static void xPopTV(TreeView TV, int xFlag = 0, bool xDelParentIfNoChild = false) //xFlag =0 all, 1 variables, 2 constants
         {
             try
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CQB_Sql;
 using DrareRel;
 using DevExpress.Spreadsheet;
 using static DrareRel.CQBVar;

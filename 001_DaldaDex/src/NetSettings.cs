@@ -1,5 +1,4 @@
 using DrareRel;
-using KrossX;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -254,7 +253,8 @@ namespace DaldaDex
             return xFull.Length > xBase.Length && xFull.StartsWith(xBase, StringComparison.OrdinalIgnoreCase);
         }
 
-        private static string mURL = "http://203.0.113.10:200/api/KXNet/" ;
+        // The template server's address, kept per user in the registry; it defaults to this machine.
+        private static string mURL { get { return Application.UserAppDataRegistry.GetValue("KXNetURL", "http://127.0.0.1:200/api/KXNet/").ToString(); } }
 
     }
 }

@@ -16,7 +16,6 @@ namespace DaldaDex
             // without a message.
             try
             {
-                Application.SetHighDpiMode(HighDpiMode.PerMonitorV2);
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 

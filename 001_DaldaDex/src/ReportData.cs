@@ -1,5 +1,4 @@
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using System;
@@ -403,7 +402,6 @@ namespace DaldaDex
             this.ClientSize = new System.Drawing.Size(1184, 661);
             this.Controls.Add(this.SpSh);
             this.Controls.Add(this.menuStrip1);
-            this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             this.Margin = new Padding(4, 3, 4, 3);
             this.Name = "ReportData";
             this.StartPosition = FormStartPosition.CenterScreen;

@@ -1,6 +1,5 @@
 using DrareRel;
 using DaldaDex;
-using PublicHand;
 using System;
 using System.Drawing;
 using static System.Net.Mime.MediaTypeNames;

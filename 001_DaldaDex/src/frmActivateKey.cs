@@ -662,7 +662,6 @@ namespace DaldaDex
             this.ClientSize = new System.Drawing.Size(428, 172);
             this.Controls.Add(this.TC);
             this.Controls.Add(this.lblStatusStrip);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmActivateKey";

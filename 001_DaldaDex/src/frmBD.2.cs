@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DrareRel;
-using DevExpress.XtraPrinting;
 using DaldaDex;
 
 namespace DaldaDex

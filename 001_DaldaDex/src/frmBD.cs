@@ -276,10 +276,6 @@ namespace DaldaDex
         private TreeView TVLevelEdit;
         private TreeView TVPLineSelPoints;
 
-        static List<string> mLstShowPtNames = new List<string>();
-        static bool mShowSelPt = false;
-        static string mSelPtName;
-
         private string mCaller = "";
 
         internal frmBD(string xCaller)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Drawing.Text;
 using System.Security.Cryptography;
-using DevExpress.Data.Extensions;
 using MiviTro.Geometry;
 using MiviTro.Render;
 using MiviTro.Serialize;

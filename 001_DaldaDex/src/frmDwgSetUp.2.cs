@@ -1,7 +1,6 @@
 using System;
 using DrareRel;
 using MiviTro.Geometry;
-using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
 using MiviTro.Generics;
 using MiviTro.Serialize;

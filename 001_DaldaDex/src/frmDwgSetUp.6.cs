@@ -8,12 +8,6 @@ using System.Windows.Forms;
 
 using DrareRel;
 
-using DevExpress.Spreadsheet;
-using DevExpress.Utils;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
-using DevExpress.XtraSpreadsheet.SpreadsheetForm;
 
 using Microsoft.Win32;
 

@@ -1,6 +1,4 @@
 using DaldaDex;
-using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Model;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DrareRel;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraSpreadsheet.Model;
 using MiviTro.Professional.ActionUtilities;
 using MiviTro.Professional.Command;
 using MiviTro.Professional.vdCollections;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Win;
 using System;
 using System.Data;
 using System.Drawing;

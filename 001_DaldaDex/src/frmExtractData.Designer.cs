@@ -245,7 +245,6 @@ public partial class frmExtractData : Form
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(1197, 658);
 		base.Controls.Add(this.splitContainer4);
-		base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 		base.Name = "frmExtractData";
 		base.Padding = new System.Windows.Forms.Padding(3);
 		this.Text = "Extract Data";

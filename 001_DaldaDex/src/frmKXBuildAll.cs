@@ -576,7 +576,6 @@ namespace DaldaDex
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.VDFC);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

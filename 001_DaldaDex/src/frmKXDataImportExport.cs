@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet.Menu;
 namespace DaldaDex
 {
@@ -2018,7 +2017,6 @@ namespace DaldaDex
 			GBCH.TabIndex = 74;
 			GBCH.TabStop = false;
 			GBCH.Visible = false;
-			btnFirstCH.Image = (System.Drawing.Image)resources.GetObject("btnFirstCH.Image");
 			btnFirstCH.Location = new System.Drawing.Point(13, 9);
 			btnFirstCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			btnFirstCH.Name = "btnFirstCH";
@@ -2026,7 +2024,6 @@ namespace DaldaDex
 			btnFirstCH.TabIndex = 105;
 			btnFirstCH.UseVisualStyleBackColor = true;
 			btnFirstCH.Click += new System.EventHandler(btnFirstCH_Click);
-			btnNextCH.Image = (System.Drawing.Image)resources.GetObject("btnNextCH.Image");
 			btnNextCH.Location = new System.Drawing.Point(162, 9);
 			btnNextCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			btnNextCH.Name = "btnNextCH";
@@ -2043,7 +2040,6 @@ namespace DaldaDex
 			lblChainages.TabIndex = 104;
 			lblChainages.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			lblChainages.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(lblChainages_MouseDoubleClick);
-			btnPreviousCH.Image = (System.Drawing.Image)resources.GetObject("btnPreviousCH.Image");
 			btnPreviousCH.Location = new System.Drawing.Point(42, 9);
 			btnPreviousCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			btnPreviousCH.Name = "btnPreviousCH";
@@ -2051,7 +2047,6 @@ namespace DaldaDex
 			btnPreviousCH.TabIndex = 102;
 			btnPreviousCH.UseVisualStyleBackColor = true;
 			btnPreviousCH.Click += new System.EventHandler(btnPreviousCH_Click);
-			btnLastCH.Image = (System.Drawing.Image)resources.GetObject("btnLastCH.Image");
 			btnLastCH.Location = new System.Drawing.Point(192, 9);
 			btnLastCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			btnLastCH.Name = "btnLastCH";
@@ -2130,7 +2125,6 @@ namespace DaldaDex
 			BackColor = System.Drawing.Color.White;
 			base.ClientSize = new System.Drawing.Size(1287, 605);
 			base.Controls.Add(splitContainer4);
-			base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			base.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			base.Name = "frmKXDataImportExport";
 			base.Padding = new System.Windows.Forms.Padding(6);

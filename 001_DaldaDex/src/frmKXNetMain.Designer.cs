@@ -738,7 +738,6 @@ namespace DaldaDex
             // 
             // btnFirstCH
             // 
-            this.btnFirstCH.Image = ((System.Drawing.Image)(resources.GetObject("btnFirstCH.Image")));
             this.btnFirstCH.Location = new System.Drawing.Point(18, 18);
             this.btnFirstCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnFirstCH.Name = "btnFirstCH";
@@ -749,7 +748,6 @@ namespace DaldaDex
             // 
             // btnLastCH
             // 
-            this.btnLastCH.Image = ((System.Drawing.Image)(resources.GetObject("btnLastCH.Image")));
             this.btnLastCH.Location = new System.Drawing.Point(211, 18);
             this.btnLastCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnLastCH.Name = "btnLastCH";
@@ -760,7 +758,6 @@ namespace DaldaDex
             // 
             // btnPreviousCH
             // 
-            this.btnPreviousCH.Image = ((System.Drawing.Image)(resources.GetObject("btnPreviousCH.Image")));
             this.btnPreviousCH.Location = new System.Drawing.Point(50, 18);
             this.btnPreviousCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnPreviousCH.Name = "btnPreviousCH";
@@ -771,7 +768,6 @@ namespace DaldaDex
             // 
             // btnNextCH
             // 
-            this.btnNextCH.Image = ((System.Drawing.Image)(resources.GetObject("btnNextCH.Image")));
             this.btnNextCH.Location = new System.Drawing.Point(178, 18);
             this.btnNextCH.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnNextCH.Name = "btnNextCH";
@@ -1097,7 +1093,6 @@ namespace DaldaDex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1365, 648);
             this.Controls.Add(this.TC);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "frmKXNetMain";
             this.Text = "PelbeLia Kross X Lite";

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using DevExpress.Spreadsheet;
-using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 

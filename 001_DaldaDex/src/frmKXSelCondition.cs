@@ -370,7 +370,6 @@ namespace DaldaDex
             this.CancelButton = this.btnCancel;
             this.ClientSize = new Size(821, 448);
             this.Controls.Add(this.splitContainer3);
-            this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Margin = new Padding(4, 3, 4, 3);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -455,7 +455,6 @@ namespace DaldaDex
             this.ClientSize = new System.Drawing.Size(1057, 683);
             this.Controls.Add(this.TC);
             this.Controls.Add(this.statusStrip1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "frmKXSettings";
             this.Padding = new System.Windows.Forms.Padding(6);

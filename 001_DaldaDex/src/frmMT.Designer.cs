@@ -1383,7 +1383,6 @@ namespace DaldaDex
             this.Controls.Add(this.TC);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.SStripRoads);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "frmMT";
             this.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);

@@ -9,9 +9,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using Array = System.Array;
 using Cursors = System.Windows.Forms.Cursors;
-using HorizontalAlignment = DevExpress.Spreadsheet.HorizontalAlignment;
-using KXProfile;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraSpreadsheet.Menu;
 
 namespace DaldaDex

@@ -1,7 +1,3 @@
-using DevExpress.Office.Utils;
-using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraSpreadsheet;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using System;
@@ -12,7 +8,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using MiviTro.Geometry;
-using static DaldaDex.clsTransfersCQC3D;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ProgressBar;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TextBox;
@@ -2106,7 +2101,6 @@ namespace DaldaDex
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1184, 661);
             this.Controls.Add(this.splitContainer1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "frmParameters";
             this.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DrareRel;
 
 
-using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Export;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraSpreadsheet;
 

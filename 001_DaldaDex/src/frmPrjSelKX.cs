@@ -6,7 +6,6 @@ using System.IO;
 using Microsoft.Win32;
 using DrareRel;
 using MiviTro.Professional.vdObjects;
-using DevExpress.XtraPrinting;
 using System.Data;
 
 namespace DaldaDex

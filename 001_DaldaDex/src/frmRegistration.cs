@@ -469,7 +469,6 @@ namespace DaldaDex
             Controls.Add(btnKXRegister);
             Controls.Add(rbtNonPortable1);
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            Icon = (Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "FrmLogIn";

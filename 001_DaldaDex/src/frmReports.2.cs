@@ -2,7 +2,6 @@ using DrareRel;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CAD;
 using System.Drawing;
 
 namespace DaldaDex

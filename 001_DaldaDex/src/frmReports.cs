@@ -17,6 +17,8 @@ namespace DaldaDex
         private static string mTVR1Txt;
         private static string mTVR2Txt;
         private static string mOffset;
+        private static string mSelAreaId;
+        private static bool mSingleSel;
         private System.ComponentModel.IContainer components;
         private TreeView TVRLChart;
         private Button btnRLChartGen;

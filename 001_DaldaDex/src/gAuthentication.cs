@@ -8,10 +8,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Threading;
 
-using KXBase;
-using vdFramedControl;
 using vdControls;
-using vdBlkCtrls;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using DaldaDex;

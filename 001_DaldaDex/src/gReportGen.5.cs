@@ -1,7 +1,6 @@
 using DrareRel;
 using DaldaDex;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

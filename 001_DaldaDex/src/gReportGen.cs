@@ -1,7 +1,5 @@
 using DrareRel;
-using DevExpress.Data.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -269,6 +269,13 @@ namespace DrareRel
             public static string MCID;
             public static string RegNo;
 
+            /// <summary>
+            /// Addresses of the QualiSpace SQL server and of the Azure server, kept per user in the
+            /// registry and read on each use; both default to this machine.
+            /// </summary>
+            public static string ServerIP { get { return Application.UserAppDataRegistry.GetValue("KXNetServerIP", "127.0.0.1").ToString(); } }
+            public static string AzureServer { get { return Application.UserAppDataRegistry.GetValue("KXAzureServer", "127.0.0.1").ToString(); } }
+
             public static string Password
             {
                 get { return xPassword; }
@@ -286,7 +293,7 @@ namespace DrareRel
                     DBName = "CQ_KXPRJ";
                     UserName = "app_login";
                     Password = "<password>";
-                    return "Server=tcp:dbserver.example,1433;Initial Catalog=" + DBName + ";Persist Security Info=False;User ID=" + UserName + ";Password=" + Password + ";MultipleActiveResultSets=False;Encrypt=True;TrustServerCertificate=False;Connection Timeout=30;";
+                    return "Server=tcp:" + AzureServer + ",1433;Initial Catalog=" + DBName + ";Persist Security Info=False;User ID=" + UserName + ";Password=" + Password + ";MultipleActiveResultSets=False;Encrypt=True;TrustServerCertificate=False;Connection Timeout=30;";
                 }
             }
 
@@ -298,7 +305,7 @@ namespace DrareRel
             {
                 get
                 {
-                    DB_IPAddress = "203.0.113.10";
+                    DB_IPAddress = ServerIP;
                     DBName = "CQ_KXPRJ";
                     UserName = "app_login";
                     Password = "<password>";
@@ -325,7 +332,7 @@ namespace DrareRel
                 {
                     // The Azure form always prefixes the login with cq_, even for sa. It uses a
                     // fixed 30 second timeout and ignores DB_IPAddress and TimeOut.
-                    return "Server=tcp:dbserver.example,1433;Initial Catalog=" + xCatalogName + ";Persist Security Info=False;User ID=cq_" + UserName + ";Password=" + Password + ";MultipleActiveResultSets=False;Encrypt=True;TrustServerCertificate=False;Connection Timeout=30;";
+                    return "Server=tcp:" + AzureServer + ",1433;Initial Catalog=" + xCatalogName + ";Persist Security Info=False;User ID=cq_" + UserName + ";Password=" + Password + ";MultipleActiveResultSets=False;Encrypt=True;TrustServerCertificate=False;Connection Timeout=30;";
                 }
                 string dbUser = UserName;
                 // sa is used as given; any other login gets the cq_ prefix, e.g. app_login becomes

@@ -1,5 +1,3 @@
-using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Model;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,18 +18,6 @@ namespace DraroRa
 {
     internal partial class frmBPro : Form
     {
-        static double mFFXF;
-        static double mFFYF;
-
-        static bool mInsBlk;
-        
-        static bool mFitInFrameStopFlag;
-        static bool mMulInsStopFlag;
-
-        private bool mStop;
-
-        static MiviTro.Professional.vdObjects.vdDocument mDocument1;
-
         /// <summary>
         /// Node 0 of TVFF means no block, and any other node names the block to insert. The corner
         /// values are copied into the static fields before the loop, and settings are saved only

@@ -1441,7 +1441,6 @@ namespace DraroRa
 			this.Controls.Add(this.vdFramedControl2);
 			this.Controls.Add(this.vdFramedControl1);
 			this.Controls.Add(this.SStripBatchProcess);
-			this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
 			this.Margin = new Padding(4, 3, 4, 3);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

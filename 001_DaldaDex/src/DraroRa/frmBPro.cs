@@ -14,7 +14,8 @@ namespace DraroRa
     internal partial class frmBPro : Form
     {
         // variable required for Fit in Frame
-        private static double mFFMF, mFFXF, mFFYF, mXc;
+        private static double mFFMF, mFFXF, mFFYF, mXc, mMinX, mMinY, mMaxX, mMaxY;
+        private static int mColor;
 
         // variable for Multi Insert
         private static bool mInsBlk;

@@ -1,0 +1,6 @@
+namespace DaldaDex
+{
+    static class KXBDCircle
+    {
+    }
+}
