@@ -6,7 +6,7 @@ namespace DaldaDex
     /// Builds a fixed sample drawing as DXF text: every entry is one line, read as alternating
     /// group-code and value pairs, so the list length must always stay even.
     /// </summary>
-    public static class DemoDXF
+    public static partial class DemoDXF
     {
         /// <summary>
         /// Returns the drawing sections in DXF order: HEADER, CLASSES, TABLES, BLOCKS, ENTITIES,

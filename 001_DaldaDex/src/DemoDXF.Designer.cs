@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace DaldaDex
 {
-   public static class DemoDXF
+   public static partial class DemoDXF
    {
        public static List<string> LoadPtsIni()
        {

@@ -5,7 +5,7 @@ namespace DaldaDex
     /// <summary>
     /// Holds only literal drawing data and keeps no state between calls.
     /// </summary>
-    public static class DemoDXF
+    public static partial class DemoDXF
     {
         /// <summary>
         /// Returns the sample sheet as DXF text lines, one string per line, alternating group code

@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using MiviTro.Geometry;
-using Point = MiviTro.Geometry.Point;
 
 
 namespace DaldaDex

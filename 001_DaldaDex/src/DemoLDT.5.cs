@@ -9,7 +9,7 @@ namespace DaldaDex
     /// <summary>
     /// Demo/sample data for LDT module.
     /// </summary>
-    public static class DemoLDT
+    public static partial class DemoLDT
     {
         /// <summary>
         /// Every loader builds and returns a new list on each call, so callers may change the

@@ -1,6 +1,4 @@
-using ACadLib;
 using DrareRel;
-using CQGetSecData.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -14,6 +12,17 @@ namespace DaldaDex
 	/// </summary>
 	public static class DemoPrj_HC_003_BD_Comp_FourLane
 	{
+		/// <summary>
+		/// Loads the sample project into the open project: the design levels, the type assignment and the ground levels (OGL).
+		/// The ground levels are read back from the OGL.CSV that LoadOGL writes.
+		/// </summary>
+		public static void LoadProject()
+		{
+			LoadParamCH();
+			LoadTypeAssign();
+			LoadOGL("OGL");
+		}
+
 		//----------------------------------------------------------------------------------------------------------------
 		public static void LoadParamCH()
 		{

@@ -1,15 +1,9 @@
 using DaldaDex;
-using DaldaDex.DrareRel;
-using DaldaDex.UI_Tools;
+using DrareRel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
-using static DaldaDex.DrareRel.CQBVar;
-using static DaldaDex.DrareRel.GlobalFuncs.Backup;
-using static DaldaDex.DrareRel.GlobalFuncs.Misc;
-using static DaldaDex.DrareRel.Globals;
-using static DaldaDex.DataBaseParameters;
-using static DaldaDex.PrefixProd;
+using static DrareRel.CQBVar;
 
 
 namespace DaldaDex
@@ -21,6 +15,17 @@ namespace DaldaDex
     /// </summary>
     public static class DemoPrj_HC_012_BD_Comp_MedianFill
     {
+        /// <summary>
+        /// Loads the sample project into the open project: the design levels, the type assignment and the ground levels (OGL).
+        /// The ground levels are read back from the OGL.CSV that LoadOGL writes.
+        /// </summary>
+        public static void LoadProject()
+        {
+            LoadParamCH();
+            LoadTypeAssign();
+            LoadOGL("OGL");
+        }
+
         public static void LoadParamCH()
         {
             // Any failure while building, storing or writing is swallowed by the empty catch. A

@@ -7,6 +7,17 @@ namespace DaldaDex
     public static partial class DemoPrj_HC_014_BD_Comp_Kerb
     {
         /// <summary>
+        /// Loads the sample project into the open project: the design levels, the type assignment and the ground levels (OGL).
+        /// The ground levels are read back from the OGL.CSV that LoadOGL writes.
+        /// </summary>
+        public static void LoadProject()
+        {
+            LoadParamCH();
+            LoadTypeAssign();
+            LoadOGL("OGL");
+        }
+
+        /// <summary>
         /// Seeds finished road levels for both edges from chainage 0 to 100 every 10 m, stores them
         /// in KXParamChValues and writes the same table to "Sectional Data.csv". Any exception is
         /// swallowed, so a caller gets no sign that either step failed.

@@ -7,6 +7,15 @@ namespace DaldaDex
     public static partial class DemoPrj_HC_032_BD_Comp_OverlappingEmbankment
     {
         /// <summary>
+        /// Loads the sample project into the open project: the ground levels (OGL).
+        /// The ground levels are read back from the OGL.CSV that LoadOGL writes.
+        /// </summary>
+        public static void LoadProject()
+        {
+            LoadOGL("OGL");
+        }
+
+        /// <summary>
         /// Writes a fixed grid of ground survey points to a CSV file and then imports it as ground
         /// level data. The import reads CQBVar.Path.xProj\&lt;xLevelName&gt;.CSV, while the write
         /// step is given the name "OGL". The data below reaches the import only when xLevelName

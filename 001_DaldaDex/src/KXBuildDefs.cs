@@ -157,14 +157,6 @@ namespace DaldaDex
             return xGetNewChild(xKey7, 3, 1000);
         }
 
-        /// <summary>
-        /// Next free sub-group key of the component xKey6: 1011011, then one above the highest.
-        /// </summary>
-        public static int GetNewID7(int xKey6)
-        {
-            return xGetNewChild(xKey6, 1, 10);
-        }
-
         private static int xGetNewChild(int xParent, int xDigits, int xMul)
         {
             try

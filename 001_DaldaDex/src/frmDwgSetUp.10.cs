@@ -310,7 +310,6 @@ namespace DaldaDex
             ClientSize = new Size(1370, 661);
             Controls.Add(splitContainer1);
             Controls.Add(menuStrip1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
             Margin = new Padding(4, 3, 4, 3);
             Name = "frmDwgSetUp";
             Padding = new Padding(6);

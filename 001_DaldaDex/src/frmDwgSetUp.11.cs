@@ -18,7 +18,7 @@ public partial class frmDwgSetUp : Form
 
     private static int mVerticalColorInd = -16777216;
 
-    private static string mCurFontName = "KX-General";
+    private string mCurFontName = "KX-General";
 
     private static string mLinItem = "Dist";
 
@@ -34,7 +34,7 @@ public partial class frmDwgSetUp : Form
 
     private static string mTTRItem = "TTR";
 
-    private static string mHatchSeqOrLR = "Seq";
+    private string mHatchSeqOrLR = "Seq";
 
     private static string mCaller = "";
 

@@ -106,7 +106,7 @@ public partial class frmDwgSetUp : Form
                     return;
                 }
                 this.TVLeaderPointNo1.CollapseAll();
-                KXDwgDetails byTypeEntKey = DwgDetails.GetByTypeEntKey(this.mTypeNo, Key);
+                KXDwgDetails byTypeEntKey = DwgDetails.GetByTypeEntKey(mTypeNo, Key);
                 if (byTypeEntKey != null)
                 {
                     // A value containing ':' is a data expression. It goes in the value box and
@@ -127,7 +127,7 @@ public partial class frmDwgSetUp : Form
                     this.mCurFontName = byTypeEntKey.xID;
                     // A stored font that the font table does not know falls back to the section
                     // default.
-                    if (!this.gFonts.CheckFontName(this.mCurFontName))
+                    if (!gFonts.CheckFontName(this.mCurFontName))
                     {
                         this.mCurFontName = "KX-Leader";
                     }
@@ -171,7 +171,7 @@ public partial class frmDwgSetUp : Form
                     return;
                 }
                 this.TVVerticalsPointNo1.CollapseAll();
-                KXDwgDetails byTypeEntKey = DwgDetails.GetByTypeEntKey(this.mTypeNo, Key);
+                KXDwgDetails byTypeEntKey = DwgDetails.GetByTypeEntKey(mTypeNo, Key);
                 // Unlike the leader path, there is no null check here. A missing record throws and
                 // is swallowed by the catch, so the form is left partly filled.
                 if (byTypeEntKey.V9 == "0")
@@ -184,7 +184,7 @@ public partial class frmDwgSetUp : Form
                 }
                 this.txtVPNAddText.Text = byTypeEntKey.V3;
                 this.mCurFontName = byTypeEntKey.xID;
-                if (!this.gFonts.CheckFontName(this.mCurFontName))
+                if (!gFonts.CheckFontName(this.mCurFontName))
                 {
                     this.mCurFontName = "KX-Verticals";
                 }
@@ -310,7 +310,7 @@ public partial class frmDwgSetUp : Form
                 this.TVParamPointNo1.CollapseAll();
                 // The record is looked up by the selected tree node's name, not by Key. The node
                 // name must be numeric or the conversion throws.
-                KXDwgDetails details = DwgDetails.GetListType((short) this.mTypeNo).Find(p => p.EntKey == Convert.ToInt32(this.TV.SelectedNode.Name));
+                KXDwgDetails details = DwgDetails.GetListType((short) mTypeNo).Find(p => p.EntKey == Convert.ToInt32(this.TV.SelectedNode.Name));
                 if (details != null)
                 {
                     this.txtParameter.Text = details.V2;
@@ -335,7 +335,7 @@ public partial class frmDwgSetUp : Form
                 // The default chart name has no stored rows, so only the default font is shown.
                 if (xChartName != "KX-RL Chart")
                 {
-                    List<KXDwgDetails1> list = DwgDetails1.GetListType((short)this.mTypeNo).FindAll(p => (p.xType == this.mTypeNo) && ((p.xItem == "RLChart") && (p.V1 == xChartName)));
+                    List<KXDwgDetails1> list = DwgDetails1.GetListType((short)mTypeNo).FindAll(p => (p.xType == mTypeNo) && ((p.xItem == "RLChart") && (p.V1 == xChartName)));
                     for (int i = 0; i < list.Count; i++)
                     {
                         if (list[i].V2 == "Block Corner")
@@ -395,7 +395,7 @@ public partial class frmDwgSetUp : Form
             {
                 this.TVHatchLevel1.CollapseAll();
                 this.TVHatchLevel2.CollapseAll();
-                List<KXDwgDetails> list = DwgDetails.GetListByTypeEntKey((int) this.mTypeNo, Convert.ToInt32(this.TV.SelectedNode.Name));
+                List<KXDwgDetails> list = DwgDetails.GetListByTypeEntKey((int) mTypeNo, Convert.ToInt32(this.TV.SelectedNode.Name));
                 // Only the first record is applied. The loop exits after one pass and does nothing
                 // on an empty list.
                 for (int i = 0; i < list.Count; i++)
@@ -416,7 +416,7 @@ public partial class frmDwgSetUp : Form
                 {
                     this.TVHatchLevel1.CollapseAll();
                     this.TVHatchLevel2.CollapseAll();
-                    List<KXDwgDetails> byTypeEntKey = DwgDetails.GetListByTypeEntKey((int) this.mTypeNo, Key);
+                    List<KXDwgDetails> byTypeEntKey = DwgDetails.GetListByTypeEntKey((int) mTypeNo, Key);
                     // Every record is applied in order, so the last one decides which radio button
                     // stays set and which fields remain.
                     for (int i = 0; i < byTypeEntKey.Count; i++)
@@ -582,11 +582,11 @@ public partial class frmDwgSetUp : Form
                 this.mCurFontName = "KX-Linear";
                 this.lblFontLinear.Text = this.mCurFontName;
                 // There is no length check on Key here. A non-numeric key throws in the lookup.
-                KXDwgDetails details = DwgDetails.GetListType((short) this.mTypeNo).Find(p => p.EntKey == Convert.ToInt32(Key));
+                KXDwgDetails details = DwgDetails.GetListType((short) mTypeNo).Find(p => p.EntKey == Convert.ToInt32(Key));
                 if (details != null)
                 {
                     this.mCurFontName = details.xID;
-                    if (!this.gFonts.CheckFontName(this.mCurFontName))
+                    if (!gFonts.CheckFontName(this.mCurFontName))
                     {
                         this.mCurFontName = "KX-Linear";
                     }
@@ -641,7 +641,7 @@ public partial class frmDwgSetUp : Form
                 // end up checked.
                 this.xTVUnchecked(this.TVTTRpointNo1);
                 this.TVTTRpointNo1.CollapseAll();
-                List<KXDwgDetails> byTypeEntKey = DwgDetails.GetListByTypeEntKey((int) this.mTypeNo, Key);
+                List<KXDwgDetails> byTypeEntKey = DwgDetails.GetListByTypeEntKey((int) mTypeNo, Key);
                 if (byTypeEntKey.Count != 0)
                 {
                     this.txtTTRLineNo.Text = byTypeEntKey[0].V1;
@@ -655,7 +655,7 @@ public partial class frmDwgSetUp : Form
                         this.RePopTTRPtName1(byTypeEntKey[i]);
                     }
                     this.mCurFontName = byTypeEntKey[0].xID;
-                    if (!this.gFonts.CheckFontName(this.mCurFontName))
+                    if (!gFonts.CheckFontName(this.mCurFontName))
                     {
                         this.mCurFontName = "KX-TTR";
                     }
@@ -692,7 +692,7 @@ public partial class frmDwgSetUp : Form
                     this.TVCutWidthLv2.SelectedNode = this.TVCutWidthLv2.Nodes[details.V2.Substring(0, 3)].Nodes[details.V2];
                     this.txtCutWidthMargin.Text = details.V3;
                     this.mCurFontName = details.xID;
-                    if (!this.gFonts.CheckFontName(this.mCurFontName))
+                    if (!gFonts.CheckFontName(this.mCurFontName))
                     {
                         this.mCurFontName = "KX-Cut-Width";
                     }
@@ -709,7 +709,7 @@ public partial class frmDwgSetUp : Form
             {
                 // The type number must resolve before anything is loaded. An unknown type name
                 // leaves the form unchanged.
-                if (KXTypes.GetIdFromName(this.CmbType.Text, out this.mTypeNo))
+                if (KXTypes.GetIdFromName(this.CmbType.Text, out mTypeNo))
                 {
                     CQBVar.KX.TypeNo = mTypeNo;
                     this.PopTVMainAll();
@@ -738,7 +738,7 @@ public partial class frmDwgSetUp : Form
                 {
                     return;
                 }
-                List<KXDwgDetails> list = DwgDetails.GetListType((short) this.mTypeNo).FindAll(p => p.xItem == "RLChart");
+                List<KXDwgDetails> list = DwgDetails.GetListType((short) mTypeNo).FindAll(p => p.xItem == "RLChart");
                 // Every record overwrites the same fields, so only the last RLChart record remains
                 // displayed.
                 for (int i = 0; i < list.Count; i++)
@@ -778,7 +778,7 @@ public partial class frmDwgSetUp : Form
                         this.DGVDataBlock.Rows[nRow].Cells[nCol].Value = "";
                     }
                 }
-                list = DwgDetails1.GetListType((short) this.mTypeNo).FindAll(p => (p.V1 == this.lstDataBlockNo.Text) && ((p.V2 == "Data") && (p.xItem == "DataBlock")));
+                list = DwgDetails1.GetListType((short) mTypeNo).FindAll(p => (p.V1 == this.lstDataBlockNo.Text) && ((p.V2 == "Data") && (p.xItem == "DataBlock")));
                 for (int i = 0; i < list.Count; i++)
                 {
                     int rowIndex = Convert.ToInt32(list[i].V3.ToString());
@@ -818,7 +818,7 @@ public partial class frmDwgSetUp : Form
                 {
                     this.TVBTR.Nodes.Add(Convert.ToString(i), Convert.ToString(i));
                 }
-                List<KXDwgDetails> list = DwgDetails.GetListType((short) this.mTypeNo).FindAll(p => p.xItem == "BotTextRow");
+                List<KXDwgDetails> list = DwgDetails.GetListType((short) mTypeNo).FindAll(p => p.xItem == "BotTextRow");
                 for (int j = 0; j < list.Count; j++)
                 {
                     string key = Convert.ToString(list[j].V1);
@@ -882,7 +882,7 @@ public partial class frmDwgSetUp : Form
                 int num = Convert.ToInt32(ChildKey);
                 // Candidates are filtered on the first three digits only; the four-digit parent
                 // match is applied in the loop below.
-                List<KXDwgDetails> details = DwgDetails.GetListType((short) this.mTypeNo).FindAll(p => p.EntKey.ToString().Substring(0, 3) == ChildKey.Substring(0, 3));
+                List<KXDwgDetails> details = DwgDetails.GetListType((short) mTypeNo).FindAll(p => p.EntKey.ToString().Substring(0, 3) == ChildKey.Substring(0, 3));
                 if (details == null)
                 {
                     // Postfix increment returns the value before incrementing, so this branch

@@ -796,7 +796,7 @@ public partial class frmDwgSetUp : Form
     /// document is reopened, because Open replaces the view; the first draw zooms to extents
     /// instead.
     /// </summary>
-    private void xDrawCS(bool xFirst)
+    private void xDrawCS(bool xFirst = false)
 
     {
         try
@@ -848,9 +848,9 @@ public partial class frmDwgSetUp : Form
             //Show Custom PtNames
             if (mLstShowPtNames.Count > 0)
             {
-                _ = KXDwg.DrawPtNames(mDocument, KXChainages.CurKM, mLstShowPtNames);
+                KXDwg.DrawPtNames(mDocument, KXChainages.CurKM, mLstShowPtNames);
 
-                _ = gvdDocumentClearNDraw(mDocument);
+                gvdDocumentClearNDraw(mDocument);
             }
         }
         catch (Exception)
@@ -867,7 +867,7 @@ public partial class frmDwgSetUp : Form
         {
             // The wait cursor is restored in finally even if saving throws.
             Cursor = Cursors.WaitCursor;
-            _ = KXFunctions.xSaveSettings();
+            KXFunctions.xSaveSettings();
         }
         catch
         {

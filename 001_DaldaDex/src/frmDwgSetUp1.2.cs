@@ -8,8 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using vdControls;
-using vdDrawingUtility;
-using vdFigures;
 using MiviTro.Geometry;
 
 namespace DaldaDex;
@@ -274,7 +272,7 @@ public partial class frmDwgSetUp1 : Form
         {
             TV.Nodes["107"].Nodes.Clear();
             List<KXDwgDetails> list = DwgDetails.GetListType(mTypeNo).FindAll((P) =>
-                P.EntKey.ToString()[..3] == "107");
+                P.EntKey.ToString().Substring(0, 3) == "107");
             for (int i = 0; i < list.Count; i++)
                 TV.Nodes["107"].Nodes.Add(Convert.ToString(list[i].EntKey), list[i].V2);
         }
@@ -480,7 +478,7 @@ public partial class frmDwgSetUp1 : Form
         {
             TV.Nodes["108"].Nodes.Clear();
             List<KXDwgDetails> list = DwgDetails.GetListType(mTypeNo).FindAll((p) =>
-                p.EntKey.ToString()[..3] == "108");
+                p.EntKey.ToString().Substring(0, 3) == "108");
             for (int i = 0; i < list.Count; i++)
                 TV.Nodes["108"].Nodes.Add(Convert.ToString(list[i].EntKey), list[i].V1);
         }
@@ -813,7 +811,7 @@ public partial class frmDwgSetUp1 : Form
         {
             TV.Nodes["110"].Nodes.Clear();
             List<KXDwgDetails> source = DwgDetails.GetListType(mTypeNo).FindAll(p =>
-                p.EntKey.ToString()[..3] == "110");
+                p.EntKey.ToString().Substring(0, 3) == "110");
             // Many entries share a row key in V1, so distinct sorted keys give one node per row.
             // Sorting is by string.
             List<string> list = source.Select(p => p.V1).Distinct().ToList();

@@ -16,8 +16,8 @@ using MiviTro.Geometry;
 
 
 using DrareRel;
-using DrareRel.BCFunctions;
-using DrareRel.BCFunctions.Run;
+using static DrareRel.BCFunctions;
+using static DrareRel.BCFunctions.Run;
 
 namespace DaldaDex
 {
@@ -25,7 +25,7 @@ namespace DaldaDex
 	{
 		#region Bottom Row
 		
-		private static string mCurFontName = "";
+		private string mCurFontName = "";
 		private static string mHatchSeqOrLR;
 		
 		void RePopBTR()

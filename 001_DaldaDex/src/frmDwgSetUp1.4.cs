@@ -1,8 +1,6 @@
 using DaldaDex;
 using DrareRel;
-using DrareRel.BCDrawing;
-using DrareRel.BCFunctions;
-using DrareRel.DataDefault;
+using static DrareRel.BCFunctions;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,7 +14,6 @@ namespace DaldaDex
         static int mVerticalColorInd;
 
         #region ASDBlock
-        private static string mCurFontName;
         #endregion
 
         void TVASD_AfterSelect(object sender, TreeViewEventArgs e)

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DrareRel;
-using DrareRel.BCFunctions;
-using DrareRel.BGFunctions;
+using static DrareRel.BCFunctions;
 using DaldaDex;
 
 namespace DaldaDex;

@@ -1,5 +1,4 @@
 using DrareRel;
-using DaldaDex.Administration;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -13,21 +13,26 @@ using System.Drawing;
 using MiviTro.Serialize;
 using MiviTro.Professional.vdCommandLine;
 using System.Media;
-using KrossXF1.Classes;
 
 namespace DaldaDex
 {
     public partial class frmDwgSetUp1 : Form
     {
         /// <summary>
-        /// These fields are static, so their values are shared by every open instance of this form
-        /// and kept between openings.
+        /// The colour and the document are static, so their values are shared by every open
+        /// instance of this form and kept between openings.
         /// </summary>
-        static short mTypeNo;
+        short mTypeNo;
         static int mColorIndex;
-        static string mCurFontName;
-        static string mCaller;
+        string mCaller;
         static vdDocument mDocument;
+        /// <summary>
+        /// Item names the rows are saved under, as the drawing code reads them.
+        /// </summary>
+        string mLinItem = "Dist";
+        string mVPNItem = "Vertical";
+        string mVARItem = "Variable";
+        string mTTRItem = "TTR";
         /// <summary>
         /// Each instance gets its own list, unlike the static fields above.
         /// </summary>
@@ -327,8 +332,7 @@ namespace DaldaDex
         private System.Windows.Forms.TextBox txtBlockCondt;
 
         /// <summary>
-        /// The caller string is kept in a static field, so the last form created overwrites it for
-        /// all instances.
+        /// The caller string names the item whose tab opens first.
         /// </summary>
         public frmDwgSetUp1(string xCaller)
         {

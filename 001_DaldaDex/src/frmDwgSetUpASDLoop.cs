@@ -319,7 +319,7 @@ namespace DaldaDex
                 VD.BaseControl.vdMouseUp += BaseCont_MouseUp;
                 xDrawCS(true);
                 // The levels tree is filled after LoadSettings has run.
-                KXLevels.PopTV(TVASDLoops, Dis: false, Vis: false);
+                KXLevels.PopTV(TVASDLoops, false, false);
                 DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBorderCon);
                 DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBlockCon);
                 // This runs after any block was loaded, so both corner combos end up on their

@@ -787,7 +787,6 @@ namespace DaldaDex
             BackColor = Color.White;
             ClientSize = new System.Drawing.Size(1184, 661);
             Controls.Add(splitContainer1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
             Margin = new Padding(4, 3, 4, 3);
             Name = "frmDwgSetUpCutWidths";
             Padding = new Padding(3);

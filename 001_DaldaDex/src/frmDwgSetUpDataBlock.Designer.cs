@@ -708,7 +708,6 @@ namespace DaldaDex{
             this.ClientSize = new System.Drawing.Size(1284, 661);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.menuStrip1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "frmDwgSetUpDataBlock";
             this.Padding = new System.Windows.Forms.Padding(3);

@@ -521,7 +521,6 @@ namespace DaldaDex
             ClientSize = new System.Drawing.Size(1184, 661);
             Controls.Add(splitContainer1);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             Name = "frmDwgSetUpParameter";
             Padding = new System.Windows.Forms.Padding(3);

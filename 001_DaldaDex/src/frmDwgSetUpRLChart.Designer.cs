@@ -625,7 +625,6 @@ namespace DaldaDex
             BackColor = Color.White;
             ClientSize = new Size(1184, 661);
             Controls.Add(splitContainer1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
             Margin = new Padding(4, 3, 4, 3);
             Name = "frmDwgSetUpRLChart";
             Padding = new Padding(3);

@@ -265,7 +265,7 @@ namespace DaldaDex
                 // fields.
                 KXDwgDetails objDetail = new KXDwgDetails(
                          xFZ, xV14, xV12, xCondition, xShowArrow, xRPType, xLineWidth,
-                         xDashCol2_2, xDashCol2_1, xDashCol1_2, xDashCol1_1, xArrowCol2, xArrowCol1, xPointNo2, xPointNo1,
+                         xDashCol2_2, xDashCol2_1, xDashCol1_2, xDashCol1_1, xArrowCol2, xPointNo2, xPointNo1,
                          mPSNItem, mCurFontName, xEntKey, mTypeNo);
 
                 // After adding, the group is refilled and the new child is selected by its key.

@@ -682,7 +682,7 @@ namespace DaldaDex
         {
             try
             {
-                MiviTro.Geometry.gPoint gPnt = KXBuildDefs.GetPoint(mTypeNo, xPointName, true);
+                KXBuildDef gPnt = KXBuildDefs.GetPoint(mTypeNo, xPointName, true);
                 if (gPnt == null) { return false; }
                 return true;
             }

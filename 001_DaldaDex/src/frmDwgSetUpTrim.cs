@@ -1375,7 +1375,6 @@ public class frmDwgSetUpTrim : Form
             BackColor = Color.White;
             ClientSize = new Size(1184, 661);
             Controls.Add(splitContainer1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
             Margin = new Padding(4, 3, 4, 3);
             Name = "frmDwgSetUpTrim";
             Padding = new Padding(3);

@@ -89,6 +89,14 @@ namespace DaldaDex
             return xFont != null;
         }
 
+        /// <summary>
+        /// The style with this name (or, in older files, this number); null when there is none.
+        /// </summary>
+        public static gFont GetByName(string xName)
+        {
+            return mLst.Find(p => p.xName == xName) ?? mLst.Find(p => p.xNo == xName);
+        }
+
         public static bool GetByName(string xName, out gFont xFont)
         {
             xFont = mLst.Find(p => p.xName == xName);

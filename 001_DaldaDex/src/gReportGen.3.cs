@@ -5,10 +5,8 @@ using DevExpress.Spreadsheet;
 using DrareRel;
 using System.Windows.Forms;
 using static System.Net.Mime.MediaTypeNames;
-using gb = DaldaDex.gExcelStyles;
 using DaldaDex;
 using System.Data.Common;
-using MiviTro.Database;
 using System.Drawing.Text;
 
 namespace DaldaDex

@@ -12,9 +12,33 @@ namespace DaldaDex
         static int mi, mj;
         static string mCellValue, mV1, mV2, mV3;
 
+        /// <summary>
+        /// The sheet row the report writers are on; each writer sets it before it starts.
+        /// </summary>
+        static int mRowNo = 0;
+
         public gReportGen()
         {
 
+        }
+
+        /// <summary>
+        /// The chainages a report covers: those within the report range (CQBVar.KX.MinKmNo to
+        /// MaxKmNo, both kept) and, when xTypes names any type, assigned one of them. Ascending.
+        /// </summary>
+        private static List<double> xGetRepChainages(List<int> xTypes)
+        {
+            try
+            {
+                List<double> xLst = KXChainages.GetList(false).FindAll(p => p >= CQBVar.KX.MinKmNo && p <= CQBVar.KX.MaxKmNo);
+                if (xTypes != null && xTypes.Count > 0)
+                {
+                    List<double> xCHs = KXTypeAssigns.GetChForTypes(xTypes);
+                    xLst = xLst.FindAll(p => xCHs.Contains(p));
+                }
+                return xLst;
+            }
+            catch (Exception) { return new List<double>(); }
         }
 
         /// <summary>
