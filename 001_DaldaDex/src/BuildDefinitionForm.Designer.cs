@@ -7,12 +7,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MiviTro.Professional.Actions;
-using MiviTro.Professional.Command;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
-using MiviTro.Professional.vdTables;
 
 namespace DaldaDex
 {

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using DrareRel;
 using MiviTro.Geometry;
-using MiviTro.Professional.ActionCollection;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
-using MiviTro.Professional.vdTables;
 using DaldaDex;
 
 namespace DaldaDex
@@ -118,7 +116,7 @@ namespace DaldaDex
                 int aColor = -16777216;
                 // The "SetUpGraph" item can be missing. The defaults of 1 cover the reset, but the
                 // V8 and V9 checks further down still read from this item.
-                KXDwgDetails aItemDwgDetail = KXDwg.DwgDetails.GetNonTypeItem("SetUpGraph");
+                KXDwgDetails aItemDwgDetail = DwgDetails.GetNonTypeItem("SetUpGraph");
 
                 // Starts as a plain font so DrawDatum and DrawOS always get an object, even when
                 // no setup item exists.

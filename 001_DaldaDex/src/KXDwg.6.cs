@@ -6,7 +6,6 @@ using MiviTro.Actions;
 using MiviTro.Geometry;
 using MiviTro.Generics;
 using MiviTro.Serialize;
-using MiviTro.TrueType;
 
 namespace DaldaDex
 {

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using MiviTro.Geometry;
 using MiviTro.Render;
 using MiviTro.Serialize;
-using static MiviTro.Actions.ActionCurve;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using MiviTro.Actions;
 

@@ -4,7 +4,6 @@ using MiviTro.Geometry;
 using Newtonsoft.Json.Linq;
 using MiviTro.Generics;
 using MiviTro.Serialize;
-using MiviTro.Professional.ComponentOthers;
 
 
 namespace DaldaDex

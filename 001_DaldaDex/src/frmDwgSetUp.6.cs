@@ -14,12 +14,10 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 
 using MiviTro.Geometry;
-using MiviTro.Professional.Command;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdCommandLine;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
-using MiviTro.Snap;
 
 using Timer = System.Windows.Forms.Timer;
 

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using MiviTro.Serialize;
-using MiviTro.Form;
 using MiviTro.Geometry;
 using MiviTro.Actions;
 using MiviTro.Professional.Actions;
-using MiviTro.Professional.Vector;
 using MiviTro.Render;
 using MiviTro.Professional.ActionUtilities;
 using MiviTro.Generics;
@@ -17,7 +15,6 @@ using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 
 
-using Log = MiviTro.Diagnostics.Log;
 namespace DaldaDex
 {
     public partial class frmDwgSetUp1 : Form

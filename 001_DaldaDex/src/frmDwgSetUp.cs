@@ -4,7 +4,6 @@ using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdCollections;
 using vdControls;
-using MiviTro.Professional.TextObjects;
 using System.Drawing.Text;
 using MiviTro.Professional.vdPrimaries;
 using MiviTro.Professional.Utilities;

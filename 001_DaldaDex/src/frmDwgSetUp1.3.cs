@@ -10,7 +10,6 @@ using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.Constants;
 using MiviTro.Professional.Utilities;
 
-using MiviTro.Professional.ViewportControl;
 
 using MiviTro.Geometry;
 

@@ -7,8 +7,6 @@ using MiviTro.Geometry;
 using MiviTro.Professional.ComponentModel;
 using MiviTro.Professional.Constants;
 using MiviTro.Professional.Control;
-using MiviTro.Professional.dGraphics;
-using MiviTro.Professional.TextShapes;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Render;

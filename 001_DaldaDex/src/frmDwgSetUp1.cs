@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DrareRel;
 using MiviTro.Professional.ActionUtilities;
-using MiviTro.Professional.Command;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;

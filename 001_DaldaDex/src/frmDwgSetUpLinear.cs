@@ -14,7 +14,6 @@ using MiviTro.Professional.vdFigures;
 using MiviTro.Render;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
-using MiviTro.Professional.PrdComplexEntities;
 using MiviTro.Professional.Constants;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;

@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using vdControls;
 using MiviTro.Geometry;
 using MiviTro.Professional.Control;
-using MiviTro.Professional.IO;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
-using MiviTro.Tools;
 
 namespace DaldaDex
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MiviTro.Geometry;
-using MiviTro.Professional.CommandLine;
 using MiviTro.Professional.Control;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdFigures;

@@ -932,7 +932,7 @@ public class frmDwgSetUpVertical : Form
 			VD.CommandLine.History.Clear();
 			// Removes entries from the list that GetPointNames returns, in place.
 			KXCS.GetPointNames().RemoveAll((string p) => p.Contains("-CP-"));
-			if (KXDwg.DrawCSSingle(mDocument, xDrawInWall: false, xRemPrevDone: false))
+			if (KXDwg.DrawCSSingle(mDocument, false, false))
 			{
 				// The chainage is rounded and padded to seven digits. A CurKM of 1250.4 opens
 				// ...\DWGCS\CS-0001250.dxf.
@@ -1416,7 +1416,6 @@ public class frmDwgSetUpVertical : Form
 		this.BackColor = System.Drawing.Color.White;
 		base.ClientSize = new System.Drawing.Size(1184, 661);
 		base.Controls.Add(this.splitContainer1);
-		base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
 		base.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 		base.Name = "frmDwgSetUpVertical";
 		base.Padding = new System.Windows.Forms.Padding(3);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MiviTro.Professional.vdCollections;
-using MiviTro.Professional.ImportExport;
 using MiviTro.Actions;
 using MiviTro.Professional.Constants;
 using DrareRel;

@@ -65,7 +65,7 @@ namespace MiviTro.Serialize
 		/// assembly and the default prefix are used. The name is prefix + path + "." + name, e.g.
 		/// "vdFormsRes.Resources." + "Cursors" + "." + "pan.cur".
 		/// </summary>
-		public static Stream GetResourceStream(Type type, string resourceName, string path, string prefix, bool ignorecase = false)
+		public static Stream GetResourceStream(Type type, string resourceName, string path, string prefix = "", bool ignorecase = false)
 		{
 			if (type == null)
 			{
@@ -109,7 +109,7 @@ namespace MiviTro.Serialize
 			}
 			
 		}
-		public static string GetResourceText(Type type, string resourceName, string path, string prefix, bool ignorecase = false)
+		public static string GetResourceText(Type type, string resourceName, string path, string prefix = "", bool ignorecase = false)
 		{
 			Stream instream = GetResourceStream(type,resourceName, path, prefix, ignorecase);
 			if(instream==null)return null;
@@ -125,7 +125,7 @@ namespace MiviTro.Serialize
 			
 		}
 
-		public static byte[] GetResourceBytes(Type type, string resourceName, string path, string prefix, bool ignorecase = false)
+		public static byte[] GetResourceBytes(Type type, string resourceName, string path, string prefix = "", bool ignorecase = false)
 		{
 			Stream instream = GetResourceStream(type, resourceName, path, prefix,ignorecase);
 			if (instream == null) return null;
@@ -142,7 +142,7 @@ namespace MiviTro.Serialize
 			}
 
 		}
-		public static Bitmap GetResourceBitmap(Type type, string resourceName, string path, string prefix, bool ignorecase = false)
+		public static Bitmap GetResourceBitmap(Type type, string resourceName, string path, string prefix = "", bool ignorecase = false)
 		{
 			Stream instream = GetResourceStream(type,resourceName, path, prefix, ignorecase);
 			if (instream == null) return null;
@@ -165,7 +165,7 @@ namespace MiviTro.Serialize
 				return null;
 			}
 		}
-		public static Cursor GetResourceCursor(Type type, string resourceName, string path, string prefix, bool ignorecase = false)
+		public static Cursor GetResourceCursor(Type type, string resourceName, string path, string prefix = "", bool ignorecase = false)
 		{
 			Stream instream = GetResourceStream(type, resourceName, path, prefix,ignorecase);
 			if (instream == null) return null;
@@ -180,7 +180,7 @@ namespace MiviTro.Serialize
 			}
 			
 		}
-		public static Icon GetResourceIcon(Type type, string resourceName, string path, string prefix, bool ignorecase = false)
+		public static Icon GetResourceIcon(Type type, string resourceName, string path, string prefix = "", bool ignorecase = false)
 		{
 			Stream instream = GetResourceStream(type,resourceName, path, prefix,ignorecase);
 			if (instream == null) return null;

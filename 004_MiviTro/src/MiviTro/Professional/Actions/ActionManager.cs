@@ -320,6 +320,7 @@ namespace MiviTro.Professional.Actions
         /// <summary>
         /// Start drawing all gripon selections	
         /// </summary>
+        internal void DrawGrips() { DrawGrips(this.Render); }
         internal void DrawGrips(ActionWrapperRender render)
         {
             vdSelection set = this.GetGripSelection();

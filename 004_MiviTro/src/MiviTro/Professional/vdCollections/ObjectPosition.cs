@@ -1,6 +1,5 @@
 using MiviTro.Serialize;
 using MiviTro.Professional.vdObjects;
-using MiviTro.UndoRedo;
 using MiviTro.Professional.UndoRedo;
 using MiviTro.Generics;
 
@@ -10,7 +9,7 @@ namespace MiviTro.Professional.vdCollections
     /// <summary>
     /// This class represent the position of a <see cref="vdBaseObject"/>. Use this class to keep history of the <see cref="IvdObjectCollection"/> position changes.
     /// </summary>
-    class ObjectPosition : BaseObject, IInvalidate
+    class ObjectPosition : MiviTro.Serialize.BaseObject, IInvalidate
     {
         object mitem;
         int mpos;

@@ -14,7 +14,6 @@ using MiviTro.Geometry;
 using MiviTro.Professional.Constants;
 using System.Reflection;
 using IO = System.IO;
-using MiviTro.UndoRedo;
 using MiviTro.Generics;
 using System.ComponentModel;
 namespace MiviTro.Professional.vdCollections

@@ -1,5 +1,4 @@
 using System;
-using MiviTro.Professional.vdCommands;
 using System.Runtime.InteropServices;
 namespace MiviTro.Professional.vdCommandLine
 {

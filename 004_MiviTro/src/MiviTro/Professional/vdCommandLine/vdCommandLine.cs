@@ -22,6 +22,7 @@ using Activator = MiviTro.Serialize.Activator;
 
 namespace MiviTro.Professional.vdCommandLine
 {
+    using Control = System.Windows.Forms.Control;
     /// <summary>
     /// COM-visible control. ComRegister and ComUnregister build their registry path from this class
     /// GUID, so the GUID and those two methods have to stay in step.

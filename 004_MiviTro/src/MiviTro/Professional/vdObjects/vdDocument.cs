@@ -6,28 +6,17 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MiviTro.Professional.Attributes;
-using MiviTro.Professional.ControlUtilities;
-using MiviTro.Professional.dbXRef;
 using MiviTro.Professional.Exceptions;
-using MiviTro.Professional.MemoryManagement;
-using MiviTro.Professional.vdActions;
 using MiviTro.Professional.vdCollections;
-using MiviTro.Professional.vdEvents;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
 using MiviTro.Serialize;
-using MiviTro.TrueType;
 using MiviTro.Geometry;
 using MiviTro.Actions;
-using MiviTro.Professional.ActionUtilities;
-using MiviTro.Professional.ActionCollectors;
 using MiviTro.Professional.Constants;
 using MiviTro.Render;
-using MiviTro.PluginManager;
 using MiviTro.Professional.UndoRedo;
-using MiviTro.Professional.vdViews;
 
 namespace MiviTro.Professional.vdObjects
 {

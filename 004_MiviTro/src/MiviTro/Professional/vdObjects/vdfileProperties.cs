@@ -14,8 +14,6 @@ using MiviTro.Render;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdPrimaries;
 using MiviTro.Actions;
-using MiviTro.Professional.ActionUtility;
-using MiviTro.Professional.Data;
 using MiviTro.Professional.Constants;
 using MiviTro.WinMessages;
 using RenderFormats;

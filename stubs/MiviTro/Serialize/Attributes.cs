@@ -1,0 +1,39 @@
+// Stand-in: the core of the CAD component is not in the commit; the property-grid and serialize
+// attributes its classes carry, holding their values only.
+using System;
+using System.ComponentModel;
+
+namespace MiviTro.Serialize
+{
+    [AttributeUsage(AttributeTargets.All)]
+    public class GlobalizedCategoryAttribute : CategoryAttribute
+    {
+        public GlobalizedCategoryAttribute(string category) : base(category) { }
+    }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public class GlobalizedDisplayNameAttribute : DisplayNameAttribute
+    {
+        public GlobalizedDisplayNameAttribute(string name) : base(name) { }
+    }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public class GlobalizedDescriptionAttribute : DescriptionAttribute
+    {
+        public GlobalizedDescriptionAttribute(string description) : base(description) { }
+    }
+
+    /// <summary>Marks a member that a script may read and write.</summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public class ScriptSerializeAttribute : Attribute
+    {
+        public ScriptSerializeAttribute() { }
+        /// <summary>With the value written when the member holds its default.</summary>
+        public ScriptSerializeAttribute(object defaultValue) { DefaultValue = defaultValue; }
+        public object DefaultValue { get; }
+    }
+
+    /// <summary>Marks a field that the object walker skips.</summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public class IgnoreFromObjectWalkerAttribute : Attribute { }
+}

@@ -1,0 +1,49 @@
+// Stand-in: the core of the CAD component is not in the commit. Its native loaders and message
+// helpers: this stand-in reports a non-Windows platform and loads nothing.
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace MiviTro.WinMessages
+{
+    public static class Kernel32
+    {
+        /// <summary>False: the stand-in takes the component's non-Windows paths everywhere.</summary>
+        public static bool IsWindowsPlatform { get { return false; } }
+        public static bool IsUnix { get { return Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX; } }
+        public static bool IsMonoVM { get { return Type.GetType("Mono.Runtime") != null; } }
+        /// <summary>Native libraries are not loaded: always IntPtr.Zero.</summary>
+        public static IntPtr LoadLibrary(string fileName) { return IntPtr.Zero; }
+        public static IntPtr GetProcAddress(IntPtr module, string name) { return IntPtr.Zero; }
+    }
+
+    public static class MessageManager
+    {
+        [StructLayout(LayoutKind.Sequential)]
+        public struct MSG
+        {
+            public IntPtr hwnd;
+            public int message;
+            public IntPtr wParam, lParam;
+            public int time, pt_x, pt_y;
+        }
+        /// <summary>Which waiting messages break a long drawing.</summary>
+        public enum BreakMessageMethod { None = 0, All = 1, ActionDraw = 2 }
+        /// <summary>Off Windows the queue is not looked at: always empty.</summary>
+        public static bool IsMessageQueEmpty(IntPtr hwnd, BreakMessageMethod method) { return true; }
+        static int mNextMessage = 0xC000;
+        /// <summary>A message number of this process for the name (no window messages are posted off Windows).</summary>
+        public static int vdRegisterWindowMessage(string name) { return ++mNextMessage; }
+        /// <summary>Not available off Windows: nothing is posted.</summary>
+        public static bool PostMessage(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam) { return false; }
+        /// <summary>Not available off Windows: the message is not dispatched.</summary>
+        public static void TranslateAndDispatchMessage(ref MSG msg) { }
+        /// <summary>Whether the key is held down now (only modifier keys can be told off Windows).</summary>
+        public static bool IsKeyPressed(IntPtr hwnd, Keys key)
+        {
+            return key == Keys.ShiftKey ? (Control.ModifierKeys & Keys.Shift) != 0
+                : key == Keys.ControlKey ? (Control.ModifierKeys & Keys.Control) != 0
+                : key == Keys.Menu && (Control.ModifierKeys & Keys.Alt) != 0;
+        }
+    }
+}

@@ -1,0 +1,81 @@
+// Stand-in: the core of the CAD component is not in the commit. The COM faces of its collections,
+// a string list, and the copying of figures with the references between them.
+using System;
+using System.Collections.Generic;
+using MiviTro.Generics;
+using MiviTro.Professional.vdObjects;
+using MiviTro.Professional.vdPrimaries;
+
+namespace MiviTro.Professional.vdCollections
+{
+    /// <summary>A collection whose items can be reached and moved by position.</summary>
+    public interface IvdObjectCollection
+    {
+        object Item(int index);
+        int GetObjectRealPosition(object item);
+        void RemoveAt(int index);
+        void InsertAt(int index, object item);
+    }
+    public interface IvdObjectCollectionAddItem { }
+    public interface IItemTypeCollection { Type ItemType { get; } }
+    public interface IvdBlocks { }
+    public interface IvdCollectionMove { bool Move(int from, int to); }
+    public interface IvdClearEraseItems { void ClearEraseItems(); }
+
+    [Serializable]
+    public class StringArray : vdArray<string> { }
+
+    /// <summary>
+    /// Copies figures into a target list (into the target's document), remembering which copy
+    /// stands for which original.
+    /// </summary>
+    public class ResolveReferenceObjects
+    {
+        readonly vdEntities mTarget;
+        readonly Dictionary<vdFigure, vdFigure> mCopies = new Dictionary<vdFigure, vdFigure>();
+        public ResolveReferenceObjects(vdEntities target, IEnumerable<vdFigure> source, int flags) { mTarget = target; }
+        /// <summary>The copy already made of item, or null.</summary>
+        public vdFigure GetNewAddedOfItem(vdFigure item)
+        {
+            vdFigure c;
+            return item != null && mCopies.TryGetValue(item, out c) ? c : null;
+        }
+        /// <summary>Copies item into the target (with the target's document) and returns the copy.</summary>
+        public vdFigure AddReference(vdFigure item, bool keepHandle, bool keepOwner)
+        {
+            if (item == null) return null;
+            vdFigure c = item.Clone(mTarget.Document) as vdFigure;
+            if (c == null) return null;
+            mTarget.AddItem(c);
+            mCopies[item] = c;
+            return c;
+        }
+    }
+}
+
+namespace MiviTro.Professional.ComponentModel
+{
+    using System.ComponentModel;
+    /// <summary>Shows the block table as its count.</summary>
+    public class BlocksTypeConverter : ExpandableObjectConverter { }
+}
+
+namespace MiviTro.Professional.Components
+{
+    /// <summary>The filters of the component's open and save dialogs (DXF only in this stand-in).</summary>
+    public static class vdOpenSaveDialog
+    {
+        public static string GetOpenDialogFilter() { return "DXF files (*.dxf)|*.dxf"; }
+        public static string GetSaveDialogFilter() { return "DXF files (*.dxf)|*.dxf"; }
+    }
+}
+
+namespace MiviTro.Professional.Utilities
+{
+    /// <summary>A progress meter a long loop reports to.</summary>
+    public class ProgressMeter
+    {
+        public string JobDescription { get; set; } = "";
+        public void stop() { }
+    }
+}
