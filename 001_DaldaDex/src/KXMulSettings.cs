@@ -1920,8 +1920,9 @@ namespace DaldaDex
                         MapKXLevels.Add(new KeyValuePair<string, string>(xNoNew, xKXLevelNew.xNo.ToString()));
                     }
                     else { MapKXLevels.Add(new KeyValuePair<string, string>(xNoNew, xLAvl.xNo.ToString())); }
-                    // Sub-levels are chosen by the incoming file's own top-level number xNoNew,
-                    // not by the number it was mapped to.
+                    // Sub-levels are chosen by the incoming file's own top-level number xNoNew and
+                    // numbered under the number it was mapped to, xNoMap.
+                    string xNoMap = MapKXLevels[MapKXLevels.Count - 1].Value;
                     List<KXLevel> xKXLevelsNew1 = xSettingsNew.mLevels.FindAll(p => p.xNo.ToString().Length == 6 && p.xNo.ToString().Substring(0, 3) == xNoNew);
                     for (int l = 0; l < xKXLevelsNew1.Count; l++)
                     {
@@ -1929,14 +1930,14 @@ namespace DaldaDex
                         // This lookup searches all levels of any length, not only 6-digit ones.
                         KXLevel xLAvl1 = xSettings.mLevels.Find(pp => pp.xName == xKXLevelsNew1[l].xName);
                         // A sub-level gets a new number when its parent was new or its name is not
-                        // found. The new number is xNoNew followed by "101", or one more than the
-                        // highest 6-digit number that starts with xNoNew. For example, with 102101
+                        // found. The new number is xNoMap followed by "101", or one more than the
+                        // highest 6-digit number that starts with xNoMap. For example, with 102101
                         // and 102102 present, the next one is 102103.
                         if (xLAvl == null || xLAvl1 == null)
                         {
                             string xNo1 = "";
-                            List<KXLevel> xLAvl2 = xSettings.mLevels.FindAll(pp => pp.xNo.ToString().Length == 6 && pp.xNo.ToString().Substring(0, 3) == xNoNew);
-                            if (xLAvl2.Count == 0) { xNo1 = xNoNew + "101"; }
+                            List<KXLevel> xLAvl2 = xSettings.mLevels.FindAll(pp => pp.xNo.ToString().Length == 6 && pp.xNo.ToString().Substring(0, 3) == xNoMap);
+                            if (xLAvl2.Count == 0) { xNo1 = xNoMap + "101"; }
                             else { int xNo2 = xLAvl2.Select(p => p.xNo).Max() + 1; xNo1 = xNo2.ToString(); }
                             KXLevel xKXLevel2New = new KXLevel(xKXLevelsNew1[l]);
                             xKXLevel2New.xNo = Convert.ToInt32(xNo1);
@@ -1965,6 +1966,8 @@ namespace DaldaDex
                     // This name match is not limited to 3-digit group numbers.
                     KXParameter xLstNew3 = xSettings.mParameters.Find(pp => pp.ParaName == xLstNew[p].ParaName);
                     string xNewNo3 = xLstNew[p].GroupNo.ToString();
+                    // The group's number in the merged settings; new members are numbered under it.
+                    string xNoMap = xLstNew3 == null ? "" : xLstNew3.GroupNo.ToString().Substring(0, 3);
                     if (xLstNew3 == null)
                     {
                         int xGrNo = 101;
@@ -1972,10 +1975,10 @@ namespace DaldaDex
                         if (xLst1.Count > 0) { xGrNo = xLst1.Select(p => p.GroupNo).Max() + 1; }
                         KXParameter xPM = new KXParameter(xLstNew[p]);
                         xPM.GroupNo = xGrNo;
+                        xNoMap = xGrNo.ToString();
                         xSettings.mParameters.Add(xPM);
                     }
-                    // Members are gathered under the incoming group number xNewNo3 even when the
-                    // group itself was renumbered.
+                    // Members are gathered under the incoming group number xNewNo3.
                     List<KXParameter> xLst2 = xSettingsNew.mParameters.FindAll(p => p.GroupNo.ToString().Length == 6 && p.GroupNo.ToString().Substring(0, 3) == xNewNo3);
                     for (int l = 0; l < xLst2.Count; l++)
                     {
@@ -1983,11 +1986,11 @@ namespace DaldaDex
                         KXParameter xPM1 = xSettings.mParameters.Find(pp => pp.GroupNo.ToString().Length == 6 && pp.ParaName == xLst2[l].ParaName);
                         if (xPM1 == null)
                         {
-                            // A new member is numbered under xNewNo3, starting at xNewNo3 followed
+                            // A new member is numbered under xNoMap, starting at xNoMap followed
                             // by "101" or at one past the highest existing member. The mapping old
                             // -> new is recorded.
-                            int xGrNo = Convert.ToInt32(xNewNo3 + "101");
-                            List<KXParameter> xLst1 = xSettings.mParameters.FindAll(p => p.GroupNo.ToString().Length == 6 && p.GroupNo.ToString().Substring(0, 3) == xNewNo3.ToString());
+                            int xGrNo = Convert.ToInt32(xNoMap + "101");
+                            List<KXParameter> xLst1 = xSettings.mParameters.FindAll(p => p.GroupNo.ToString().Length == 6 && p.GroupNo.ToString().Substring(0, 3) == xNoMap);
                             if (xLst1.Count > 0) { xGrNo = xLst1.Select(p => p.GroupNo).Max() + 1; }
                             KXParameter xPM2 = new KXParameter(xLst2[l]);
                             xPM2.GroupNo = xGrNo;
@@ -2338,8 +2341,9 @@ namespace DaldaDex
         /// <summary>
         /// For each checked project, switches the global drive and project to it, loads its
         /// settings, and saves a copy as KXSettings-&lt;index&gt;.XML in that project's folder. The
-        /// original drive and project are restored before the copies are merged. The merged result
-        /// is then saved under the restored project. An early exception skips that restore.
+        /// original drive and project, with their paths, are selected again before the copies are
+        /// merged. The merged result is then saved under that project. An early exception skips
+        /// that restore.
         /// </summary>
         public static void LoadProjects(ComboBox cmbDrive, TreeView TV)
         {
@@ -2368,8 +2372,7 @@ namespace DaldaDex
                         xLstNames.Add(xFileName);
                     }
                 }
-                CQBVar.PrjName = xPrjName;
-                CQBVar.Path.Drive = xDrive;
+                xSelect(xDrive, xPrjName);
                 Load(xLstNames);
             }
             catch { }

@@ -107,8 +107,8 @@ namespace DaldaDex
 
                         for (int i = 0; i < mLstDLFileNames.Count; i++)
                         {
-                            string xfn = mLstDLFileNames[i].ToLower();
-                            if (xfn.StartsWith("setting"))
+                            string xfn = mLstDLFileNames[i];
+                            if (xfn.ToLower().StartsWith("setting"))
                             {
                                 await xDownLoadSetting(xLic, xPath, GrpName, PrjName, xfn);
                             }

@@ -11,7 +11,8 @@ namespace KX.Tests
 {
     /// <summary>
     /// A new project folder under a temporary drive folder, selected the way frmPrjSelKX.xSelect
-    /// selects one: drive, project name, folder structure, and the cross-section state reset.
+    /// selects one (drive, project name, folder structure, cross-section state reset), and its
+    /// settings loaded as the main window loads them, so no list of an earlier test is left.
     /// </summary>
     public class TestProject : IDisposable
     {
@@ -24,6 +25,7 @@ namespace KX.Tests
             BCFunctions.SetProjectName(xPrjName);
             KXFunctions.CheckProjFolderStructure();
             KXCS.ReSet();
+            KXFunctions.XMLDeserializeKXSettings();
         }
 
         /// <summary>A file in the project folder, the backslashes mapped as MONO_IOMAP does.</summary>

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DaldaDex;
+using DrareRel;
+using MiviTro.Professional.vdFigures;
+using MiviTro.Professional.vdObjects;
+using MiviTro.Professional.vdPrimaries;
+using Xunit;
+
+namespace KX.Tests
+{
+    /// <summary>
+    /// Job 18: the demo input writers. Every DemoLDT.xCreate* exercise writes its files; the CSVs
+    /// read back row for row and the DXFs open in the drawing document with their figures.
+    /// </summary>
+    public class DemoDataTests : IDisposable
+    {
+        private readonly string mDir = Path.Combine(Path.GetTempPath(), "kx-demo-" + Guid.NewGuid().ToString("N"));
+
+        public DemoDataTests() { Directory.CreateDirectory(mDir); }
+
+        public void Dispose() { Directory.Delete(mDir, true); KXChainages.Clear(); }
+
+        [Fact]
+        public void EveryExerciseWritesCsvFilesThatReadBackRowForRow()
+        {
+            foreach (MethodInfo m in typeof(DemoLDT).GetMethods(BindingFlags.Public | BindingFlags.Static).Where(p => p.Name.StartsWith("xCreat")))
+                m.Invoke(null, new object[] { mDir });
+
+            string[] xCsv = Directory.GetFiles(mDir, "*.CSV").Select(Path.GetFileName).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { "Demo ALN App Grid.CSV", "Demo AlnAppGid-HIP.CSV", "Demo AlnXYRTL.CSV", "Demo Boundary.CSV", "Demo HIP.CSV",
+                "Demo Pts Fin.CSV", "Demo Pts Ini.CSV", "Demo Pts.CSV", "Demo PtsAppGridAln.CSV", "Demo PtsAppGridXY.CSV", "Demo String.CSV",
+                "Demo TIN.CSV", "Demo VIP.CSV" }, xCsv);
+            xSame(DemoLDT.LoadPtsIni(), "Demo Pts Ini");
+            xSame(DemoLDT.LoadTraingles(), "Demo TIN");
+            xSame(DemoLDT.LoadAlnVIP(), "Demo VIP");
+            // Points are x,y,z,code under a header: three numbers on every row.
+            foreach (string xLine in File.ReadAllLines(Path.Combine(mDir, "Demo Pts Ini.CSV")).Skip(1))
+                Assert.True(xLine.Split(',').Take(3).All(f => double.TryParse(f, NumberStyles.Float, CultureInfo.InvariantCulture, out _)), xLine);
+        }
+
+        private void xSame(List<string> xRows, string xName)
+        {
+            Assert.NotEmpty(xRows);
+            Assert.Equal(xRows.Select(p => p.TrimEnd(',')), File.ReadAllLines(Path.Combine(mDir, xName + ".CSV")));
+        }
+
+        [Fact]
+        public void DrawingExercisesWriteDxfThatOpensWithTheirFigures()
+        {
+            DemoLDT.xCreateReadFrmDwgTxt(mDir);
+            DemoLDT.xCreateReadFrmDwgStr(mDir);
+            DemoLDT.xCreateReadFrmDwgBlk(mDir);
+            DemoLDT.xCreateReadFrmDwgAlnHIP(mDir);
+            int xPts = DemoLDT.LoadPtsIni().Count - 1; // below the header
+
+            List<vdFigure> xTxt = xOpen("Demo PtsWithText", out _);
+            Assert.Equal(xPts, xTxt.OfType<vdPoint>().Count());
+            List<vdText> xLevels = xTxt.OfType<vdText>().ToList();
+            Assert.Equal(xPts, xLevels.Count);
+            vdPoint xP0 = xTxt.OfType<vdPoint>().First();
+            Assert.Equal(xP0.InsertionPoint.z.ToString("0.000", CultureInfo.InvariantCulture), xLevels[0].TextString);
+
+            List<vdFigure> xBlk = xOpen("Demo PtsWithBlk", out vdDocument xDoc);
+            Assert.Equal(xPts, xBlk.OfType<vdInsert>().Count(p => p.Block != null && p.Block.Name == "PT"));
+            Assert.NotNull(xDoc.Blocks.FindName("PT"));
+
+            vdPolyline xString = xOpen("Demo String", out _).OfType<vdPolyline>().Single();
+            Assert.Equal(DemoLDT.LoadString().Count(p => char.IsDigit(p[0])), xString.VertexList.Count);
+            vdPolyline xHIP = xOpen("Demo HIP", out _).OfType<vdPolyline>().Single();
+            Assert.Equal(DemoLDT.LoadHIP().Count - 1, xHIP.VertexList.Count);
+            Assert.NotEmpty(xOpen("Demo Pts Ini", out _));
+            // The sample sheet and boundary drawings, written out line by line as DXF text.
+            File.WriteAllLines(Path.Combine(mDir, "Frame.DXF"), DemoDXF.LoadDemoFrame());
+            File.WriteAllLines(Path.Combine(mDir, "Boundary.DXF"), DemoDXF.LoadBoundary());
+            Assert.NotEmpty(xOpen("Frame", out _));
+            Assert.NotEmpty(xOpen("Boundary", out _));
+        }
+
+        private List<vdFigure> xOpen(string xName, out vdDocument xDoc)
+        {
+            xDoc = new vdDocument();
+            Assert.True(xDoc.Open(Path.Combine(mDir, xName + ".DXF")), xName);
+            return xDoc.Model.Entities.Cast<vdFigure>().ToList();
+        }
+
+        [Fact]
+        public void DemoSurveyIsTheOneThatLetsTheGatedJobsRun()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                // frmKXNetMain's "Load Demo Data" puts these points on the survey sheet; saving
+                // the sheet stores each chainage's OGL line as below.
+                List<KXPoint> xOGL = DemoData.GetDemoOGL();
+                List<double> xCHs = xOGL.Select(p => p.CH).Distinct().ToList();
+                KXChainages.Clear();
+                KXChainages.AddRange1(xCHs, true);
+                Func<bool> xDemoOGL = () => (bool)typeof(KXCS).Assembly.GetType("DaldaDex.gAuthentication").GetMethod("DemoOGL", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                foreach (double xCH in xCHs)
+                {
+                    KXCS.Deserialise(xCH);
+                    KXCS.AppendCSData(102101, xOGL.FindAll(p => p.CH == xCH).ConvertAll(p => new KXPoint(102101, 0, true, 0, "0", "0", p.OS, p.CH, p.Z, p.OS, p.CH)), true);
+                    KXCS.Searilize();
+                }
+                Assert.True(xDemoOGL());
+
+                KXCS.Deserialise(40);
+                KXCS.CS.mPoints.Find(p => p.LvNo == 102101 && p.OS == 0).Z += 0.01;
+                KXCS.Searilize();
+                Assert.False(xDemoOGL());
+            }
+        }
+    }
+}
