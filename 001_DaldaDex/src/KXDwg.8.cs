@@ -182,7 +182,7 @@ namespace DaldaDex {
                     Ceil = Ceil - RoundFactor;
                 }
                 while (Ceil > xToBeRounded);
-                return Ceil - RoundFactor;
+                return Ceil + RoundFactor;
 
             }
             else if (xToBeRounded > 0) {

@@ -20,7 +20,7 @@ namespace DaldaDex
         internal static vdDocument mDocument;
 
         /// <summary>
-        /// The drawing details are reloaded on each call that clears the layout.
+        /// The drawing details are reloaded on each call.
         /// </summary>
         internal static List<KXDwgDetails> mDwgDetails = new List<KXDwgDetails>();
         internal static List<KXDwgDetails1> mDwgDetails1 = new List<KXDwgDetails1>();
@@ -140,17 +140,17 @@ namespace DaldaDex
                 double xCH = KXChainages.CurKM;
                 KXParameters.mCH = xCH;
 
+                mDwgDetails = DwgDetails.GetList(); 
+                mDwgDetails1 = DwgDetails1.GetList();
+
                 // When many sections go into one drawing, the layout is not cleared and the scale
-                // properties are not added again. Only the first call in that mode sets them up.
+                // properties are not added again.
                 if (!xSingleDwgMultiCS)
                 {
                     LoadDwgHatch();
 
                     mDocument.ActiveLayOut.Entities.RemoveAll();
                     mDocument.Palette.Background = System.Drawing.Color.White;
-
-                    mDwgDetails = DwgDetails.GetList(); 
-                    mDwgDetails1 = DwgDetails1.GetList();
 
                     vdXProperty vdXProp1 = new vdXProperty();
                     vdXProp1.Name = "DwgType";

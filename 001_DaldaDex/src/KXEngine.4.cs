@@ -562,7 +562,7 @@ public static partial class KXEngine
                 return true;
             }
             tmpSlope = GetParametervalue(BD.V6) * v1arg2;
-            if (BD.V5 == "RightUP" || BD.V5 == "LeftDown")
+            if (BD.V5 == "RightUp" || BD.V5 == "LeftDown")
             {
                 tmpSlope = Math.Abs(tmpSlope);
             }
