@@ -214,12 +214,11 @@ namespace DaldaDex
                     for (int k = 1; k + 1 < xCols.Length; k += 2)
                     {
                         double xOS, xRL;
-                        if (xGetNumber(xWS, r, xCols[k], out xOS) && xGetNumber(xWS, r, xCols[k + 1], out xRL)) { xPts.Add(new KXPoint(xCH, xOS, xRL)); }
+                        if (xGetNumber(xWS, r, xCols[k], out xOS) && xGetNumber(xWS, r, xCols[k + 1], out xRL)) { xPts.Add(new KXPoint(102101, 0, true, xPts.Count + 1, "0", "0", xOS, xCH, xRL, xOS, xCH)); }
                     }
                 }
                 if (xPts.Count == 0) { MessageBox.Show("No Data Found", "CalQuan"); return; }
                 KXLevels.SaveReadData(xPts, 102101, true, true, false);
-                MessageBox.Show("Level Data Extracted : " + xPts.Select(p => p.CH).Distinct().Count() + " Chainages", "CalQuan");
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
@@ -232,7 +231,6 @@ namespace DaldaDex
         {
             try
             {
-                int xCount = 0;
                 int xLast = xWS.GetUsedRange().BottomRowIndex;
                 foreach (KXDataExtraction xI in mLst.FindAll(p => p.xID.Length == 6 && p.xID.StartsWith(xID3) && p.xType != "Level"))
                 {
@@ -246,11 +244,9 @@ namespace DaldaDex
                         if (!xGetNumber(xWS, r, xCols[0], out xCH) || !xGetNumber(xWS, r, xCols[1], out xV1)) { continue; }
                         if (xI.xType == "Difference" && !xGetNumber(xWS, r, xCols[2], out xV2)) { continue; }
                         KXParamChValues.Add(xCH, xName, xI.xType == "Value" ? xV1 : Math.Round(xV2 - xV1, 4), false);
-                        xCount++;
                     }
                 }
                 KXParamChValues.xSerialize();
-                MessageBox.Show("Values Extracted : " + xCount, "CalQuan");
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
         }

@@ -143,7 +143,8 @@ namespace DaldaDex
 
             // Only reached when the code was found, so xURL here is never the null that a failed
             // TryGetValue leaves behind.
-            if (xOpen == true) { DrareRel.BaseFunctions.OpenFile(xURL); }
+            // OpenFile only opens an existing file, so the web address is started directly.
+            if (xOpen == true) { try { System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(xURL) { UseShellExecute = true }); } catch (System.Exception) { } }
         }
         /// <summary>
         /// A single static catalogue is shared by every caller. Dictionary is not synchronized, so

@@ -212,7 +212,7 @@ namespace DraroRa
                 string[] mfolders = Directory.GetDirectories(mDrive + mPrjName);
                 foreach (var mfolder in mfolders)
                 {
-                    mfoldername = mfolder.Substring(mfolder.LastIndexOf('\\') + 1);
+                    mfoldername = Path.GetFileName(mfolder);
                     if (mfoldername.ToLower().StartsWith("dw"))
                     { TVFolders.Nodes.Add(mfoldername); }
                 }
@@ -273,7 +273,7 @@ namespace DraroRa
                     // mFileName ends up holding the last path returned by the scan, whether or not
                     // it is a DXF file.
                     mFileName = file;
-                    mfilename = file.Substring(file.LastIndexOf('\\') + 1);
+                    mfilename = Path.GetFileName(file);
                     if (mfilename.ToLower().EndsWith(".dxf"))
                     { xLstBox.Items.Add(mfilename); }
                 }

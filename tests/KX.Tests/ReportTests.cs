@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DaldaDex;
+using DevExpress.Spreadsheet;
+using DrareRel;
+using Xunit;
+
+namespace KX.Tests
+{
+    /// <summary>Private and internal members of the program's forms and classes, reached by name.</summary>
+    internal static class Priv
+    {
+        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object New(string xType, params object[] xArgs)
+        {
+            return Activator.CreateInstance(typeof(KXCS).Assembly.GetType(xType, true), cAny, null, xArgs, null);
+        }
+
+        /// <summary>A method of xObj, or a static one of the type xObj (a Type) or of the type named xObj.</summary>
+        public static object Call(object xObj, string xName, params object[] xArgs)
+        {
+            Type t = xObj as Type ?? (xObj is string s ? typeof(KXCS).Assembly.GetType(s, true) : xObj.GetType());
+            return t.GetMethod(xName, cAny).Invoke(xObj is Type || xObj is string ? null : xObj, xArgs);
+        }
+
+        /// <summary>An event handler run with empty arguments (none for tree and mouse events).</summary>
+        public static void Click(Form xFrm, string xHandler)
+        {
+            MethodInfo m = xFrm.GetType().GetMethod(xHandler, cAny);
+            m.Invoke(xFrm, new object[] { xFrm, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
+        }
+
+        public static T Get<T>(object xObj, string xName)
+        {
+            Type t = xObj as Type ?? xObj.GetType();
+            return (T)t.GetField(xName, cAny).GetValue(xObj is Type ? null : xObj);
+        }
+
+        public static void Set(object xObj, string xName, object xValue)
+        {
+            Type t = xObj as Type ?? xObj.GetType();
+            t.GetField(xName, cAny).SetValue(xObj is Type ? null : xObj, xValue);
+        }
+    }
+
+    /// <summary>
+    /// Job 9: area reports of computed sections written into spreadsheets, through frmReports'
+    /// worker (ReportData, saving to the Reports folder) and the network shell's KXNetReports.RepGen.
+    /// </summary>
+    public class ReportTests : BoxGuarded
+    {
+        /// <summary>
+        /// OGL (102101) flat at 100 and FRL (102102) 1, 2 and 3 above it at chainages 0, 10 and 20,
+        /// both from offset -5 to 5, written to the section files as the engine writes them; the
+        /// area "Fill" between the two as frmReports adds it; the report range the whole road.
+        /// </summary>
+        internal static string xFillProject()
+        {
+            KXFunctions.XMLDeserializeKXSettings();
+            KXLevels.AddRange(new List<KXLevel> { new KXLevel("SOLID", 1, "Main", 102, 1), new KXLevel("SOLID", 1, "OGL", 102101, 2),
+                new KXLevel("SOLID", 2, "FRL", 102102, 3) }, true);
+            foreach (double xCH in new[] { 0.0, 10, 20 })
+            {
+                KXCS.ReSet();
+                KXCS.mCH = xCH;
+                for (int xLv = 102101; xLv <= 102102; xLv++)
+                {
+                    double xZ = xLv == 102101 ? 100 : 101 + xCH / 10;
+                    KXCS.AppendCSData(xLv, new List<KXPoint> { new KXPoint(xLv, 0, true, 1, "0", "0", -5, xCH, xZ, -5, xCH), new KXPoint(xLv, 0, true, 2, "0", "0", 5, xCH, xZ, 5, xCH) });
+                }
+                KXCS.Searilize();
+            }
+            KXChainages.Replace(new List<double> { 0, 10, 20 });
+            KXRepDeductions.AddRange(new List<KXRepDeduction>(), true);
+            KXAreaDefns.Clear();
+            KXAreaDefns.Add3("Fill", "");
+            Assert.True(KXAreaDefns.GetID3ByName("Fill", out string xID3));
+            KXAreaDefns.Add6(xID3, 1, 1, "102101", "102102", "");
+            CQBVar.KX.MinKmNo = 0;
+            CQBVar.KX.MaxKmNo = 20;
+            return xID3;
+        }
+
+        static List<string> xRow(Worksheet xWS, int r)
+        {
+            return Enumerable.Range(0, 6).Select(c => xWS.Rows[r][c].Value.ToString()).ToList();
+        }
+
+        [Fact]
+        public void AreaReportOfComputedSectionsIsSavedWithVolumes()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                string xID3 = xFillProject();
+                // btnAreaGenerate_Click: the report window built for the selected area saves its sheet.
+                using ((Form)Priv.New("DaldaDex.ReportData", "Areas", xID3, "", "", new List<int>())) { }
+
+                string xFile = Assert.Single(Directory.GetFiles(xPrj.File("Reports"), "Areas_Fill_*.xlsx"));
+                Workbook xWB = new Workbook();
+                xWB.LoadDocument(xFile);
+                Worksheet xWS = xWB.Worksheets[0];
+                Assert.Equal(new[] { "CH", "Fill", "Avg Area", "Length", "Volume", "TotalVolume" }, xRow(xWS, 0));
+                Assert.Equal(new[] { "0", "10", "-", "-", "-", "-" }, xRow(xWS, 1));
+                Assert.Equal(new[] { "10", "20", "15", "10", "150", "150" }, xRow(xWS, 2));
+                Assert.Equal(new[] { "20", "30", "25", "10", "250", "400" }, xRow(xWS, 3));
+                Assert.True(xWS.Rows[4][0].Value.IsEmpty);
+            }
+        }
+
+        [Fact]
+        public void DeductedRangeAddsNoVolumeInNetworkShellReport()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                xFillProject();
+                KXRepDeductions.AddRange(new List<KXRepDeduction> { new KXRepDeduction(5, 15, true, "bridge") }, true);
+                // frmKXNetMain: the report tree, its area names under Areas/Generate, one selected.
+                TreeView TV = new TreeView();
+                KXNetReports.PopReportTV(TV);
+                TreeNode xGen = TV.Nodes["Areas"].Nodes["Generate"];
+                KXAreaDefns.xPopTVNode(xGen);
+                TV.SelectedNode = xGen.Nodes[0];
+                Workbook xWB = new Workbook();
+                KXNetReports.RepGen(xWB, TV, "", "", new TextBox());
+
+                string xFile = xPrj.File("Reports/net.xls");
+                xWB.SaveDocument(xFile);
+                xWB = new Workbook();
+                xWB.LoadDocument(xFile);
+                Worksheet xWS = xWB.Worksheets[0];
+                // The ends of the range are interpolated (15 and 25), the section inside it dropped,
+                // and the span across the range adds nothing to the total.
+                Assert.Equal(new[] { "0", "10", "-", "-", "-", "-" }, xRow(xWS, 1));
+                Assert.Equal(new[] { "5", "15", "12.5", "5", "62.5", "62.5" }, xRow(xWS, 2));
+                Assert.Equal(new[] { "15", "25", "-", "-", "-", "62.5" }, xRow(xWS, 3));
+                Assert.Equal(new[] { "20", "30", "27.5", "5", "137.5", "200" }, xRow(xWS, 4));
+            }
+        }
+    }
+}

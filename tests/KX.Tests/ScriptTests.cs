@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using DaldaDex;
+using DrareRel;
+using Xunit;
+
+namespace KX.Tests
+{
+    /// <summary>
+    /// Job 10: a script defined on frmKXAutoRunScript (kept by KXScripts) and run by its Auto Run
+    /// button. The form's controls and handlers are private, so they are reached by name.
+    /// </summary>
+    public class ScriptTests : BoxGuarded
+    {
+        [Fact]
+        public void LevelImportStepDefinedOnFormIsRunByAutoRun()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                KXFunctions.XMLDeserializeKXSettings();
+                KXLevels.AddRange(new List<KXLevel> { new KXLevel("SOLID", 1, "Main", 102, 1), new KXLevel("SOLID", 1, "OGL", 102101, 2) }, true);
+                File.WriteAllLines(xPrj.File("OGL.CSV"), new[] { "CH,OS,RL", "0,-5,100", "0,5,101", "10,-5,99", "10,5,99.5" });
+                KXScripts.Add3("Survey");
+
+                using (Form xFrm = new frmKXAutoRunScript(null))
+                {
+                    Priv.Click(xFrm, "frmKXExportImport_Load");
+                    TreeView xCmds = Priv.Get<TreeView>(xFrm, "TVAutoKXCommands"), xScripts = Priv.Get<TreeView>(xFrm, "TVAutoKXScript");
+                    xCmds.SelectedNode = xCmds.Nodes["101"].Nodes["101101"];
+                    xScripts.SelectedNode = xScripts.Nodes["101"];
+                    // Level name, file (blank: the level's name) and format ("v..." becomes "Ver").
+                    Priv.Get<TextBox>(xFrm, "txtAutoKXDS2").Text = "OGL";
+                    Priv.Get<TextBox>(xFrm, "txtAutoKXDS4").Text = "vertical";
+                    Priv.Click(xFrm, "btnAutoKXAddScript_Click");
+
+                    KXScript xStep = KXScripts.GetListByID3("101").Find(p => p.xID.Length == 6);
+                    Assert.Equal(new[] { "101101", "OGL", "OGL", "Ver" }, new[] { xStep.xCmdID, xStep.V2, xStep.V3, xStep.V4 });
+
+                    xScripts.SelectedNode = xScripts.Nodes["101"];
+                    Priv.Click(xFrm, "btnAutoRun_Click");
+                }
+                Assert.Equal(new List<double> { 0, 10 }, KXChainages.GetList(false));
+                KXCS.Deserialise(10);
+                Assert.True(KXCS.GetPointsForLineNo(102101, out List<KXPoint> xPts));
+                Assert.Equal(new[] { 99, 99.5 }, xPts.ConvertAll(p => p.Z));
+            }
+        }
+    }
+}
