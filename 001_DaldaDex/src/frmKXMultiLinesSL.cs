@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using DrareRel;
 
@@ -9,47 +8,60 @@ namespace DaldaDex
     /// Builds an ordered, comma-separated list of levels for a sequence of layers (the MTempSeq
     /// fields of the components). A double-click on a level appends it. The list goes back through
     /// CQBVar.KX.MultiSeqLines, and CQBVar.Misc.Cancel stays true unless it was accepted.
+    /// frmKXSelMulPLineLR and frmSelMulParameters are this form with another list or result.
     /// </summary>
-    public class frmKXMultiLinesSL : Form
+    public class frmKXMultiLinesSL : frmKXPick
     {
-        private TreeView TV;
-        private Panel pnlButtons;
-        private TextBox txtList;
-        private Button btnSelectExit;
-        private Button btnCancel;
-
-        public frmKXMultiLinesSL()
+        public frmKXMultiLinesSL() : base("frmKXMultiLinesSL", "Select Layers (Sequence)", 320, 480, "")
         {
-            InitializeComponent();
             CQBVar.Misc.Cancel = true;
+            this.Load += new EventHandler(this.frmKXMultiLinesSL_Load);
         }
 
         private void frmKXMultiLinesSL_Load(object sender, EventArgs e)
         {
             try
             {
-                KXLevels.PopTV(TV, false, true);
+                xPopTV();
             }
             catch
             {
             }
         }
 
-        private void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        protected virtual void xPopTV()
+        {
+            KXLevels.PopTV(TV, false, true);
+        }
+
+        /// <summary>
+        /// Null when xName is a declared level, else the message that refuses it.
+        /// </summary>
+        protected virtual string xInvalid(string xName)
+        {
+            return KXLevels.NameExists(xName) ? null : "Invalid Level : " + xName;
+        }
+
+        protected virtual void xKeep(string xList)
+        {
+            CQBVar.KX.MultiSeqLines = xList;
+        }
+
+        protected override void TV_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Node.Level != 1)
             {
                 return;
             }
-            txtList.Text = txtList.Text.Trim() == "" ? e.Node.Text : txtList.Text.Trim() + "," + e.Node.Text;
+            txtValue.Text = txtValue.Text.Trim() == "" ? e.Node.Text : txtValue.Text.Trim() + "," + e.Node.Text;
         }
 
         /// <summary>
-        /// Every entry must be a declared level; blanks between commas are dropped.
+        /// Every entry must pass xInvalid; blanks between commas are dropped.
         /// </summary>
-        private void btnSelectExit_Click(object sender, EventArgs e)
+        protected override bool xSelect()
         {
-            string[] xItems = txtList.Text.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] xItems = txtValue.Text.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             string xList = "";
             foreach (string xItem in xItems)
             {
@@ -58,78 +70,17 @@ namespace DaldaDex
                 {
                     continue;
                 }
-                if (!KXLevels.NameExists(xName))
+                string xMsg = xInvalid(xName);
+                if (xMsg != null)
                 {
-                    MessageBox.Show("Invalid Level : " + xName, "CalQuan");
-                    return;
+                    MessageBox.Show(xMsg, "CalQuan");
+                    return false;
                 }
                 xList = xList == "" ? xName : xList + "," + xName;
             }
-            CQBVar.KX.MultiSeqLines = xList;
+            xKeep(xList);
             CQBVar.Misc.Cancel = false;
-            Close();
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            CQBVar.Misc.Cancel = true;
-            Close();
-        }
-
-        private void TV_DrawNode(object sender, DrawTreeNodeEventArgs e)
-        {
-            BCFunctions.TVDrawNode(sender, e);
-        }
-
-        private void InitializeComponent()
-        {
-            this.TV = new TreeView();
-            this.pnlButtons = new Panel();
-            this.txtList = new TextBox();
-            this.btnSelectExit = new Button();
-            this.btnCancel = new Button();
-            this.pnlButtons.SuspendLayout();
-            this.SuspendLayout();
-            this.TV.Dock = DockStyle.Fill;
-            this.TV.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.TV.HideSelection = false;
-            this.TV.Name = "TV";
-            this.TV.DrawNode += new DrawTreeNodeEventHandler(this.TV_DrawNode);
-            this.TV.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.TV_NodeMouseDoubleClick);
-            this.pnlButtons.Controls.Add(this.txtList);
-            this.pnlButtons.Controls.Add(this.btnSelectExit);
-            this.pnlButtons.Controls.Add(this.btnCancel);
-            this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new Size(320, 84);
-            this.txtList.Location = new Point(12, 9);
-            this.txtList.Name = "txtList";
-            this.txtList.Size = new Size(296, 23);
-            this.btnSelectExit.Location = new Point(12, 42);
-            this.btnSelectExit.Name = "btnSelectExit";
-            this.btnSelectExit.Size = new Size(114, 32);
-            this.btnSelectExit.Text = "Select - Exit";
-            this.btnSelectExit.Click += new EventHandler(this.btnSelectExit_Click);
-            this.btnCancel.Location = new Point(134, 42);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(114, 32);
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.AcceptButton = this.btnSelectExit;
-            this.CancelButton = this.btnCancel;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(320, 480);
-            this.Controls.Add(this.TV);
-            this.Controls.Add(this.pnlButtons);
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frmKXMultiLinesSL";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Select Layers (Sequence)";
-            this.Load += new EventHandler(this.frmKXMultiLinesSL_Load);
-            this.pnlButtons.ResumeLayout(false);
-            this.pnlButtons.PerformLayout();
-            this.ResumeLayout(false);
+            return true;
         }
     }
 }

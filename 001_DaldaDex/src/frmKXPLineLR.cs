@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
 using DrareRel;
 
 namespace DaldaDex
@@ -11,25 +9,21 @@ namespace DaldaDex
     /// the levels whose names end in "-L" or "-R"; "Both" keeps all. xShowEmptyGroups also lists
     /// groups that have no member left.
     /// </summary>
-    public class frmKXPLineLR : Form
+    public class frmKXPLineLR : frmKXPick
     {
         private string mSide = "Both";
         private bool mShowEmptyGroups;
-        private TreeView TV;
-        private Panel pnlButtons;
-        private Button btnSelectExit;
-        private Button btnCancel;
 
         public frmKXPLineLR() : this("Both", false)
         {
         }
 
-        public frmKXPLineLR(string xSide, bool xShowEmptyGroups)
+        public frmKXPLineLR(string xSide, bool xShowEmptyGroups) : base("frmKXPLineLR", "Select Level", 300, 460, null)
         {
-            InitializeComponent();
             mSide = xSide;
             mShowEmptyGroups = xShowEmptyGroups;
             CQBVar.Misc.Cancel = true;
+            this.Load += new EventHandler(this.frmKXPLineLR_Load);
         }
 
         private void frmKXPLineLR_Load(object sender, EventArgs e)
@@ -65,71 +59,15 @@ namespace DaldaDex
         /// <summary>
         /// Only member levels (tree level 1) can be chosen; a group node leaves the form open.
         /// </summary>
-        private void btnSelectExit_Click(object sender, EventArgs e)
+        protected override bool xSelect()
         {
             if (TV.SelectedNode == null || TV.SelectedNode.Level != 1)
             {
-                return;
+                return false;
             }
             CQBVar.KX.LineName = TV.SelectedNode.Text;
             CQBVar.Misc.Cancel = false;
-            Close();
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            CQBVar.Misc.Cancel = true;
-            Close();
-        }
-
-        private void TV_DrawNode(object sender, DrawTreeNodeEventArgs e)
-        {
-            BCFunctions.TVDrawNode(sender, e);
-        }
-
-        private void InitializeComponent()
-        {
-            this.TV = new TreeView();
-            this.pnlButtons = new Panel();
-            this.btnSelectExit = new Button();
-            this.btnCancel = new Button();
-            this.pnlButtons.SuspendLayout();
-            this.SuspendLayout();
-            this.TV.Dock = DockStyle.Fill;
-            this.TV.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            this.TV.HideSelection = false;
-            this.TV.Name = "TV";
-            this.TV.DrawNode += new DrawTreeNodeEventHandler(this.TV_DrawNode);
-            this.TV.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.btnSelectExit_Click);
-            this.pnlButtons.Controls.Add(this.btnSelectExit);
-            this.pnlButtons.Controls.Add(this.btnCancel);
-            this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new Size(300, 48);
-            this.btnSelectExit.Location = new Point(12, 8);
-            this.btnSelectExit.Name = "btnSelectExit";
-            this.btnSelectExit.Size = new Size(114, 32);
-            this.btnSelectExit.Text = "Select - Exit";
-            this.btnSelectExit.Click += new EventHandler(this.btnSelectExit_Click);
-            this.btnCancel.Location = new Point(134, 8);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(114, 32);
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.AcceptButton = this.btnSelectExit;
-            this.CancelButton = this.btnCancel;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(300, 460);
-            this.Controls.Add(this.TV);
-            this.Controls.Add(this.pnlButtons);
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frmKXPLineLR";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Select Level";
-            this.Load += new EventHandler(this.frmKXPLineLR_Load);
-            this.pnlButtons.ResumeLayout(false);
-            this.ResumeLayout(false);
+            return true;
         }
     }
 }
