@@ -331,7 +331,7 @@ namespace vdIFC
 
         #region IvdObjectCollectionAddItem Members
 
-        void IvdObjectCollectionAddItem.AddItem(object value)
+        void IvdObjectCollectionAddItem.Add(object value)
         {
             this.Add(value as vdIFCProduct);
         }

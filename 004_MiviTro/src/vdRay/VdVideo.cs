@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MiviTro.Geometry;
 using MiviTro.Serialize;
-using MiviTro.Professional.Vector;
 using MiviTro.Render;
 using vdBusinessLogic;
 using vdBaseWrap;

@@ -20,7 +20,6 @@ using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.Utilities;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.Components;
-using MiviTro.Professional.Serialize;
 using Activator = MiviTro.Serialize.Activator;
 
 namespace vdxFcnv

@@ -21,17 +21,26 @@ namespace MiviTro.Actions
     /// <summary>How a tool tip is shown.</summary>
     public interface IToolTipDisplayProps { }
 
-    public enum StatusCode { Success = 0, Cancel = 1, Error = 2 }
+    public enum StatusCode { Success = 0, Cancel = 1, Error = 2, Other = 3 }
 
-    public abstract class BaseAction : IBaseAction, IDisposable
+    public abstract partial class BaseAction : IBaseAction, IDisposable
     {
         [Flags]
-        public enum valueType { NONE = 0, POINT = 1, DISTANCE = 2, ANGLE = 4, STRING = 8, MULTIOBJECTSELECT = 16, SUPPORT_PERSPECTIVEMOD = 32 }
+        public enum valueType { NONE = 0, POINT = 1, DISTANCE = 2, ANGLE = 4, STRING = 8, MULTIOBJECTSELECT = 16, SUPPORT_PERSPECTIVEMOD = 32, OBJECTSELECT = 64, IGNORE_OSNAPS = 128, HOLDKEYANDMOUSEINPUT = 256, LOCKTIMER = 512 }
         /// <summary>The mouse state passed to the layout's action handlers.</summary>
-        public class BaseActionMouseEventArgs : EventArgs
+        public partial class BaseActionMouseEventArgs : EventArgs
         {
             public vdSelection SelectedEntities = new vdSelection();
             public MouseEventArgs MouseArgs;
+            /// <summary>The action the mouse event came from.</summary>
+            public BaseAction Sender;
+            /// <summary>The figure under the mouse, or null.</summary>
+            public object MouseOverEntity;
+            /// <summary>The figures nested under the mouse (the outermost first).</summary>
+            public vdEntities InnerEntityTree = new vdEntities();
+            public vdRender.DrawStatus EntityDrawStatus;
+            public bool IsIdle;
+            public void SelectActionMouseOverEntity(object entity) { MouseOverEntity = entity; }
         }
 
         /// <summary>The keys held while the user works (shared by all actions).</summary>
@@ -42,8 +51,20 @@ namespace MiviTro.Actions
         /// <summary>The value the action ended with (a point, a distance…); null while running.</summary>
         public object Value { get; set; }
         public bool Cancelled { get; set; }
-        /// <summary>True when the action waited for a point.</summary>
-        public bool WaitingPoint { get; set; }
+        /// <summary>True when the action waits for a point (the cursor shows it).</summary>
+        public virtual bool WaitingPoint { get; set; }
+        /// <summary>True when the action waits for the user.</summary>
+        public virtual bool UserWaiting { get { return true; } }
+        public virtual bool SendKeyEvents { get { return true; } }
+        public virtual bool ShowOnPaint { get { return true; } }
+        /// <summary>Whether a new action may end this one.</summary>
+        public virtual bool AllowDeactivateFromAction(BaseAction newAction) { return true; }
+        /// <summary>Takes a window message (none come off Windows).</summary>
+        public virtual void WndProc(MessageManager.MSG m) { }
+        /// <summary>Starts the action.</summary>
+        public virtual void Start() { Activated(); }
+        /// <summary>Ends the action.</summary>
+        protected virtual void End() { DeActivated(); }
         /// <summary>The view (layout or viewport) the action runs in.</summary>
         public object Owner { get; set; }
         public virtual ActionWrapperRender Render { get; set; }
@@ -67,7 +88,7 @@ namespace MiviTro.Actions
         }
         public bool ContainsMouse(MouseEventArgs e) { return Render != null && Render.control != null && Render.control.ClientRectangle.Contains(e.Location); }
         /// <summary>Ends the action.</summary>
-        protected void FinishAction(BaseAction action) { IsStarted = false; }
+        public void FinishAction(BaseAction action) { IsStarted = false; }
 
         public virtual void Dispose() { }
         public virtual bool Activated() { IsStarted = true; return true; }
@@ -88,25 +109,35 @@ namespace MiviTro.Actions
         /// <summary>Takes a typed value; the base knows none (false).</summary>
         public virtual bool Parse(string value, Matrix user2world, LUnits lunits, AUnits aunits) { return false; }
     }
-    public class ActionPan : BaseAction { }
-    public class ActionGetRectFromPointSelectDCS : BaseAction { }
-    public class ActionUserDynamicRot : BaseAction { }
-    public class WalkThroughAction : BaseAction { }
+    public partial class ActionPan : BaseAction { }
+    public partial class ActionGetRectFromPointSelectDCS : BaseAction { }
+    public partial class ActionUserDynamicRot : BaseAction { }
+    public partial class WalkThroughAction : BaseAction { }
 
     /// <summary>The render an action draws on, over the control that shows the layout.</summary>
-    public class ActionWrapperRender : vdRender
+    public partial class ActionWrapperRender : vdRender
     {
         /// <summary>The drawing state of the render's window.</summary>
-        public class GraphicsContextState { public bool NeedRedraw; }
+        public partial class GraphicsContextState { public bool NeedRedraw; }
         public Control control { get; set; }
         public GraphicsContextState GraphicsContext { get; } = new GraphicsContextState();
-        public Point UpperLeft { get { return Point.Empty; } }
-        public int Width { get { return control == null ? 0 : control.ClientSize.Width; } }
-        public int Height { get { return control == null ? 0 : control.ClientSize.Height; } }
         /// <summary>The Graphics the action draws on (the control's, created on demand).</summary>
         public Graphics BitmapGraphics { get { return control == null ? null : control.CreateGraphics(); } }
+        /// <summary>The render of the control the action's view paints with.</summary>
+        public vdRender ControlRender { get; set; } = new vdRender();
+        public void Refresh() { ClearScreen(); }
+        public void BeginBreakCount(MessageManager.BreakMessageMethod method) { }
+        public void EndBreakCount() { }
+        /// <summary>The colour as it shows on the background.</summary>
+        public Color GetVisibleColor(Color color) { return GetFinalColor(color, 255); }
+        vdglTypes.COLOR_MIX mColorMix;
+        public vdglTypes.COLOR_MIX SetColorMixMode(vdglTypes.COLOR_MIX mode) { vdglTypes.COLOR_MIX old = mColorMix; mColorMix = mode; return old; }
+        /// <summary>Limits the drawing to the figures in the box of another view; false: this stand-in draws no action figures.</summary>
+        public bool SetDrawEntities(bool on, Box extents, vdRender viewRender) { return false; }
         public void Lock() { }
         public void UnLock(bool clear) { }
+        /// <summary>Asks the control to paint again.</summary>
+        public void Invalidate(bool clearScreen) { ClearScreen(); }
         /// <summary>Asks the control to paint the box (grown by the margin) again.</summary>
         public void Invalidate(Box box, double margin, bool update) { ClearScreen(); }
         public Point MousePosition() { return control == null ? Point.Empty : control.PointToClient(Control.MousePosition); }
@@ -116,7 +147,7 @@ namespace MiviTro.Actions
     }
 
     /// <summary>Looks for the references an object holds to a table object.</summary>
-    public class ObjectWalker
+    public partial class ObjectWalker
     {
         public int Count { get; private set; }
         public static ObjectWalker getObjectReferences(vdBaseObject outer, vdPrimary obj, bool stopAtFirst)
@@ -137,7 +168,7 @@ namespace MiviTro.Professional.ActionUtilities
     using MiviTro.Generics;
 
     /// <summary>Moves the picked grip points of figures; the stand-in runs no user actions, so nothing moves.</summary>
-    public class CmdMoveGripPoints : BaseAction
+    public partial class CmdMoveGripPoints : BaseAction
     {
         public CmdMoveGripPoints(gPoint reference, vdLayout layout, vdSelection entities, vdArray<Int32Array> indexes) { MouseLocation = reference; }
     }

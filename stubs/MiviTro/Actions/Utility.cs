@@ -6,7 +6,7 @@ using MiviTro.Professional.vdCollections;
 namespace MiviTro.Professional.ActionUtility
 {
     /// <summary>Asks the user for input; the stand-in runs no user actions, so every request is cancelled (null).</summary>
-    public class Utility
+    public partial class Utility
     {
         public object getUserDist(gPoint from) { return null; }
         public object getUserAngle(gPoint from) { return null; }

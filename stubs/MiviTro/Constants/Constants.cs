@@ -22,4 +22,19 @@ namespace MiviTro.Professional.Constants
     public enum VdConstImg { VdImageShowImage = 1, VdImageShowBorder = 2 }
     public enum VdConstFilterFig { FILTERFIG_NONE = 0, FILTERFIG_GETEPOINTNTITY = 1, FILTERFIG_MOUSE_OVER = 2 }
     public enum VdConstTextstyleFlag { LEFTTORIGHT = 0, BACKWARD = 2, UPSIDEDOWN = 4, BACKWARD_UPSIDEDOWN = 6 }
+    /// <summary>The kinds of extra property values (the DXF extended data group codes).</summary>
+    public enum VdConstXPropType
+    {
+        XD_NULL = 0, XD_STRING = 1000, XD_BINDATA = 1004, XD_OBJHANDLE = 1005, XD_POINT = 1010, XD_WORLDPOS = 1011,
+        XD_WORLDDISP = 1012, XD_WORLDDIR = 1013, XD_REAL = 1040, XD_DIST = 1041, XD_SCALE = 1042, XD_INT = 1070, XD_LONG = 1071
+    }
+    /// <summary>The flags of a multiline style (the DXF MLINESTYLE 70 values).</summary>
+    [System.Flags]
+    public enum VdMultilineFlags
+    {
+        None = 0, Fill_on = 1, DisplayMiters = 2, Start_Square_Line = 16, Start_Inner_Arc = 32, Start_Outer_Arc = 64,
+        End_Square_Line = 256, End_Inner_Arc = 512, End_Outer_Arc = 1024
+    }
+    /// <summary>How a table object or figure is being made.</summary>
+    public enum ConstPrimaryObjectFlag { vdPrimaryDefault = 0, vdPrimaryCopyMem = 1 }
 }

@@ -20,7 +20,7 @@ namespace MiviTro.Professional.Control
 
 namespace vdControls
 {
-    public class vdBaseControl : UserControl
+    public partial class vdBaseControl : UserControl
     {
         vdDocument mDocument;
         Point mPanStart;

@@ -9,7 +9,7 @@ using MiviTro.Professional.vdCommandLine;
 
 namespace vdControls
 {
-    public class vdFramedControl : UserControl
+    public partial class vdFramedControl : UserControl
     {
         /// <summary>The parts and arrangements of the control (several names stand for the same part).</summary>
         public enum LayoutStyle

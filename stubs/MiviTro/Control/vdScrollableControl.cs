@@ -5,7 +5,7 @@ using vdControls;
 
 namespace vdScrollableControl
 {
-    public class vdScrollableControl : UserControl
+    public partial class vdScrollableControl : UserControl
     {
         readonly vdBaseControl mBase = new vdBaseControl { Dock = DockStyle.Fill };
         public vdScrollableControl() { Controls.Add(mBase); }

@@ -7,7 +7,7 @@ using MiviTro.Geometry;
 
 namespace MiviTro.Professional.Dialogs
 {
-    public static class VdrawDialogs
+    public static partial class VdrawDialogs
     {
         public static DialogResult ShowDialog(CommonDialog dialog, vdDocument document, IWin32Window owner)
         {
@@ -20,7 +20,7 @@ namespace MiviTro.Professional.Dialogs
     }
 
     /// <summary>The points editor of the property grid: the stand-in keeps the points as they are.</summary>
-    public static class frmEditPointsDialog
+    public static partial class frmEditPointsDialog
     {
         public static object Show(vdDocument document, gPoints points, System.Windows.Forms.Control actionControl, vdFigure figure) { return points; }
         public static object Show(vdDocument document, Vertexes points, System.Windows.Forms.Control actionControl, vdFigure figure) { return points; }

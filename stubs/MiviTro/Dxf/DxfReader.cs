@@ -17,7 +17,7 @@ using MiviTro.Render;
 
 namespace MiviTro.Professional.vdObjects
 {
-    internal sealed class DxfReader
+    internal sealed partial class DxfReader
     {
         struct Pair
         {

@@ -17,7 +17,7 @@ using MiviTro.Render;
 
 namespace MiviTro.Professional.vdObjects
 {
-    internal sealed class DxfWriter
+    internal sealed partial class DxfWriter
     {
         /// <summary>The application name the extra properties are written under.</summary>
         internal const string XDataApp = "XPROPERTIES";

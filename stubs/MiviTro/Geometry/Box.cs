@@ -7,7 +7,7 @@ namespace MiviTro.Geometry
     /// An axis-aligned box; an empty box has no points yet.
     /// </summary>
     [Serializable]
-    public class Box : ICloneable
+    public partial class Box : ICloneable
     {
         gPoint mMin = new gPoint(), mMax = new gPoint();
         bool mIsEmpty = true;

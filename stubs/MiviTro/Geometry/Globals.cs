@@ -3,7 +3,7 @@ using System;
 
 namespace MiviTro.Geometry
 {
-    public static class Globals
+    public static partial class Globals
     {
         public const double VD_TWOPI = Math.PI * 2.0;
         public static double DefaultPointEquality = 1e-9;

@@ -8,7 +8,7 @@ namespace MiviTro.Geometry
     /// applies after the ones before it.
     /// </summary>
     [Serializable]
-    public class Matrix : ICloneable
+    public partial class Matrix : ICloneable
     {
         public double A00 = 1, A01, A02, A03, A10, A11 = 1, A12, A13, A20, A21, A22 = 1, A23, A30, A31, A32, A33 = 1;
 
@@ -114,17 +114,19 @@ namespace MiviTro.Geometry
     /// <summary>
     /// The plain decomposition of a matrix into scale and rotation.
     /// </summary>
-    public class MatrixProperties
+    public partial class MatrixProperties
     {
         /// <summary>The scale along X, Y and Z.</summary>
-        public gPoint Scales;
+        public Vector Scales;
         /// <summary>The rotation about Z, in radians.</summary>
         public double Zangle;
         public MatrixProperties(Matrix m)
         {
-            Scales = new gPoint(m.ScaleX, Math.Sqrt(m.A01 * m.A01 + m.A11 * m.A11 + m.A21 * m.A21), Math.Sqrt(m.A02 * m.A02 + m.A12 * m.A12 + m.A22 * m.A22));
+            Scales = new Vector(m.ScaleX, Math.Sqrt(m.A01 * m.A01 + m.A11 * m.A11 + m.A21 * m.A21), Math.Sqrt(m.A02 * m.A02 + m.A12 * m.A12 + m.A22 * m.A22));
             Zangle = Globals.FixAngle(m.RotationZ);
+            mMirror = m.A00 * m.A11 - m.A01 * m.A10 < 0;
         }
+        readonly bool mMirror;
         public double GetScaleXY() { return Scales.x; }
     }
 }

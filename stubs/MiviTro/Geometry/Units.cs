@@ -5,14 +5,14 @@ using System.Globalization;
 
 namespace MiviTro.Geometry
 {
-    public class LUnits
+    public partial class LUnits
     {
         /// <summary>Reads a length written in these units (plain decimal here).</summary>
         public double LengthFromString(string value) { return double.Parse(value, CultureInfo.InvariantCulture); }
         public int Precision = 4;
         public string FormatLength(double value) { return value.ToString("F" + Precision, CultureInfo.InvariantCulture); }
     }
-    public class AUnits
+    public partial class AUnits
     {
         public int Precision = 2;
         /// <summary>The angle (radians) as degrees.</summary>

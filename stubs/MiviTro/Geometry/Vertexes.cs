@@ -8,7 +8,7 @@ namespace MiviTro.Geometry
     /// A polyline vertex: a point with the bulge (tan of a quarter of the included angle) of the segment that starts at it.
     /// </summary>
     [Serializable]
-    public class Vertex : gPoint
+    public partial class Vertex : gPoint
     {
         public double Bulge, StartWidth, EndWidth;
         public Vertex() { }
@@ -20,7 +20,7 @@ namespace MiviTro.Geometry
     }
 
     [Serializable]
-    public class Vertexes : vdArray<Vertex>, ICloneable
+    public partial class Vertexes : vdArray<Vertex>, ICloneable
     {
         public Vertexes() { }
         public new System.Collections.Generic.IEnumerator<Vertex> GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }

@@ -7,7 +7,7 @@ namespace MiviTro.Geometry
     /// A point (or vector) in 3D space.
     /// </summary>
     [Serializable]
-    public class gPoint : ICloneable
+    public partial class gPoint : ICloneable
     {
         public double x, y, z;
 

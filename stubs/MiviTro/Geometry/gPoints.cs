@@ -5,7 +5,7 @@ using MiviTro.Generics;
 namespace MiviTro.Geometry
 {
     [Serializable]
-    public class gPoints : vdArray<gPoint>, ICloneable
+    public partial class gPoints : vdArray<gPoint>, ICloneable
     {
         public gPoints() { }
         /// <summary>Enumerates the points as gPoint (foreach over a gPoints gives typed items).</summary>

@@ -9,18 +9,22 @@ using MiviTro.Geometry;
 
 namespace MiviTro.Render
 {
-    public class GDIPlusRender : vdRender
+    public partial class GDIPlusRender : vdRender
     {
-        readonly Graphics mGraphics;
         readonly Stack<Region> mClipRegions = new Stack<Region>();
 
+        /// <summary>A render painting on graphics (null: the caller gives the Graphics later, through graphics).</summary>
         public GDIPlusRender(Graphics graphics)
         {
-            mGraphics = graphics;
-            mGraphics.SmoothingMode = SmoothingMode.AntiAlias;
-            DpiY = graphics.DpiY;
+            this.graphics = graphics;
         }
-        public Graphics Graphics { get { return mGraphics; } }
+        public override Graphics graphics
+        {
+            get { return base.graphics; }
+            set { base.graphics = value; if (value != null) { value.SmoothingMode = SmoothingMode.AntiAlias; DpiY = value.DpiY; } }
+        }
+        public Graphics Graphics { get { return graphics; } }
+        Graphics mGraphics { get { return graphics; } }
 
         Pen CreatePen()
         {

@@ -12,7 +12,7 @@ using MiviTro.Professional.vdPrimaries;
 
 namespace MiviTro.Render
 {
-    public class GetEntitiesRender : vdRender
+    public partial class GetEntitiesRender : vdRender
     {
         public GetEntitiesRender(object owner) { OwnerObject = owner; }
         /// <summary>The figures made so far.</summary>

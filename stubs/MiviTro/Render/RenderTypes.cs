@@ -23,14 +23,14 @@ namespace MiviTro.Render
         PSLineTypeFlag LineType { get; }
         bool IsEmpty { get; }
         Color color { get; }
-        double Intensity { get; }
+        int Intensity { get; }
         bool GrayScale { get; }
         double LineWeight { get; }
     }
-    [Flags] public enum FLAG_ELEMENT_EX { NONE = 0, HIDE_OFF = 1 }
+    [Flags] public enum FLAG_ELEMENT_EX { NONE = 0, HIDE_OFF = 1, IGNORE_LIGHTING = 2 }
 
     /// <summary>A dash pattern in pixels (DPI_ ones) or drawing units: positive dash, negative gap, zero dot.</summary>
-    public class LineType
+    public partial class LineType
     {
         public readonly double[] Segments;
         public readonly bool IsDpi;
@@ -38,14 +38,17 @@ namespace MiviTro.Render
         public bool IsSolid { get { return Segments.Length == 0; } }
         public static readonly LineType SolidDefault = new LineType(null, false);
         public static readonly LineType DPI_DASH = new LineType(new double[] { 12, -6 }, true);
+        public static readonly LineType DPI_Hidden = new LineType(new double[] { 6, -3 }, true);
         public static readonly LineType DPI_DOT = new LineType(new double[] { 0, -4 }, true);
         public static readonly LineType DPI_DASHDOT = new LineType(new double[] { 12, -4, 0, -4 }, true);
         public static readonly LineType DPI_DASHDOTDOT = new LineType(new double[] { 12, -4, 0, -4, 0, -4 }, true);
     }
 
     /// <summary>An image used as the material of a fill.</summary>
-    public class ImageBind : IDisposable
+    public partial class ImageBind : IDisposable
     {
+        public enum ImageInterpolationMode { Default = 0, NearestNeighbor = 1, Bilinear = 2 }
+        public ImageInterpolationMode InterpolationMode { get; set; }
         public Image Image { get; private set; }
         public ImageBind() { }
         public ImageBind(Image image) { Image = image; }
@@ -79,8 +82,29 @@ namespace MiviTro.Render
     }
 
     /// <summary>The settings every render shares.</summary>
-    public class vdRenderGlobalProperties
+    public partial class vdRenderGlobalProperties
     {
+        [Flags] public enum SelectionPreviewFlags { OFF = 0, ON = 1, DEFAULT = 2, ON_HIDE_SOLID_REGIONS = 4, HIGHLIGHT_ONLY_WHEN_FINISHED = 8 }
+        [Flags] public enum ActionFlags { None = 0, MultiViewDraw = 1 }
+        public enum AttributesModeEnum { Normal = 0, On = 1, Off = 2 }
+        [Flags] public enum OpenGLUseFontOutLinesFlag { None = 0, DisableLighting = 1 }
+        public SelectionPreviewFlags SelectionPreview = SelectionPreviewFlags.DEFAULT;
+        public AttributesModeEnum AttributesMode;
+        public OpenGLUseFontOutLinesFlag OpenglUseFontOutLines;
+        public bool StrechText = true;
+        public Color GripRotationColor = Color.Magenta, SplitColor = Color.Gray, SplitHighLightColor = Color.Red, RubberBandColor = Color.Gray;
+        public System.Drawing.Size MaxRenderingScreenSize = new System.Drawing.Size(4096, 4096);
+        /// <summary>The progress meter of long drawings (reports to nobody unless a document gives its own).</summary>
+        public MiviTro.Professional.vdObjects.vdMeterProgress MeterProgress = new MiviTro.Professional.vdObjects.vdMeterProgress(null);
+        public static double ScreenScale = 1.0;
+        public static double ScreenDPI = 96.0;
+        public static bool IsFrontFaceClockWise = false;
+        /// <summary>The render the dialogs draw their previews with.</summary>
+        public static vdRender CreateFormsPreviewRender() { return new GDIPlusRender(null); }
+        public void CopyFrom(vdRenderGlobalProperties from)
+        {
+            foreach (System.Reflection.FieldInfo f in typeof(vdRenderGlobalProperties).GetFields()) if (!f.IsStatic && !f.IsInitOnly) f.SetValue(this, f.GetValue(from));
+        }
         public bool ShowHatches = true;
         public bool IgnoreHatchOsnaps;
         public bool DrawSolidHatchesOnHide = true;
@@ -98,18 +122,18 @@ namespace MiviTro.Render
         public System.Windows.Forms.Cursor StartUpActionCursor;
         /// <summary>Milliseconds a pick may run before waiting messages break it.</summary>
         public int TimerBreakForSelect = 20;
-        public long MaxBmpMemorySize = 100000000;
+        public int MaxBmpMemorySize = 100000000;
     }
 }
 
 namespace MiviTro.Geometry
 {
     [Serializable]
-    public class DoubleArray : MiviTro.Generics.vdArray<double> { }
+    public partial class DoubleArray : MiviTro.Generics.vdArray<double> { }
     [Serializable]
-    public class Int32Array : MiviTro.Generics.vdArray<int> { }
+    public partial class Int32Array : MiviTro.Generics.vdArray<int> { }
     [Serializable]
-    public class ByteArray : MiviTro.Generics.vdArray<byte>
+    public partial class ByteArray : MiviTro.Generics.vdArray<byte>
     {
         /// <summary>The little-endian 32-bit integer at the index.</summary>
         public int ReadInt32(int index) { return this[index] | this[index + 1] << 8 | this[index + 2] << 16 | this[index + 3] << 24; }

@@ -11,7 +11,7 @@ namespace MiviTro.Render
 {
     /// <summary>One family of parallel hatch lines: angle (radians), a point on the first line, the offset to the next line and the dashes.</summary>
     [Serializable]
-    public class grPatternLine
+    public partial class grPatternLine
     {
         public double Angle, OriginX, OriginY, OffsetX, OffsetY;
         public List<double> Dashes = new List<double>();
@@ -25,7 +25,7 @@ namespace MiviTro.Render
     }
 
     [Serializable]
-    public class grPatternLines : List<grPatternLine>
+    public partial class grPatternLines : List<grPatternLine>
     {
         /// <summary>Rotates the lines by rotation (radians) about the origin and scales them by scale.</summary>
         public void Transform(double rotation, double scale)
@@ -45,32 +45,32 @@ namespace MiviTro.Render
 
     /// <summary>The lines of a pattern; the built-in kinds below fill themselves in.</summary>
     [Serializable]
-    public class grPattern
+    public partial class grPattern
     {
         public grPatternLines _patterns = new grPatternLines();
         public grPattern() { }
         public grPattern(grPatternLines lines) { _patterns = lines; }
     }
-    public class grPatternSolid : grPattern { }
-    public class grPatternInvisible : grPattern { }
-    public class grPatternSingle : grPattern { public grPatternSingle() { _patterns.Add(new grPatternLine(45, 1)); } }
-    public class grPatternDouble : grPattern { public grPatternDouble() { _patterns.Add(new grPatternLine(45, 1)); _patterns.Add(new grPatternLine(135, 1)); } }
-    public class grPatternBDiagonal : grPattern { public grPatternBDiagonal() { _patterns.Add(new grPatternLine(135, 1)); } }
-    public class grPatternFDiagonal : grPattern { public grPatternFDiagonal() { _patterns.Add(new grPatternLine(45, 1)); } }
-    public class grPatternCross : grPattern { public grPatternCross() { _patterns.Add(new grPatternLine(0, 1)); _patterns.Add(new grPatternLine(90, 1)); } }
-    public class grPatternDiagCross : grPattern { public grPatternDiagCross() { _patterns.Add(new grPatternLine(45, 1)); _patterns.Add(new grPatternLine(135, 1)); } }
-    public class grPatternHorizontal : grPattern { public grPatternHorizontal() { _patterns.Add(new grPatternLine(0, 1)); } }
-    public class grPatternVertical : grPattern { public grPatternVertical() { _patterns.Add(new grPatternLine(90, 1)); } }
+    public partial class grPatternSolid : grPattern { }
+    public partial class grPatternInvisible : grPattern { }
+    public partial class grPatternSingle : grPattern { public grPatternSingle() { _patterns.Add(new grPatternLine(45, 1)); } }
+    public partial class grPatternDouble : grPattern { public grPatternDouble() { _patterns.Add(new grPatternLine(45, 1)); _patterns.Add(new grPatternLine(135, 1)); } }
+    public partial class grPatternBDiagonal : grPattern { public grPatternBDiagonal() { _patterns.Add(new grPatternLine(135, 1)); } }
+    public partial class grPatternFDiagonal : grPattern { public grPatternFDiagonal() { _patterns.Add(new grPatternLine(45, 1)); } }
+    public partial class grPatternCross : grPattern { public grPatternCross() { _patterns.Add(new grPatternLine(0, 1)); _patterns.Add(new grPatternLine(90, 1)); } }
+    public partial class grPatternDiagCross : grPattern { public grPatternDiagCross() { _patterns.Add(new grPatternLine(45, 1)); _patterns.Add(new grPatternLine(135, 1)); } }
+    public partial class grPatternHorizontal : grPattern { public grPatternHorizontal() { _patterns.Add(new grPatternLine(0, 1)); } }
+    public partial class grPatternVertical : grPattern { public grPatternVertical() { _patterns.Add(new grPatternLine(90, 1)); } }
 
     /// <summary>A polyline of the drawing data.</summary>
-    public class grPLine
+    public partial class grPLine
     {
         public gPoints Points = new gPoints();
         public grPLine() { }
         public grPLine(gPoints points) { Points = points; }
     }
 
-    public class grHatch
+    public partial class grHatch
     {
         public vdArray<grPLine> Childs = new vdArray<grPLine>();
         public vdArray<ClippingOperation> operationFlag = new vdArray<ClippingOperation>();

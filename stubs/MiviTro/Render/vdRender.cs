@@ -11,11 +11,11 @@ using Matrix = MiviTro.Geometry.Matrix;
 
 namespace MiviTro.Render
 {
-    public class vdRender
+    public partial class vdRender
     {
         public enum DrawStatus { Successed = 0, Failed = 1, Break = 2 }
-        public enum DisplayMode { SCREEN = 0, SCREEN_ACTION = 1, PRINT = 2, PRINT_MAX = 3, EXPORT = 4 }
-        public enum Mode { Wire2d = 0, Wire3d = 1, Hide = 2, Shade = 3, Render = 4 }
+        public enum DisplayMode { SCREEN = 0, SCREEN_ACTION = 1, PRINT = 2, PRINT_MAX = 3, EXPORT = 4, SCREEN_BITMAP_PIXEL_FORMAT = 5 }
+        public enum Mode { Wire2d = 0, Wire3d = 1, Hide = 2, Shade = 3, Render = 4, Wire2dGdiPlus = 5 }
         public Mode RenderMode { get; set; }
         public VdConstPerspectiveMod PerspectiveMod { get; set; }
         /// <summary>The section clips applied (none in this stand-in).</summary>
@@ -57,7 +57,7 @@ namespace MiviTro.Render
             mPens.Push(new vdGdiPenStyle(Color.White, 255));
         }
 
-        public vdRenderGlobalProperties GlobalProperties { get; } = new vdRenderGlobalProperties();
+        public vdRenderGlobalProperties GlobalProperties { get; set; } = new vdRenderGlobalProperties();
         public vdGdiPenStyles Palette { get; set; }
         public Color BkColor { get; set; } = Color.Black;
         /// <summary>The colour figures of the foreground colour (and colours too close to the background) are drawn with.</summary>
@@ -89,6 +89,7 @@ namespace MiviTro.Render
         public Matrix CurrentMatrix
         {
             get { Matrix m = new Matrix(); foreach (Matrix s in mMatrices.ToArray()) m.Multiply(s); return m; }
+            set { SetCurrentMatrix(value ?? new Matrix()); }
         }
         /// <summary>World to pixel (y down), for the current view.</summary>
         public Matrix World2Pixelmatrix
@@ -98,7 +99,7 @@ namespace MiviTro.Render
                 Matrix m = new Matrix();
                 m.TranslateMatrix(ViewCenter * -1.0);
                 m.ScaleMatrix(1.0 / PixelSize, -1.0 / PixelSize, 1.0);
-                m.TranslateMatrix(PixelArea.Width / 2.0, PixelArea.Height / 2.0, 0);
+                m.TranslateMatrix(PixelArea.Width / 2.0 + UpperLeft.X, PixelArea.Height / 2.0 + UpperLeft.Y, 0);
                 return m;
             }
         }
@@ -146,6 +147,35 @@ namespace MiviTro.Render
         public bool IsBoundaryClip(Box box) { return true; }
 
         public virtual void DrawPLine(object sender, gPoints points) { }
+        public virtual void DrawLine(object sender, gPoint sp, gPoint ep) { DrawPLine(sender, new gPoints { sp, ep }); }
+        /// <summary>A line without end (or a ray); not drawn by this stand-in.</summary>
+        public virtual void DrawInfinityLine(object sender, gPoint basept, Vector direction, bool isRay) { }
+        public virtual void DrawPLine(object sender, gPoints points, double thickness, PolylineFlag plineFlag)
+        {
+            if ((plineFlag & PolylineFlag.Closed) != 0 && points.Count > 1) { points = (gPoints)points.Clone(); points.Add(points[0]); }
+            DrawPLine(sender, points);
+        }
+        /// <summary>A text in the box of its style (the glyphs are drawn by the renders that can).</summary>
+        public virtual void DrawString(object sender, grTextStyle style, grTextStyleExtra extra, string str, Box textBox) { }
+        public virtual void DrawSolidPolygon(object sender, gPoints inpoints, PolygonType ptype) { vdArray<gPoints> a = new vdArray<gPoints>(); a.AddItem(inpoints); FillPolygons(sender, a); }
+        public virtual void DrawFace4(object sender, gPoint p1, gPoint p2, gPoint p3, gPoint p4, bool visible1, bool visible2, bool visible3, bool visible4)
+        {
+            gPoint[] p = { p1, p2, p3, p4, p1 };
+            bool[] v = { visible1, visible2, visible3, visible4 };
+            for (int i = 0; i < 4; i++) if (v[i]) DrawLine(sender, p[i], p[i + 1]);
+        }
+        /// <summary>Draws the faces (four 1-based indexes and a closing entry each; negative: hidden edge).</summary>
+        public virtual DrawStatus DrawPolyface(object sender, Int32Array FaceList, gPoints VertexList)
+        {
+            for (int i = 0; i + 3 < FaceList.Count; i += 5)
+            {
+                gPoint[] q = new gPoint[4];
+                for (int j = 0; j < 4; j++) { int k = Math.Abs(FaceList[i + j]) - 1; q[j] = k >= 0 && k < VertexList.Count ? VertexList[k] : null; }
+                if (q[0] == null || q[1] == null || q[2] == null || q[3] == null) continue;
+                DrawFace4(sender, q[0], q[1], q[2], q[3], FaceList[i] > 0, FaceList[i + 1] > 0, FaceList[i + 2] > 0, FaceList[i + 3] > 0);
+            }
+            return DrawStatus.Successed;
+        }
         /// <summary>Fills the outlines (even-odd) with the current pen colour.</summary>
         public virtual void FillPolygons(object sender, vdArray<gPoints> outlines) { }
         /// <summary>Draws the lines of a hatch pattern inside the outlines.</summary>
@@ -161,15 +191,25 @@ namespace MiviTro.Render
     public interface IvdRenderingView
     {
         MiviTro.Professional.vdCollections.vdSectionClips AppliedSections();
+        vdRenderGlobalProperties.SelectionPreviewFlags SelectionPreview { get; }
     }
 
-    public class RenderSelect : vdRender
+    public partial class RenderSelect : vdRender
     {
+        public enum SelectingMode { SingleSelect = 0, WindowRectangle = 1, CrossingWindowRectangle = 2, WindowPolygon = 3, CrossingWindowPolygon = 4, Fence = 5 }
+        /// <summary>The objects a pick found.</summary>
+        public partial class RenterSelectObjectArray : List<SelectedObject> { }
+        /// <summary>A picked figure and the figures it was reached through (the outermost first).</summary>
+        public partial class SelectedObject
+        {
+            public List<object> Path = new List<object>();
+            public object Outer() { return Path.Count == 0 ? null : Path[0]; }
+        }
         public bool IsOnsnapSelecting { get; set; }
     }
 
     /// <summary>The render of the OpenGL engine, which is not part of this stand-in (nothing draws through it).</summary>
-    public class vdrawglRender : vdRender
+    public partial class vdrawglRender : vdRender
     {
         public enum GroupIdFlag { None = 0, FillBk = 1, HatchBlock = 2 }
         readonly Stack<GroupIdFlag> mGroups = new Stack<GroupIdFlag>();
@@ -181,11 +221,11 @@ namespace MiviTro.Render
 namespace RenderFormats
 {
     /// <summary>A render that writes a file format; scan modes draw patterns as solid fills.</summary>
-    public class RenderFormat : MiviTro.Render.vdRender
+    public partial class RenderFormat : MiviTro.Render.vdRender
     {
         public bool IsScanMode { get; set; }
     }
-    public class SvgRender : RenderFormat
+    public partial class SvgRender : RenderFormat
     {
         [Flags] public enum SVGExportPropertiesFlags { None = 0, Default = 0, SolidFill2d_HatchMode = 1 }
     }

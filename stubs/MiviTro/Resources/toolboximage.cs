@@ -2,5 +2,5 @@
 // their toolbox bitmaps (no bitmaps are embedded, so the toolbox shows its default).
 namespace MiviTro.Professional.Resources
 {
-    public class toolboximage { }
+    public partial class toolboximage { }
 }

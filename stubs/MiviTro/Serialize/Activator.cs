@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace MiviTro.Serialize
 {
-    public static class Activator
+    public static partial class Activator
     {
         /// <summary>The folder of the component's resources (the folder of this assembly), ending with a separator.</summary>
         public static string GetResourcesDirectory()
@@ -27,6 +27,14 @@ namespace MiviTro.Serialize
             string f = GetResourcesDirectory() + Path.GetFileName(filename);
             return File.Exists(f) ? f : "";
         }
+        /// <summary>The number format values are read and written with (invariant).</summary>
+        public static System.Globalization.NumberFormatInfo GetNumberFormat() { return System.Globalization.NumberFormatInfo.InvariantInfo; }
+        public static readonly Type[] EmptyTypes = Type.EmptyTypes;
+        static readonly System.Collections.Generic.Dictionary<string, Assembly> mAssemblies = new System.Collections.Generic.Dictionary<string, Assembly>();
+        public static bool GetAssemply(string name, out Assembly assembly) { return mAssemblies.TryGetValue(name ?? "", out assembly); }
+        public static void AddAssemply(string name, Assembly assembly) { mAssemblies[name ?? ""] = assembly; }
+        /// <summary>Loads a native module by name: native modules are not loaded by this stand-in (IntPtr.Zero).</summary>
+        public static IntPtr DynamicLoadModule(string name, string folder) { return IntPtr.Zero; }
         public static Assembly LoadAssembly(string filename)
         {
             try { return Assembly.LoadFrom(filename); } catch { return null; }

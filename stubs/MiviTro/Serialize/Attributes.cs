@@ -6,34 +6,38 @@ using System.ComponentModel;
 namespace MiviTro.Serialize
 {
     [AttributeUsage(AttributeTargets.All)]
-    public class GlobalizedCategoryAttribute : CategoryAttribute
+    public partial class GlobalizedCategoryAttribute : CategoryAttribute
     {
         public GlobalizedCategoryAttribute(string category) : base(category) { }
     }
 
     [AttributeUsage(AttributeTargets.All)]
-    public class GlobalizedDisplayNameAttribute : DisplayNameAttribute
+    public partial class GlobalizedDisplayNameAttribute : DisplayNameAttribute
     {
         public GlobalizedDisplayNameAttribute(string name) : base(name) { }
     }
 
     [AttributeUsage(AttributeTargets.All)]
-    public class GlobalizedDescriptionAttribute : DescriptionAttribute
+    public partial class GlobalizedDescriptionAttribute : DescriptionAttribute
     {
         public GlobalizedDescriptionAttribute(string description) : base(description) { }
     }
 
     /// <summary>Marks a member that a script may read and write.</summary>
     [AttributeUsage(AttributeTargets.All)]
-    public class ScriptSerializeAttribute : Attribute
+    public partial class ScriptSerializeAttribute : Attribute
     {
         public ScriptSerializeAttribute() { }
         /// <summary>With the value written when the member holds its default.</summary>
         public ScriptSerializeAttribute(object defaultValue) { DefaultValue = defaultValue; }
         public object DefaultValue { get; }
+        /// <summary>The order the member is written in (-1: first).</summary>
+        public int SortId { get; set; }
+        /// <summary>True when the string is written character by character.</summary>
+        public bool CharacterAnalyzer { get; set; }
     }
 
     /// <summary>Marks a field that the object walker skips.</summary>
     [AttributeUsage(AttributeTargets.All)]
-    public class IgnoreFromObjectWalkerAttribute : Attribute { }
+    public partial class IgnoreFromObjectWalkerAttribute : Attribute { }
 }

@@ -8,17 +8,19 @@ using System.Globalization;
 namespace MiviTro.Serialize
 {
     /// <summary>Shows enum values by name.</summary>
-    public class EnumTypeConverter : EnumConverter
+    public partial class EnumTypeConverter : EnumConverter
     {
         public EnumTypeConverter(Type type) : base(type) { }
     }
     /// <summary>Edits a flags enum (by its text in this stand-in).</summary>
-    public class FlagEnumUIEditor : UITypeEditor
+    public partial class FlagEnumUIEditor : UITypeEditor
     {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context) { return UITypeEditorEditStyle.None; }
     }
+    /// <summary>Shows a collection as expandable, with its text (the item count).</summary>
+    public partial class CollectionTypeConverter : ExpandableObjectConverter { }
     /// <summary>Shows a value as expandable with no text of its own.</summary>
-    public class vdDummyExpandableConverter : ExpandableObjectConverter
+    public partial class vdDummyExpandableConverter : ExpandableObjectConverter
     {
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
@@ -26,7 +28,7 @@ namespace MiviTro.Serialize
         }
     }
     /// <summary>Shows a UTC time as local time.</summary>
-    public class UtcToLocalDateTimeTypeConverter : DateTimeConverter
+    public partial class UtcToLocalDateTimeTypeConverter : DateTimeConverter
     {
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
@@ -41,11 +43,11 @@ namespace MiviTro.Serialize
 namespace MiviTro.Geometry
 {
     /// <summary>Shows a length in the document's linear units.</summary>
-    public class DoubleLinearConverter : DoubleConverter { }
+    public partial class DoubleLinearConverter : DoubleConverter { }
     /// <summary>A length converter whose default is shown with decimals.</summary>
-    public class DoubleLinearConverterDecimalDefault : DoubleLinearConverter { }
+    public partial class DoubleLinearConverterDecimalDefault : DoubleLinearConverter { }
     /// <summary>Shows an angle (radians) in degrees.</summary>
-    public class DoubleAngularConverter : DoubleConverter
+    public partial class DoubleAngularConverter : DoubleConverter
     {
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
@@ -60,7 +62,7 @@ namespace MiviTro.Geometry
     }
     /// <summary>A direction or displacement in 3D.</summary>
     [Serializable]
-    public class Vector : gPoint
+    public partial class Vector : gPoint
     {
         public Vector() { }
         public Vector(double x, double y, double z) : base(x, y, z) { }
@@ -70,10 +72,10 @@ namespace MiviTro.Geometry
     }
     /// <summary>The placement of a drawing on the earth.</summary>
     [Serializable]
-    public class GPS
+    public partial class GPS
     {
         [Serializable]
-        public class GPS_MAP
+        public partial class GPS_MAP
         {
             public double Latitude, Longitude, Elevation;
         }
@@ -85,7 +87,7 @@ namespace MiviTro.Professional.Utilities
     using System.Windows.Forms;
     using MiviTro.Professional.vdObjects;
 
-    public static class TypeConverterUtilities
+    public static partial class TypeConverterUtilities
     {
         /// <summary>The document of the object the property grid shows (or the object itself), or null.</summary>
         public static vdDocument getDocument(ITypeDescriptorContext context)

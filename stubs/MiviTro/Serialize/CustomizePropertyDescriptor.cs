@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace MiviTro.Serialize
 {
-    public class CustomizePropertyDescriptor : PropertyDescriptor
+    public partial class CustomizePropertyDescriptor : PropertyDescriptor
     {
         readonly PropertyDescriptor mProp;
         public bool IsGridReadOnly;
@@ -30,7 +30,7 @@ namespace MiviTro.Serialize
     /// <summary>
     /// Expands a CAD object in the property grid with the globalized property list.
     /// </summary>
-    public class vdBaseObjectExpandableObjectConverter : ExpandableObjectConverter
+    public partial class vdBaseObjectExpandableObjectConverter : ExpandableObjectConverter
     {
         public static bool IsPropertiesReadOnly;
         public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)

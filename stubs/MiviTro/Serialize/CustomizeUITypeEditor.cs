@@ -5,7 +5,7 @@ using System.Drawing.Design;
 
 namespace MiviTro.Serialize
 {
-    public class CustomizeUITypeEditor : UITypeEditor
+    public partial class CustomizeUITypeEditor : UITypeEditor
     {
         /// <summary>Called first by EditValue overrides; raises nothing in this stand-in.</summary>
         protected virtual void ThrowEditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) { }

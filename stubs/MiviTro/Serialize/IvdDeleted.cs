@@ -5,4 +5,6 @@ namespace MiviTro.Serialize
     {
         bool Deleted { get; set; }
     }
+    /// <summary>An object that writes itself through a proxy of its own fields.</summary>
+    public interface IvdProxySerializer { }
 }

@@ -17,14 +17,17 @@ namespace MiviTro.Serialize
         bool DeSerialize(DeSerializer deserializer, string fieldname, object value);
     }
 
-    public class Serializer
+    public partial class Serializer
     {
         public vdExportFlagsEnum vdExportFlags;
         public readonly List<KeyValuePair<string, object>> Fields = new List<KeyValuePair<string, object>>();
         public void Serialize(object value, string name) { Fields.Add(new KeyValuePair<string, object>(name, value)); }
+        /// <summary>The format doubles are written with.</summary>
+        public string DoublePrecisionFormat = "R";
+        public static string DoubleToString(double value, string format) { return value.ToString(format, System.Globalization.CultureInfo.InvariantCulture); }
     }
 
-    public class DeSerializer
+    public partial class DeSerializer
     {
         public bool RecoverMode;
         public bool ContainsLargeRangeCharacters;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace MiviTro.WinMessages
 {
-    public static class Kernel32
+    public static partial class Kernel32
     {
         /// <summary>False: the stand-in takes the component's non-Windows paths everywhere.</summary>
         public static bool IsWindowsPlatform { get { return false; } }
@@ -14,10 +14,14 @@ namespace MiviTro.WinMessages
         public static bool IsMonoVM { get { return Type.GetType("Mono.Runtime") != null; } }
         /// <summary>Native libraries are not loaded: always IntPtr.Zero.</summary>
         public static IntPtr LoadLibrary(string fileName) { return IntPtr.Zero; }
+        public static IntPtr LoadLibrary(string fileName, string folder) { return IntPtr.Zero; }
+        /// <summary>The bytes of a native memory block; none come off Windows (empty).</summary>
+        public static byte[] HandleToBytes(IntPtr handle) { return new byte[0]; }
+        public static void GlobalFree(IntPtr handle) { }
         public static IntPtr GetProcAddress(IntPtr module, string name) { return IntPtr.Zero; }
     }
 
-    public static class MessageManager
+    public static partial class MessageManager
     {
         [StructLayout(LayoutKind.Sequential)]
         public struct MSG
@@ -26,7 +30,12 @@ namespace MiviTro.WinMessages
             public int message;
             public IntPtr wParam, lParam;
             public int time, pt_x, pt_y;
+            /// <summary>The answer to the message (non-zero: handled).</summary>
+            public IntPtr Result;
         }
+        /// <summary>The platforms the component tells apart (ordered: the ones above VDMONO are Windows and Mac).</summary>
+        public enum eOperatingSystem { VDLINUX = 0, VDMONO = 1, VDWINDOWS = 2, VDMAC = 3 }
+        public static eOperatingSystem GetOperatingSystem() { return Kernel32.IsMonoVM ? eOperatingSystem.VDMONO : eOperatingSystem.VDLINUX; }
         /// <summary>Which waiting messages break a long drawing.</summary>
         public enum BreakMessageMethod { None = 0, All = 1, ActionDraw = 2 }
         /// <summary>Off Windows the queue is not looked at: always empty.</summary>

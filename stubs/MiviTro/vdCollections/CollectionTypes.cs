@@ -15,21 +15,25 @@ namespace MiviTro.Professional.vdCollections
         int GetObjectRealPosition(object item);
         void RemoveAt(int index);
         void InsertAt(int index, object item);
+        bool RemoveItem(object item);
+        bool FindItem(object item);
+        void MakeIndexDictionary();
+        void ClearIndexDictionary();
     }
-    public interface IvdObjectCollectionAddItem { }
-    public interface IItemTypeCollection { Type ItemType { get; } }
+    /// <summary>A collection that takes an item of any type (it keeps those of its own).</summary>
+    public interface IvdObjectCollectionAddItem { void Add(object item); }
     public interface IvdBlocks { }
     public interface IvdCollectionMove { bool Move(int from, int to); }
     public interface IvdClearEraseItems { void ClearEraseItems(); }
 
     [Serializable]
-    public class StringArray : vdArray<string> { }
+    public partial class StringArray : vdArray<string> { }
 
     /// <summary>
     /// Copies figures into a target list (into the target's document), remembering which copy
     /// stands for which original.
     /// </summary>
-    public class ResolveReferenceObjects
+    public partial class ResolveReferenceObjects
     {
         readonly vdEntities mTarget;
         readonly Dictionary<vdFigure, vdFigure> mCopies = new Dictionary<vdFigure, vdFigure>();
@@ -40,6 +44,8 @@ namespace MiviTro.Professional.vdCollections
             vdFigure c;
             return item != null && mCopies.TryGetValue(item, out c) ? c : null;
         }
+        /// <summary>The copy of item (made now when not yet made).</summary>
+        public vdFigure AddReference(vdFigure item) { return GetNewAddedOfItem(item) ?? AddReference(item, false, false); }
         /// <summary>Copies item into the target (with the target's document) and returns the copy.</summary>
         public vdFigure AddReference(vdFigure item, bool keepHandle, bool keepOwner)
         {
@@ -53,17 +59,22 @@ namespace MiviTro.Professional.vdCollections
     }
 }
 
+namespace MiviTro.Generics
+{
+    public interface IItemTypeCollection { Type ItemType { get; } }
+}
+
 namespace MiviTro.Professional.ComponentModel
 {
     using System.ComponentModel;
     /// <summary>Shows the block table as its count.</summary>
-    public class BlocksTypeConverter : ExpandableObjectConverter { }
+    public partial class BlocksTypeConverter : ExpandableObjectConverter { }
 }
 
 namespace MiviTro.Professional.Components
 {
     /// <summary>The filters of the component's open and save dialogs (DXF only in this stand-in).</summary>
-    public static class vdOpenSaveDialog
+    public static partial class vdOpenSaveDialog
     {
         public static string GetOpenDialogFilter() { return "DXF files (*.dxf)|*.dxf"; }
         public static string GetSaveDialogFilter() { return "DXF files (*.dxf)|*.dxf"; }
@@ -73,7 +84,7 @@ namespace MiviTro.Professional.Components
 namespace MiviTro.Professional.Utilities
 {
     /// <summary>A progress meter a long loop reports to.</summary>
-    public class ProgressMeter
+    public partial class ProgressMeter
     {
         public string JobDescription { get; set; } = "";
         public void stop() { }

@@ -9,7 +9,7 @@ using MiviTro.Professional.vdPrimaries;
 namespace MiviTro.Professional.vdCollections
 {
     [Serializable]
-    public class vdEntities : vdGenericCollection<vdFigure>
+    public partial class vdEntities : vdGenericCollection<vdFigure>
     {
         public vdEntities() { }
         /// <summary>The figures belong to what owns the list (a layout or a block).</summary>
@@ -26,6 +26,13 @@ namespace MiviTro.Professional.vdCollections
         {
             foreach (vdFigure f in mItems) f.InternalDeleteNoCheck();
             RemoveAll();
+        }
+        public Box GetBoundingBox(bool visibleOnly, bool ignoreEmpty, bool fireMeterProgress) { return GetBoundingBox(visibleOnly, ignoreEmpty); }
+        /// <summary>Draws the figures (the visible ones) on the render; the sections and lights are not applied by this stand-in.</summary>
+        public static MiviTro.Render.vdRender.DrawStatus DrawScene(vdDocument document, vdSectionClips sections, vdLights lights, vdEntities entities, MiviTro.Render.vdRender render, bool fireMeterProgress)
+        {
+            foreach (vdFigure f in entities) if (f.IsVisible() && f.Draw(render) == MiviTro.Render.vdRender.DrawStatus.Break) return MiviTro.Render.vdRender.DrawStatus.Break;
+            return MiviTro.Render.vdRender.DrawStatus.Successed;
         }
         public Box GetBoundingBox(bool visibleOnly, bool ignoreEmpty)
         {
@@ -49,14 +56,14 @@ namespace MiviTro.Professional.vdCollections
     public delegate void UserChangedEventHandler(object sender);
 
     /// <summary>The section planes a view is cut with; none are applied by this stand-in.</summary>
-    public class vdSectionClips : vdGenericCollection<vdPrimary>
+    public partial class vdSectionClips : vdGenericCollection<vdPrimary>
     {
         public bool IsSectionVisible(gPoint point) { return true; }
     }
 
     /// <summary>A list of figures picked by the user or the program.</summary>
     [Serializable]
-    public class vdSelection : vdGenericCollection<vdFigure>, INamedObject
+    public partial class vdSelection : vdGenericCollection<vdFigure>, INamedObject
     {
         public enum AddItemCheck { Nochecking = 0, RemoveInVisibleEntities = 1, IsLockLayer = 2 }
         public vdSelection() { }
@@ -115,7 +122,7 @@ namespace MiviTro.Professional.vdCollections
     }
 
     [Serializable]
-    public class vdSelections : vdNamedTable<vdSelection>
+    public partial class vdSelections : vdNamedTable<vdSelection>
     {
         public vdSelection Add(string name)
         {

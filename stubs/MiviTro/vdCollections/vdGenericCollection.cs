@@ -10,7 +10,7 @@ using MiviTro.Serialize;
 namespace MiviTro.Professional.vdCollections
 {
     [Serializable]
-    public class vdGenericCollection<T> : vdBaseObject, IEnumerable<T> where T : class
+    public partial class vdGenericCollection<T> : vdBaseObject, IEnumerable<T> where T : class
     {
         protected readonly List<T> mItems = new List<T>();
 
@@ -98,10 +98,28 @@ namespace MiviTro.Professional.vdCollections
         string Name { get; set; }
     }
 
+    /// <summary>A table whose items can be renamed (false when the name is taken by another item).</summary>
+    public interface IvdNamedTable<T> { bool Rename(T obj, string newName); }
+
     /// <summary>A collection whose items are found by name (ignoring case).</summary>
     [Serializable]
-    public class vdNamedTable<T> : vdGenericCollection<T> where T : class, INamedObject
+    public partial class vdNamedTable<T> : vdGenericCollection<T>, IvdNamedTable<T> where T : class, INamedObject
     {
+        public bool Add(T item) { return AddItem(item); }
+        /// <summary>A new item of the name, added; null when the name is taken.</summary>
+        public T Add(string name)
+        {
+            if (FindName(name) != null) return null;
+            T t = (T)System.Activator.CreateInstance(typeof(T), true);
+            t.Name = name;
+            return AddItem(t) ? t : null;
+        }
+        public void Clear() { RemoveAll(); }
+        public bool Rename(T obj, string newName)
+        {
+            T other = FindName(newName);
+            return other == null || other == obj;
+        }
         public T FindName(string name)
         {
             if (name == null) return null;

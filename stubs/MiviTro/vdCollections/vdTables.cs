@@ -12,7 +12,7 @@ namespace MiviTro.Professional.vdCollections
 {
     /// <summary>A table of named objects with default entries that cannot be removed.</summary>
     [Serializable]
-    public abstract class vdTableCollection<T> : vdNamedTable<T> where T : vdNamedPrimary, new()
+    public abstract partial class vdTableCollection<T> : vdNamedTable<T> where T : vdNamedPrimary, new()
     {
         /// <summary>The names of the default entries.</summary>
         protected virtual string[] DefaultNames { get { return new string[0]; } }
@@ -53,7 +53,7 @@ namespace MiviTro.Professional.vdCollections
     }
 
     [Serializable]
-    public class vdLayers : vdTableCollection<vdLayer>
+    public partial class vdLayers : vdTableCollection<vdLayer>
     {
         protected override string[] DefaultNames { get { return new[] { "0" }; } }
         /// <summary>The layer "0".</summary>
@@ -61,7 +61,7 @@ namespace MiviTro.Professional.vdCollections
     }
 
     [Serializable]
-    public class vdLineTypes : vdTableCollection<vdLineType>
+    public partial class vdLineTypes : vdTableCollection<vdLineType>
     {
         protected override string[] DefaultNames { get { return new[] { "ByLayer", "ByBlock", "Solid" }; } }
         public vdLineType Solid { get { return FindName("Solid") ?? Add("Solid"); } }
@@ -86,35 +86,35 @@ namespace MiviTro.Professional.vdCollections
     }
 
     [Serializable]
-    public class vdTextstyles : vdTableCollection<vdTextstyle>
+    public partial class vdTextstyles : vdTableCollection<vdTextstyle>
     {
         protected override string[] DefaultNames { get { return new[] { "Standard" }; } }
         public vdTextstyle Standard { get { return FindName("Standard") ?? Add("Standard"); } }
     }
 
     [Serializable]
-    public class vdDimstyles : vdTableCollection<vdDimstyle>
+    public partial class vdDimstyles : vdTableCollection<vdDimstyle>
     {
         protected override string[] DefaultNames { get { return new[] { "Standard" }; } }
     }
 
     [Serializable]
-    public class vdMultilineStyles : vdTableCollection<vdMultilineStyle>
+    public partial class vdMultilineStyles : vdTableCollection<vdMultilineStyle>
     {
         protected override string[] DefaultNames { get { return new[] { "Standard" }; } }
     }
 
     [Serializable]
-    public class vdImages : vdTableCollection<vdImageDef> { }
+    public partial class vdImages : vdTableCollection<vdImageDef> { }
 
     [Serializable]
-    public class vdGroups : vdTableCollection<vdGroup> { }
+    public partial class vdGroups : vdTableCollection<vdGroup> { }
 
     [Serializable]
-    public class vdLights : vdNamedTable<vdLight> { }
+    public partial class vdLights : vdNamedTable<vdLight> { }
 
     [Serializable]
-    public class vdProxyClasses : vdGenericCollection<vdProxyClass>
+    public partial class vdProxyClasses : vdGenericCollection<vdProxyClass>
     {
         public vdProxyClass FindName(string commonName)
         {
@@ -124,7 +124,7 @@ namespace MiviTro.Professional.vdCollections
     }
 
     [Serializable]
-    public class vdHatchPatterns : vdTableCollection<vdHatchPattern>
+    public partial class vdHatchPatterns : vdTableCollection<vdHatchPattern>
     {
         protected override string[] DefaultNames { get { return new[] { "SOLID" }; } }
 

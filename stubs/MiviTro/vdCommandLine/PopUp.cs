@@ -13,7 +13,7 @@ namespace MiviTro.Professional.vdCommandLine
     public interface IvdCommandLine { }
     public interface IvdCommandLineEvents { }
 
-    internal class PopUp : Form
+    internal partial class PopUp : Form
     {
         internal Font mPopupFormFont = new Font("Arial", 9f);
         internal SolidBrush mPopuphighlightColor = new SolidBrush(SystemColors.Highlight);

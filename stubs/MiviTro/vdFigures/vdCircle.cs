@@ -7,7 +7,7 @@ using MiviTro.Professional.vdPrimaries;
 namespace MiviTro.Professional.vdFigures
 {
     [Serializable]
-    public class vdCircle : vdCurve
+    public partial class vdCircle : vdCurve
     {
         gPoint mCenter = new gPoint();
         public vdCircle() { }
@@ -43,7 +43,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>An arc from StartAngle to EndAngle (radians, counter clockwise).</summary>
     [Serializable]
-    public class vdArc : vdCurve
+    public partial class vdArc : vdCurve
     {
         gPoint mCenter = new gPoint();
         public vdArc() { }
@@ -85,7 +85,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>An ellipse (or elliptic arc) of half axes MajorLength and MinorLength, the major axis at MajorAngle.</summary>
     [Serializable]
-    public class vdEllipse : vdCurve
+    public partial class vdEllipse : vdCurve
     {
         gPoint mCenter = new gPoint();
         public vdEllipse() { }
@@ -133,7 +133,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>A rectangle from InsertionPoint, Width by Height, turned by Rotation.</summary>
     [Serializable]
-    public class vdRect : vdCurve
+    public partial class vdRect : vdCurve
     {
         gPoint mIns = new gPoint();
         public vdRect() { }

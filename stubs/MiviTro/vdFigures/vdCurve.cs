@@ -16,7 +16,7 @@ namespace MiviTro.Professional.vdFigures
     }
 
     [Serializable]
-    public abstract class vdCurve : vdFigure, IvdHatchFigure
+    public abstract partial class vdCurve : vdFigure, IvdHatchFigure
     {
         vdHatchProperties mHatchProperties;
 
@@ -32,7 +32,8 @@ namespace MiviTro.Professional.vdFigures
                 value.InternalSetOwner(this);
             }
         }
-        public double Thickness { get; set; }
+        public double Thickness { get { return mThickness; } set { mThickness = value; } }
+        internal double mThickness;
 
         /// <summary>The outline as points in the figure's own coordinates (world here).</summary>
         public gPoints GetSamplePointsThis(int curveResolution, double pixelSize) { return GetSamplePoints(); }

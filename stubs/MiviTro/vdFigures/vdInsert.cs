@@ -10,7 +10,7 @@ using MiviTro.Render;
 namespace MiviTro.Professional.vdFigures
 {
     [Serializable]
-    public class vdInsert : vdFigure
+    public partial class vdInsert : vdFigure
     {
         vdBlock mBlock;
         gPoint mIns = new gPoint();

@@ -7,7 +7,7 @@ using MiviTro.Professional.vdPrimaries;
 namespace MiviTro.Professional.vdFigures
 {
     [Serializable]
-    public class vdLine : vdCurve
+    public partial class vdLine : vdCurve
     {
         gPoint mStart = new gPoint(), mEnd = new gPoint();
         public vdLine() { }

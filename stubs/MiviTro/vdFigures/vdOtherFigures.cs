@@ -15,7 +15,7 @@ namespace MiviTro.Professional.vdFigures
 {
     /// <summary>A linear dimension between two points, drawn as its dimension line and measured text.</summary>
     [Serializable]
-    public class vdDimension : vdFigure
+    public partial class vdDimension : vdFigure
     {
         public vdDimension() { }
         public vdDimension(vdDocument doc) { SetUnRegisterDocument(doc); setDocumentDefaults(); }
@@ -46,7 +46,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>An image definition placed at InsertionPoint, Width wide (Height 0 keeps the image's proportions).</summary>
     [Serializable]
-    public class vdImage : vdFigure
+    public partial class vdImage : vdFigure
     {
         public vdImage() { }
         public vdImage(vdDocument doc, vdImageDef imageDefinition, gPoint insertionPoint, double width, double height)
@@ -82,7 +82,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>A named light of the document; it draws nothing.</summary>
     [Serializable]
-    public class vdLight : vdFigure, INamedObject
+    public partial class vdLight : vdFigure, INamedObject
     {
         public string Name { get; set; } = "";
         public gPoint Position { get; set; } = new gPoint();
@@ -99,7 +99,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>Parallel lines along a path; mFillpts holds the outlines of its fill.</summary>
     [Serializable]
-    public class vdMultiline : vdFigure
+    public partial class vdMultiline : vdFigure
     {
         internal vdArray<gPoints> mFillpts = new vdArray<gPoints>();
         public Vertexes VertexList { get; set; } = new Vertexes();
@@ -117,7 +117,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>A set of outlines (each a chain of curves) combined into one hatch.</summary>
     [Serializable]
-    public class vdPolyhatch : vdFigure, IvdHatchFigure
+    public partial class vdPolyhatch : vdFigure, IvdHatchFigure
     {
         vdHatchProperties mHatchProperties;
         public vdCurvesCollection PolyCurves { get; } = new vdCurvesCollection();
@@ -152,9 +152,59 @@ namespace MiviTro.Professional.vdFigures
         public override void Transformby(Matrix mat) { foreach (vdCurves cs in PolyCurves) foreach (vdCurve c in cs) c.Transformby(mat); }
     }
 
+    /// <summary>A mesh of faces: the vertexes and, per face, four 1-based vertex indexes (negative: hidden edge) and a closing -1.</summary>
+    [Serializable]
+    public partial class vdPolyface : vdFigure
+    {
+        public vdPolyface() { }
+        public vdPolyface(vdDocument doc) { SetUnRegisterDocument(doc); setDocumentDefaults(); }
+        public gPoints VertexList { get; set; } = new gPoints();
+        public Int32Array FaceList { get; set; } = new Int32Array();
+        /// <summary>Texture coordinates (u, v per vertex).</summary>
+        public DoubleArray TexCoords { get; set; } = new DoubleArray();
+        public PolyFaceFlags Flag { get; set; }
+        public vdArray<vdMappedImage> MappedImages { get; } = new vdArray<vdMappedImage>();
+        /// <summary>The colours of the vertexes (when IsIndexed).</summary>
+        public vdGradientColors GradientColors { get; } = new vdGradientColors();
+        /// <summary>Orders the faces by their first vertex index.</summary>
+        public void SortFaceList()
+        {
+            System.Collections.Generic.List<int[]> faces = new System.Collections.Generic.List<int[]>();
+            for (int i = 0; i + 4 < FaceList.Count; i += 5) faces.Add(new[] { FaceList[i], FaceList[i + 1], FaceList[i + 2], FaceList[i + 3], FaceList[i + 4] });
+            faces.Sort((a, b) => Math.Abs(a[0]).CompareTo(Math.Abs(b[0])));
+            FaceList.RemoveAll();
+            foreach (int[] f in faces) foreach (int v in f) FaceList.AddItem(v);
+        }
+        protected override void GetBounds(Box box) { foreach (gPoint p in VertexList) box.AddPoint(p); }
+        public override vdRender.DrawStatus Draw(vdRender render)
+        {
+            if (!IsVisible()) return vdRender.DrawStatus.Successed;
+            render.PushFigure(this);
+            for (int i = 0; i + 4 < FaceList.Count; i += 5)
+            {
+                gPoints f = new gPoints();
+                for (int j = 0; j < 4; j++) { int k = Math.Abs(FaceList[i + j]) - 1; if (k >= 0 && k < VertexList.Count) f.Add(VertexList[k]); }
+                if (f.Count > 0) { f.Add(f[0]); render.DrawPLine(this, f); }
+            }
+            render.PopFigure();
+            return vdRender.DrawStatus.Successed;
+        }
+        public override void Transformby(Matrix mat) { for (int i = 0; i < VertexList.Count; i++) VertexList[i] = mat.Transform(VertexList[i]); }
+    }
+
+    [Flags] public enum PolyFaceFlags { None = 0, MultiTexture = 1 }
+    /// <summary>Colours given per vertex.</summary>
+    public class vdGradientColors
+    {
+        readonly System.Collections.Generic.Dictionary<int, System.Drawing.Color> mColors = new System.Collections.Generic.Dictionary<int, System.Drawing.Color>();
+        public bool IsIndexed { get; set; }
+        public void SetAt(int index, System.Drawing.Color color) { mColors[index] = color; }
+        public System.Drawing.Color GetAt(int index) { System.Drawing.Color c; return mColors.TryGetValue(index, out c) ? c : System.Drawing.Color.Empty; }
+    }
+
     /// <summary>A view of the model space placed on a paper layout.</summary>
     [Serializable]
-    public class vdViewport : vdFigure
+    public partial class vdViewport : vdFigure
     {
         public gPoint Center { get; set; } = new gPoint();
         public double Width { get; set; }
@@ -169,7 +219,7 @@ namespace MiviTro.Professional.vdCollections
 {
     /// <summary>A chain of curves forming one outline of a hatch.</summary>
     [Serializable]
-    public class vdCurves : vdGenericCollection<vdFigures.vdCurve>
+    public partial class vdCurves : vdGenericCollection<vdFigures.vdCurve>
     {
         public bool Deleted { get; set; }
         public ClippingOperation Operation { get; set; } = ClippingOperation.XOr;
@@ -183,5 +233,5 @@ namespace MiviTro.Professional.vdCollections
     }
 
     [Serializable]
-    public class vdCurvesCollection : vdGenericCollection<vdCurves> { }
+    public partial class vdCurvesCollection : vdGenericCollection<vdCurves> { }
 }

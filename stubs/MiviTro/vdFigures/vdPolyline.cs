@@ -10,7 +10,7 @@ using MiviTro.Professional.vdPrimaries;
 namespace MiviTro.Professional.vdFigures
 {
     [Serializable]
-    public class vdPolyline : vdCurve
+    public partial class vdPolyline : vdCurve
     {
         Vertexes mVertexList = new Vertexes();
         public vdPolyline() { }

@@ -12,8 +12,10 @@ namespace MiviTro.Professional.vdFigures
 {
     /// <summary>A line of text; InsertionPoint is the point the justification refers to.</summary>
     [Serializable]
-    public class vdText : vdFigure
+    public partial class vdText : vdFigure
     {
+        /// <summary>The text style values a text overrides.</summary>
+        [Flags] public enum ExtraOverideFlags { None = 0, Bold = 1, Oblique = 2, TextLine = 4 }
         gPoint mIns = new gPoint();
         public vdText() { }
         public vdText(vdDocument doc) { SetUnRegisterDocument(doc); setDocumentDefaults(); if (doc != null) Style = doc.ActiveTextStyle; }
@@ -84,7 +86,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>An attribute definition of a block: a tag whose value each insert fills in.</summary>
     [Serializable]
-    public class vdAttribDef : vdText
+    public partial class vdAttribDef : vdText
     {
         public vdAttribDef() { }
         public vdAttribDef(vdDocument doc) : base(doc) { }
@@ -104,7 +106,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>The value of an attribute on an insert.</summary>
     [Serializable]
-    public class vdAttrib : vdText
+    public partial class vdAttrib : vdText
     {
         public vdAttrib() { }
         public vdAttrib(vdDocument doc) : base(doc) { }
@@ -122,7 +124,7 @@ namespace MiviTro.Professional.vdFigures
     }
 
     [Serializable]
-    public class vdAttribs : vdGenericCollection<vdAttrib>
+    public partial class vdAttribs : vdGenericCollection<vdAttrib>
     {
         public vdAttrib FindTagName(string tag)
         {
@@ -133,7 +135,7 @@ namespace MiviTro.Professional.vdFigures
 
     /// <summary>A point marker.</summary>
     [Serializable]
-    public class vdPoint : vdFigure
+    public partial class vdPoint : vdFigure
     {
         gPoint mIns = new gPoint();
         public vdPoint() { }

@@ -10,7 +10,7 @@ namespace MiviTro.Professional.vdObjects
 {
     [Serializable]
     [TypeConverter(typeof(vdBaseObjectExpandableObjectConverter))]
-    public abstract class vdBaseObject : MiviTro.Serialize.BaseObject, IVDSerialise
+    public abstract partial class vdBaseObject : MiviTro.Serialize.BaseObject, IVDSerialise
     {
         vdDocument mDocument;
         vdBaseObject mOwner;
@@ -37,6 +37,8 @@ namespace MiviTro.Professional.vdObjects
         [Browsable(false)]
         public vdXProperties XPropertiesRef { get { return mXProperties == null || mXProperties.Count == 0 ? null : mXProperties; } }
 
+        /// <summary>Registers the object in the document it was given.</summary>
+        public void Register() { if (mDocument != null) SetDocument(mDocument, false); }
         /// <summary>Gives the object its document without registering it there.</summary>
         public void SetUnRegisterDocument(vdDocument document) { SetDocument(document, true); }
 

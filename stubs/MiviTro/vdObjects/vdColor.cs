@@ -8,9 +8,9 @@ using MiviTro.Serialize;
 namespace MiviTro.Professional.vdObjects
 {
     [Serializable]
-    public class vdColor : vdBaseObject
+    public partial class vdColor : vdBaseObject
     {
-        public enum ColorType { ByLayer = 0, ByBlock = 1, ByColor = 2, ByColorIndex = 3, Foreground = 4 }
+        public enum ColorType { ByLayer = 0, ByBlock = 1, ByColor = 2, ByColorIndex = 3, Foreground = 4, Background = 5 }
 
         ColorType mColorFlag = ColorType.ByLayer;
         Color mSystemColor = Color.White;
@@ -36,9 +36,9 @@ namespace MiviTro.Professional.vdObjects
             get { return mColorFlag == ColorType.ByColorIndex ? mColorIndex : -1; }
             set { mColorIndex = value; mColorFlag = ColorType.ByColorIndex; }
         }
-        public byte Red { get { return SystemColor.R; } }
-        public byte Green { get { return SystemColor.G; } }
-        public byte Blue { get { return SystemColor.B; } }
+        public byte Red { get { return SystemColor.R; } set { Color c = SystemColor; SystemColor = Color.FromArgb(c.A, value, c.G, c.B); } }
+        public byte Green { get { return SystemColor.G; } set { Color c = SystemColor; SystemColor = Color.FromArgb(c.A, c.R, value, c.B); } }
+        public byte Blue { get { return SystemColor.B; } set { Color c = SystemColor; SystemColor = Color.FromArgb(c.A, c.R, c.G, value); } }
 
         /// <summary>The colour a figure is drawn with, given the colour of its layer.</summary>
         public Color GetDrawColor(vdColor layerColor, Color foreground)
@@ -106,7 +106,7 @@ namespace MiviTro.Professional.vdObjects
     /// The colours of the palette indexes: index i is the usual CAD colour number i + 1 (so index 6,
     /// number 7, is the foreground colour).
     /// </summary>
-    public static class vdPalette
+    public static partial class vdPalette
     {
         static readonly Color[] mBase = { Color.Black, Color.Red, Color.Yellow, Color.Lime, Color.Cyan, Color.Blue, Color.Magenta, Color.White, Color.FromArgb(128, 128, 128), Color.FromArgb(192, 192, 192) };
 

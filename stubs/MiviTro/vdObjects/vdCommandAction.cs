@@ -8,7 +8,7 @@ using MiviTro.Professional.vdPrimaries;
 
 namespace MiviTro.Professional.vdObjects
 {
-    public class vdCommandAction
+    public partial class vdCommandAction
     {
         /// <summary>The selection that CmdSelect fills.</summary>
         public const string PreviousSelectionName = "VDRAW_PREVIOUS_SELSET";
@@ -61,6 +61,8 @@ namespace MiviTro.Professional.vdObjects
         }
         /// <summary>Attaches a drawing file as an external reference (not supported: no figures are added).</summary>
         public bool CmdXref(object fileName) { mDocument.RaiseGenericError("CmdXref", "External references are not supported"); return false; }
+        /// <summary>Attaches (A), binds (B), reloads (R), detaches (D) or unloads (U) an external reference; not supported here (false).</summary>
+        public bool CmdXref(string action, string fileName, object insertionPoint, object scales, object rotation, int flags) { return CmdXref(fileName); }
 
         /// <summary>The document's own commands that a command string can run.</summary>
         public bool ExecuteCommand(string command)
@@ -78,15 +80,15 @@ namespace MiviTro.Professional.vdObjects
     }
 
     /// <summary>Undo groups are counted only: the stand-in keeps no undo.</summary>
-    public class vdUndoHistory
+    public partial class vdUndoHistory
     {
         readonly Stack<bool> mEnable = new Stack<bool>();
         int mGroups;
         public bool IsInAction { get { return false; } }
         public bool Enable { get { return mEnable.Count == 0 || mEnable.Peek(); } }
-        public void StoreUndoGroup(bool begin) { mGroups += begin ? 1 : -1; }
-        public void StoreUndoGroup(bool begin, string name) { StoreUndoGroup(begin); }
-        public void PushEnable(bool enable) { mEnable.Push(enable); }
+        public void StoreUndoGroup(bool addGroup) { mGroups += addGroup ? 1 : -1; }
+        public void StoreUndoGroup(bool addGroup, string name) { StoreUndoGroup(addGroup); }
+        public void PushEnable(bool state) { mEnable.Push(state); }
         public void PopEnable() { if (mEnable.Count > 0) mEnable.Pop(); }
         public void Clear() { mGroups = 0; mEnable.Clear(); }
         /// <summary>Keeps the old value of an object's property for undo (not kept by this stand-in).</summary>
@@ -94,22 +96,22 @@ namespace MiviTro.Professional.vdObjects
     }
 
     /// <summary>Passes the progress of a long job to the document's progress events.</summary>
-    public class vdMeterProgress
+    public partial class vdMeterProgress
     {
         readonly vdDocument mDocument;
         long mLimit, mPos;
         string mJob = "";
         public vdMeterProgress(vdDocument document) { mDocument = document; }
-        public void start(string job, long limit) { mJob = job; mLimit = Math.Max(1, limit); mPos = 0; mDocument.RaiseProgressStart(job, limit); }
-        public void Progress() { mPos++; mDocument.RaiseProgress(Math.Min(100, mPos * 100 / Math.Max(1, mLimit)), mJob); }
-        public void stop() { mDocument.RaiseProgressStop(mJob); }
+        public void start(string job, long limit) { mJob = job; mLimit = Math.Max(1, limit); mPos = 0; if (mDocument != null) mDocument.RaiseProgressStart(job, limit); }
+        public void Progress() { mPos++; if (mDocument != null) mDocument.RaiseProgress(Math.Min(100, mPos * 100 / Math.Max(1, mLimit)), mJob); }
+        public void stop() { if (mDocument != null) mDocument.RaiseProgressStop(mJob); }
     }
 
     /// <summary>The document's table of object GUIDs.</summary>
-    public class vdDocumentGuidTable : MiviTro.Serialize.vdGuidTable { }
+    public partial class vdDocumentGuidTable : MiviTro.Serialize.vdGuidTable { }
 
     /// <summary>The drawings attached as external references; none are loaded by this stand-in.</summary>
-    public class vdExternalReferences
+    public partial class vdExternalReferences : System.Collections.Generic.IEnumerable<vdDocument>
     {
         readonly vdDocument mDocument;
         public vdExternalReferences(vdDocument document) { mDocument = document; }

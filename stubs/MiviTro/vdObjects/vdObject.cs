@@ -7,7 +7,7 @@ using MiviTro.Serialize;
 namespace MiviTro.Professional.vdObjects
 {
     [Serializable]
-    public abstract class vdObject : vdBaseObject
+    public abstract partial class vdObject : vdBaseObject
     {
         vdHandle mHandle = new vdHandle();
 

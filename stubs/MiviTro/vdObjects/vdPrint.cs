@@ -11,7 +11,7 @@ namespace MiviTro.Professional.vdObjects
 {
     /// <summary>Printed units per drawing units.</summary>
     [Serializable]
-    public class PrinterScale
+    public partial class PrinterScale
     {
         public double PrintUnits = 1.0, DrawingUnits = 1.0;
         public PrinterScale() { }
@@ -20,18 +20,39 @@ namespace MiviTro.Professional.vdObjects
         public double Value { get { return DrawingUnits == 0 ? 1.0 : PrintUnits / DrawingUnits; } }
     }
 
+    /// <summary>Paper margins in hundredths of an inch.</summary>
     [Serializable]
-    public class vdPrint : vdBaseObject
+    public partial class MARGINS
+    {
+        public int Left, Right, Top, Bottom;
+        public MARGINS() { }
+        public MARGINS(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+    }
+
+    [Serializable]
+    public partial class vdPrint : vdBaseObject
     {
         readonly vdLayout mLayout;
         public vdPrint(vdLayout layout) { mLayout = layout; }
+        /// <summary>A printer of no layout yet (SetLayout gives it one).</summary>
+        public vdPrint() { }
+        /// <summary>A copy of the settings of another printer, for the same layout.</summary>
+        public vdPrint(vdPrint from)
+        {
+            mLayout = from.mLayout; mOtherLayout = from.mOtherLayout; SetUnRegisterDocument(from.Document);
+            PrinterName = from.PrinterName; paperSize = from.paperSize; LandScape = from.LandScape;
+            margins = new MARGINS(from.margins.Left, from.margins.Right, from.margins.Top, from.margins.Bottom);
+            PrintScale = new PrinterScale(from.PrintScale.PrintUnits, from.PrintScale.DrawingUnits);
+            PrintWindow = new Box(from.PrintWindow); PaperOffset = new gPoint(from.PaperOffset);
+            Copies = from.Copies; OutInBlackWhite = from.OutInBlackWhite; ColorPalette = from.ColorPalette; LineWeights = from.LineWeights; Resolution = from.Resolution;
+        }
 
         public string PrinterName { get; set; } = "";
         /// <summary>The paper in hundredths of an inch, portrait.</summary>
         public Rectangle paperSize { get; set; } = new Rectangle(0, 0, 827, 1169);
         public bool LandScape { get; set; }
         /// <summary>Margins in hundredths of an inch.</summary>
-        public Margins margins { get; set; } = new Margins(0, 0, 0, 0);
+        public MARGINS margins { get; set; } = new MARGINS(0, 0, 0, 0);
         public PrinterScale PrintScale { get; set; } = new PrinterScale();
         /// <summary>The drawing area to print (drawing units).</summary>
         public Box PrintWindow { get; set; } = new Box();
@@ -50,7 +71,7 @@ namespace MiviTro.Professional.vdObjects
             }
         }
         /// <summary>The print area becomes the extent of the layout's visible figures.</summary>
-        public void PrintExtents() { PrintWindow = mLayout.Entities.GetBoundingBox(true, true); }
+        public void PrintExtents() { PrintWindow = Layout.Entities.GetBoundingBox(true, true); }
         /// <summary>The scale that fits the print area on the printable area.</summary>
         public void PrintScaleToFit()
         {
@@ -76,7 +97,7 @@ namespace MiviTro.Professional.vdObjects
         {
             if (PrintWindow.IsEmpty) PrintExtents();
             if (PrinterName != null && PrinterName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
-                return PdfPlotter.Write(this, mLayout, PrinterName);
+                return PdfPlotter.Write(this, Layout, PrinterName);
             try
             {
                 using (PrintDocument pd = new PrintDocument())
@@ -84,7 +105,7 @@ namespace MiviTro.Professional.vdObjects
                     if (!string.IsNullOrEmpty(PrinterName)) pd.PrinterSettings.PrinterName = PrinterName;
                     if (!pd.PrinterSettings.IsValid) { if (Document != null) Document.RaiseGenericError("PrintOut", "Printer not found: " + PrinterName); return false; }
                     pd.DefaultPageSettings.Landscape = LandScape;
-                    pd.DefaultPageSettings.Margins = margins;
+                    pd.DefaultPageSettings.Margins = new Margins(margins.Left, margins.Right, margins.Top, margins.Bottom);
                     pd.PrintPage += (s, e) =>
                     {
                         // Page units are hundredths of an inch; the drawing is placed in millimetres.
@@ -114,7 +135,7 @@ namespace MiviTro.Professional.vdObjects
             double cx = PrintWindow.Min.x + (mm.Width / 2.0 - PaperOffset.x) / s, cy = PrintWindow.Min.y + (mm.Height / 2.0 - PaperOffset.y) / s;
             r.ViewCenter = new gPoint(cx, cy);
             g.TranslateTransform(leftMM, topMM);
-            foreach (vdFigure f in mLayout.Entities) f.Draw(r);
+            foreach (vdFigure f in Layout.Entities) f.Draw(r);
         }
     }
 }

@@ -7,7 +7,7 @@ using MiviTro.Serialize;
 namespace MiviTro.Professional.vdObjects
 {
     [Serializable]
-    public class vdXProperty : vdBaseObject, INamedObject
+    public partial class vdXProperty : vdBaseObject, INamedObject
     {
         public string Name { get; set; }
         public object PropValue { get; set; }
@@ -33,9 +33,11 @@ namespace MiviTro.Professional.vdObjects
 namespace MiviTro.Professional.vdCollections
 {
     [Serializable]
-    public class vdXProperties : vdNamedTable<MiviTro.Professional.vdObjects.vdXProperty>
+    public partial class vdXProperties : vdNamedTable<MiviTro.Professional.vdObjects.vdXProperty>
     {
         /// <summary>Adds the property; one already there with its name takes its value instead (names are keys).</summary>
+        /// <summary>Adds a property of the name and value.</summary>
+        public bool AddItem(string name, object value) { return AddItem(new MiviTro.Professional.vdObjects.vdXProperty { Name = name, PropValue = value }); }
         public override bool AddItem(MiviTro.Professional.vdObjects.vdXProperty item)
         {
             if (item == null) return false;

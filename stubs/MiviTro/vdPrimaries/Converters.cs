@@ -11,7 +11,7 @@ namespace MiviTro.Professional.vdPrimaries
     public interface IvdBlock { }
 
     /// <summary>Converts a table object to its name and back, through the document of the grid's object.</summary>
-    public class vdPrimaryTableObjectConverter : ExpandableObjectConverter
+    public partial class vdPrimaryTableObjectConverter : ExpandableObjectConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
@@ -22,7 +22,7 @@ namespace MiviTro.Professional.vdPrimaries
         }
     }
 
-    public class ImageDefTypeConverterNoExpand : TypeConverter
+    public partial class ImageDefTypeConverterNoExpand : TypeConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
@@ -32,7 +32,7 @@ namespace MiviTro.Professional.vdPrimaries
             return base.ConvertFrom(context, culture, value);
         }
     }
-    public class HatchPatternTypeConverterNoExpand : TypeConverter
+    public partial class HatchPatternTypeConverterNoExpand : TypeConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
@@ -56,7 +56,7 @@ namespace MiviTro.Professional.vdObjects
     public interface IvdFileProperties { }
 
     /// <summary>Plain file-name helpers.</summary>
-    public static class vdGlobals
+    public static partial class vdGlobals
     {
         public static string GetFileNameWithoutExtension(string fileName) { return System.IO.Path.GetFileNameWithoutExtension(fileName ?? ""); }
         public static string GetDirectoryName(string fileName) { return System.IO.Path.GetDirectoryName(fileName ?? "") ?? ""; }
@@ -66,5 +66,5 @@ namespace MiviTro.Professional.vdObjects
 namespace MiviTro.Professional.PropertyList
 {
     /// <summary>Edits a hatch in the property grid as an expandable object.</summary>
-    public class vdHatchPropertiesEditor : System.Drawing.Design.UITypeEditor { }
+    public partial class vdHatchPropertiesEditor : System.Drawing.Design.UITypeEditor { }
 }

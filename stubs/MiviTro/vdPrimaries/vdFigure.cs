@@ -16,7 +16,7 @@ namespace MiviTro.Professional.vdPrimaries
     public enum Draw3DFlagEnum { Default = 0, ExcludeFromList = 1 }
 
     [Serializable]
-    public abstract class vdFigure : vdPrimary, MiviTro.Professional.UndoRedo.IUpdate, IInvalidate
+    public abstract partial class vdFigure : vdPrimary, MiviTro.Professional.UndoRedo.IUpdate, IInvalidate
     {
         public enum VisibilityEnum { Visible = 0, Invisible = 1 }
 
@@ -37,7 +37,12 @@ namespace MiviTro.Professional.vdPrimaries
         public VisibilityEnum visibility { get; set; }
         /// <summary>Whether the figure shows its grip points (it is in the grip selection).</summary>
         public bool ShowGrips { get; set; }
-        public Draw3DFlagEnum Draw3DFlag { get; set; }
+        public Draw3DFlagEnum Draw3DFlag { get { return mDraw3DFlag; } set { mDraw3DFlag = value; } }
+        internal Draw3DFlagEnum mDraw3DFlag;
+        // The cached values of figures that keep them (the slice's texts): extent, grips and coordinate system.
+        internal Box mBoundBox = new Box();
+        internal gPoints mGipPoints;
+        internal Matrix mEcsMatrix;
         /// <summary>The groups the figure is in.</summary>
         [Browsable(false)]
         public List<vdGroup> BelongsTo { get { return mBelongsTo; } }
@@ -46,14 +51,17 @@ namespace MiviTro.Professional.vdPrimaries
         public virtual Matrix ECSMatrix { get { return new Matrix(); } }
 
         /// <summary>Takes the document's active layer, colour, line type and weight.</summary>
-        public override void setDocumentDefaults()
+        public override void setDocumentDefaults() { InternalsetDocumentDefaults(); }
+        /// <summary>Takes the document's settings; false when the figure has no document.</summary>
+        internal virtual bool InternalsetDocumentDefaults()
         {
             vdDocument d = Document;
-            if (d == null) return;
+            if (d == null) return false;
             mLayer = d.ActiveLayer;
             mPenColor = d.ActivePenColor.Clone();
             mLineType = d.ActiveLineType;
             LineWeight = d.ActiveLineWeight;
+            return true;
         }
 
         /// <summary>A link the figure opens.</summary>
@@ -90,26 +98,36 @@ namespace MiviTro.Professional.vdPrimaries
 
         /// <summary>The extent of the figure, computed on each call (points may be changed in place).</summary>
         [Browsable(false)]
-        public Box BoundingBox
+        public virtual Box BoundingBox
         {
             get { Box b = new Box(); GetBounds(b); return b; }
         }
-        /// <summary>Adds the figure's extent to box.</summary>
-        protected abstract void GetBounds(Box box);
+        /// <summary>Adds the figure's extent to box (figures that give their BoundingBox themselves add nothing here).</summary>
+        protected virtual void GetBounds(Box box) { }
+        /// <summary>The number of grip points the figure offers.</summary>
+        internal virtual int GetValidGripPointsItems() { gPoints p = GetGripPoints(); return p == null ? 0 : p.Count; }
+        /// <summary>Draws the grip at the index (the square of GripBox); the stand-in's views draw no grips.</summary>
+        protected virtual void DrawGrip(int index, Box GripBox, vdRender render) { }
+        /// <summary>Moves the grip points at the indexes; the figures of this stand-in keep their points.</summary>
+        public virtual void MoveGripPointsAt(Int32Array Indexes, double dx, double dy, double dz) { }
+        /// <summary>Adds the figure's snap points of the mode; the figures of this stand-in offer none.</summary>
+        public virtual bool getOsnapPoints(Matrix object2viewcs, OsnapMode mode, gPoint pickPoi, gPoint LastPoi, int SegCount, OsnapPoints osnaps) { return false; }
+        /// <summary>Pushes the matrix that turns the figure to the view; false when none was pushed.</summary>
+        internal virtual bool PushAlignMatrix(vdRender render) { return false; }
 
         /// <summary>Recomputes what depends on the properties (nothing is cached by the figures of this stand-in).</summary>
         public override void Update() { }
         /// <summary>Asks the document's views to paint again.</summary>
-        public void Invalidate() { if (Document != null) Document.RequestRedraw(); }
+        public virtual void Invalidate() { if (Document != null) Document.RequestRedraw(); }
         /// <summary>Drops cached drawing lists (none are kept in this stand-in).</summary>
         public void DeleteList() { }
 
         /// <summary>Moves the figure by the matrix.</summary>
-        public abstract void Transformby(Matrix mat);
+        public virtual void Transformby(Matrix mat) { }
         /// <summary>The simpler figures this one is made of, or null.</summary>
         public virtual vdEntities Explode() { return null; }
         /// <summary>Draws the figure on the render.</summary>
-        public abstract vdRender.DrawStatus Draw(vdRender render);
+        public virtual vdRender.DrawStatus Draw(vdRender render) { return vdRender.DrawStatus.Successed; }
 
         /// <summary>Sets the pen of the render from the figure's colour, line type and weight.</summary>
         public void GetGdiPenStyle(vdGdiPenStyle pen, vdRender render, vdGdiPenStyle parent)

@@ -1,9 +1,11 @@
 // Stand-in: the core of the CAD component is not in the commit; this is the missing part of the
-// slice's vdLayout (vdPrimaries/vdLayout.cs and VdLayout.2.cs, which do not compile yet): its
-// figures, name, view and printer. The members marked below are also in VdLayout.2.cs and the fields
-// also in vdLayout.cs; they go from here when those files come in.
+// slice's vdLayout (vdPrimaries/vdLayout.cs and VdLayout.2.cs hold the other two): its view, user
+// coordinate system, colours, grid and snap values, printer and the action steps those files call.
+// This stand-in's views run no user actions, so the action steps end or clear them only.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using MiviTro.Actions;
 using MiviTro.Geometry;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdFigures;
@@ -15,10 +17,139 @@ namespace MiviTro.Professional.vdPrimaries
 {
     public partial class vdLayout : vdPrimary, IInvalidate, INamedObject
     {
-        // Also declared in vdLayout.cs.
-        private vdEntities mEntities = null;
-        private string mName;
-        private vdFigures.vdViewport mActiveViewPort = null;
+        /// <summary>A view kept for ZoomPrevious.</summary>
+        internal partial class zoomHistory
+        {
+            public gPoint ViewCenter; public double ViewSize; public Matrix World2ViewMatrix; public string CommandId = "";
+            public zoomHistory(gPoint center, double size, Matrix w2v) { ViewCenter = new gPoint(center); ViewSize = size; World2ViewMatrix = new Matrix(w2v); }
+        }
+        readonly Stack<zoomHistory> zoomHistoryStack = new Stack<zoomHistory>();
+        readonly Stack<Matrix> mWorld2UserStack = new Stack<Matrix>();
+        Matrix mWorld2View = new Matrix(), mWorld2User = new Matrix();
+        vdRenderGlobalProperties.SelectionPreviewFlags mSelectionPreview = vdRenderGlobalProperties.SelectionPreviewFlags.DEFAULT;
+        double mGridSpaceX = 1.0, mGridSpaceY = 1.0, mSnapSpaceX = 1.0, mSnapSpaceY = 1.0, mPolarTrackAngle = Math.PI / 4;
+        bool mSnapModeAffect, mPolarTrackInfinityLineDraw;
+        gPoint mSnapBase = new gPoint();
+        int mOrthoModeAxis;
+
+        /// <summary>World (model) to view coordinates: the view's direction.</summary>
+        public Matrix World2ViewMatrix { get { return mWorld2View; } set { mWorld2View = value == null ? new Matrix() : new Matrix(value); } }
+        /// <summary>World to user (UCS) coordinates.</summary>
+        public Matrix World2UserMatrix { get { return mWorld2User; } set { mWorld2User = value == null ? new Matrix() : new Matrix(value); } }
+        public Matrix User2WorldMatrix { get { return mWorld2User.GetInvertion(); } }
+        public Box Limits { get { return mLimits ?? (mLimits = new Box()); } set { mLimits = value; } }
+        public Color BkColorEx { get; set; } = Color.Empty;
+        public Color BkGradientColor { get; set; } = Color.Empty;
+        public double BkGradientAngle { get; set; }
+        public vdRender.ColorDisplay ColorPalette { get; set; }
+        public int RenderingFilter { get; set; }
+        public int CurveResolution { get; set; } = 72;
+        public vdRender.VdConstPerspectiveMod PerspectiveMod { get { return Render.PerspectiveMod; } set { Render.PerspectiveMod = value; } }
+        public double LensAngle { get { return Render.LensAngle; } set { Render.LensAngle = value; } }
+        public double FocalLength { get; set; } = 50.0;
+        public int SnapStyle { get; set; }
+        public int SnapIso { get; set; }
+        public double SnapAngle { get; set; }
+        public double ViewportLTScale { get; set; } = 1.0;
+        public bool ShowUCSAxis { get; set; } = true;
+        public vdRenderGlobalProperties.ActionFlags ActionProperties { get; set; }
+        public bool DisableShowPrinterPaper { get { return mDisableShowPrinterPaper; } set { mDisableShowPrinterPaper = value; } }
+        public GridMeasured GridMeasure { get { return mGridMeasured; } }
+        /// <summary>True for the layout the document shows.</summary>
+        public bool IsActive { get { return Document != null && Document.ActiveLayOut == this; } }
+        public bool IsModel { get { return IsModelLayout; } }
+        MiviTro.Actions.ActionWrapperRender mActionRender;
+        /// <summary>The render user actions draw on, over the control the document is shown in.</summary>
+        public MiviTro.Actions.ActionWrapperRender ActiveActionRender
+        {
+            get
+            {
+                if (mActionRender == null) mActionRender = new MiviTro.Actions.ActionWrapperRender();
+                mActionRender.control = Document == null ? null : Document.ActionControl;
+                return mActionRender;
+            }
+        }
+        public void SetDisableScreenPaint(bool disable) { mDisableScreenPaint = disable; }
+        /// <summary>Asks the control that shows the layout to paint again.</summary>
+        public void RefreshGraphicsControl(object sender) { Invalidate(); }
+        /// <summary>Paints over the view with the callback (the stand-in's views paint only the figures).</summary>
+        public void ScreenPaintWithDelegate(vdRender render, Delegate paint) { }
+        /// <summary>The world point of a pixel of the view (on the UCS plane).</summary>
+        public gPoint CursorPosCCS(Point pixel)
+        {
+            vdRender r = Render;
+            r.ViewCenter = mViewCenter; r.ViewSize = mViewSize; r.PixelArea = RenderPixelSize;
+            return r.World2Pixelmatrix.GetInvertion().Transform(new gPoint(pixel.X, pixel.Y));
+        }
+        /// <summary>A world point in the figure's own coordinates, from the inverse of its ECS matrix.</summary>
+        public static gPoint WorldToRealECSPoint(gPoint world, Matrix worldToEcs) { return worldToEcs.Transform(world); }
+        public gPoint RealWorldToRealUCSPoint(gPoint world, double elevation) { gPoint p = mWorld2User.Transform(world); p.z -= elevation; return p; }
+        /// <summary>The first figure of the tree under the mouse that the lock method and filter allow.</summary>
+        public vdFigure FilterSelectedObject(vdEntities tree, vdDocument.LockLayerMethodEnum lockLayerMethod, MiviTro.Professional.Constants.VdConstFilterFig filter)
+        {
+            if (tree == null) return null;
+            foreach (vdFigure f in tree)
+                if (f != null && ((lockLayerMethod & vdDocument.LockLayerMethodEnum.EnableAll) != 0 || f.Layer == null || !f.Layer.Lock)) return f;
+            return null;
+        }
+        /// <summary>The picked objects that the lock method and filter allow; null when none.</summary>
+        public RenderSelect.RenterSelectObjectArray getFilterSelect(RenderSelect.RenterSelectObjectArray objs, vdDocument.LockLayerMethodEnum lockLayerMethod, MiviTro.Professional.Constants.VdConstFilterFig filter)
+        {
+            if (objs == null) return null;
+            RenderSelect.RenterSelectObjectArray r = new RenderSelect.RenterSelectObjectArray();
+            foreach (RenderSelect.SelectedObject o in objs)
+            {
+                vdFigure f = o.Outer() as vdFigure;
+                if (f != null && ((lockLayerMethod & vdDocument.LockLayerMethodEnum.EnableAll) != 0 || f.Layer == null || !f.Layer.Lock)) r.Add(o);
+            }
+            return r.Count == 0 ? null : r;
+        }
+
+        // The action steps of the two slice files; the stand-in's views run no actions.
+        internal void FinishAction(BaseAction action)
+        {
+            if (Actions.Count > 0 && Actions.Peek() == action) Actions.Pop();
+            if (Document != null) Document.RaiseActionFinish(action);
+        }
+        /// <summary>Cancels the running action (all of them unless keepBase).</summary>
+        internal void CancelAction(bool keepBase)
+        {
+            BaseAction a = ActiveAction;
+            if (a != null && (!keepBase || Actions.Count > 1)) a.CancelAction(a);
+        }
+        internal void ActionRemoveLast(bool cancel)
+        {
+            if (Actions.Count == 0) return;
+            BaseAction a = (BaseAction)Actions.Pop();
+            if (cancel) a.CancelAction(a); else a.DeActivated();
+        }
+        internal void ClearActionManagerGrips() { }
+        internal MiviTro.Professional.Actions.ActionManager GetActionManager()
+        {
+            foreach (object o in Actions) { MiviTro.Professional.Actions.ActionManager m = o as MiviTro.Professional.Actions.ActionManager; if (m != null) return m; }
+            return null;
+        }
+        /// <summary>Whether the action takes object snaps.</summary>
+        internal bool ActionSupportOsnaps(BaseAction action) { return action != null && (action.ValueTypeProp & BaseAction.valueType.IGNORE_OSNAPS) == 0 && Document != null && Document.osnapMode != OsnapMode.NONE; }
+        internal void TestDrawOsnaps(BaseAction action, bool isIdle) { }
+        /// <summary>Gives the mouse position after grid snap and ortho; this stand-in's layouts apply neither.</summary>
+        internal void GetFixMousePos(BaseAction action, ref Point gdiMouseLocation, ref gPoint mouseLocation, ref gPoint orthoPoint, bool applyOrtho) { }
+        internal void DoMouseWheelZoom(System.Windows.Forms.MouseEventArgs e, object sender)
+        {
+            double s = Document == null ? 0.8 : Document.MouseWheelZoomScale;
+            if (s <= 0) return;
+            ViewSize = e.Delta > 0 ? mViewSize / s : mViewSize * s;
+        }
+        private void render_OnTimerPassed(object sender) { }
+        internal void Update3DRenderDrawingExtents(vdRender render) { }
+        /// <summary>Whether the printer's paper is drawn behind a paper layout.</summary>
+        internal bool CanDrawPrinterPaper(vdRender render) { return !IsModelLayout && !mDisableShowPrinterPaper; }
+        /// <summary>Draws the layout's visible figures (the active viewport's model on a paper layout).</summary>
+        internal static vdRender.DrawStatus PureDrawEntities(vdLayout layout, vdRender render, vdSectionClips sections, bool fireMeterProgress)
+        {
+            foreach (vdFigure f in layout.mEntities) if (f.IsVisible() && f.Draw(render) == vdRender.DrawStatus.Break) return vdRender.DrawStatus.Break;
+            return vdRender.DrawStatus.Successed;
+        }
 
         vdPrint mPrinter;
         gPoint mViewCenter = new gPoint();
@@ -111,11 +242,12 @@ namespace MiviTro.Professional.vdPrimaries
         /// <summary>The height of the view in drawing units.</summary>
         public double ViewSize { get { return mViewSize; } set { if (value > 0 && !double.IsInfinity(value)) mViewSize = value; } }
         /// <summary>The pixel size of the window that shows the layout (set by the control that paints it).</summary>
-        public Size RenderPixelSize { get; set; } = new Size(800, 600);
+        public Size RenderPixelSize { get { return mRenderPixelSize; } set { mRenderPixelSize = value; Render.PixelArea = value; } }
+        Size mRenderPixelSize = new Size(800, 600);
 
         vdRender mRender;
         /// <summary>The render the layout is drawn with.</summary>
-        public vdRender Render { get { if (mRender == null) mRender = new vdRender(); return mRender; } set { mRender = value; } }
+        public vdRender Render { get { if (mRender == null) mRender = new vdRender { PixelArea = mRenderPixelSize }; return mRender; } set { mRender = value; } }
         public vdRender ActiveRender { get { return Render; } }
         public vdRender.Mode RenderMode { get { return Render.RenderMode; } set { Render.RenderMode = value; } }
 
@@ -151,48 +283,11 @@ namespace MiviTro.Professional.vdPrimaries
             foreach (vdFigure fig in f.mEntities) mEntities.AddItem((vdFigure)fig.Clone(thisdocument));
         }
         public override string ToString() { return Name; }
+        /// <summary>The section clips applied to the view (none in this stand-in).</summary>
+        public vdSectionClips AppliedSections() { return new vdSectionClips(); }
+        /// <summary>Paper millimetres per drawing unit of the layout's printer.</summary>
+        public double PrintScaleValue { get { return mPrinter.PrintScale.Value; } }
 
-        #region Also in vdLayout.cs
-        /// <summary>Starts a user action; the stand-in runs none, so the action is only activated and ended.</summary>
-        public void ActionAdd(MiviTro.Actions.BaseAction action) { if (action != null && action.Activated()) action.DeActivated(); }
-        public void Refresh() { Invalidate(); }
-        internal void gripset_OnUserChanged(object sender) { Invalidate(); }
-        internal void gripset_OnAfterAddItem(object sender, object item) { }
-        #endregion
-
-        #region Also in VdLayout.2.cs
-        /// <summary>Paints the layout on gr (plainly with GDI+): the rendering area, or the figures' extents, fitted to the pixel rectangle.</summary>
-        internal vdRender.DrawStatus InternalRenderToGraphics(vdRender.DisplayMode dispMode, Graphics gr, Bitmap _bmp, Box RenderingArea, int Xorigin, int Yorigin, int destWidthPix, int destHeightPix, bool BreakOnMessage, bool FireMeterProgress, bool screenPaint)
-        {
-            Box b = RenderingArea ?? mEntities.GetBoundingBox(true, true);
-            if (b.IsEmpty || destWidthPix <= 0 || destHeightPix <= 0) return vdRender.DrawStatus.Failed;
-            GDIPlusRender r = new GDIPlusRender(gr);
-            r.Display = dispMode;
-            if (Document != null) { r.Palette = Document.Palette; r.BkColor = Document.Palette.Background; }
-            r.PixelArea = new SizeF(destWidthPix, destHeightPix);
-            r.ViewCenter = b.MidPoint;
-            r.ViewSize = Math.Max(b.Height, b.Width * destHeightPix / destWidthPix);
-            gr.TranslateTransform(Xorigin, Yorigin);
-            foreach (vdFigure f in mEntities) f.Draw(r);
-            gr.TranslateTransform(-Xorigin, -Yorigin);
-            return vdRender.DrawStatus.Successed;
-        }
-        /// <summary>Multiplies the view size by scalefactor (a factor above 1 zooms out).</summary>
-        public void ZoomScale(double scalefactor)
-        {
-            if (scalefactor > 0) ViewSize = mViewSize * scalefactor;
-        }
-        /// <summary>Fits the view to the visible figures; an empty layout keeps its view.</summary>
-        public void ZoomExtents()
-        {
-            Box b = mEntities.GetBoundingBox(true, true);
-            if (b.IsEmpty) return;
-            double aspect = RenderPixelSize.Height <= 0 ? 1.0 : (double)RenderPixelSize.Width / RenderPixelSize.Height;
-            double h = Math.Max(b.Height, b.Width / Math.Max(1e-9, aspect));
-            ViewCenter = b.MidPoint;
-            ViewSize = h > 0 ? h : 1.0;
-        }
-        #endregion
     }
 }
 
@@ -200,11 +295,18 @@ namespace MiviTro.Professional.vdCollections
 {
     using MiviTro.Professional.vdPrimaries;
     [Serializable]
-    public class vdLayouts : vdNamedTable<vdLayout> { }
+    public partial class vdLayouts : vdNamedTable<vdLayout> { }
 }
 
 namespace MiviTro.Professional.vdPrimaries
 {
     /// <summary>A layout split into several views.</summary>
-    public class vdLayoutSplit : vdLayout { }
+    public partial class vdLayoutSplit : vdLayout
+    {
+        public enum SplitStyleEnum
+        {
+            Single = 0, Two_Vertical, Two_Horizontal, Three_Right, Three_Left, Three_Above, Three_Below,
+            Three_Vertical, Three_Horizontal, Four_Equal, Four_Right, Four_Left
+        }
+    }
 }

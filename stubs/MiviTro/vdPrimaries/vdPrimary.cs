@@ -8,7 +8,7 @@ using MiviTro.Serialize;
 namespace MiviTro.Professional.vdPrimaries
 {
     [Serializable]
-    public abstract class vdPrimary : vdObject, IvdDeleted
+    public abstract partial class vdPrimary : vdObject, IvdDeleted
     {
         bool mDeleted;
         string mToolTip, mLabel;

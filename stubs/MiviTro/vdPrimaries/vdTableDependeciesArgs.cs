@@ -7,7 +7,7 @@ using MiviTro.Professional.vdObjects;
 
 namespace MiviTro.Professional.vdPrimaries
 {
-    public class vdTableDependeciesArgs : IDisposable
+    public partial class vdTableDependeciesArgs : IDisposable
     {
         [Flags]
         public enum TableTypes

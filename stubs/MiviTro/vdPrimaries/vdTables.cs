@@ -15,7 +15,7 @@ namespace MiviTro.Professional.vdPrimaries
 {
     /// <summary>A table object known by its name.</summary>
     [Serializable]
-    public abstract class vdNamedPrimary : vdPrimary, INamedObject
+    public abstract partial class vdNamedPrimary : vdPrimary, INamedObject
     {
         string mName = "";
         public virtual string Name { get { return mName; } set { mName = value ?? ""; } }
@@ -29,7 +29,7 @@ namespace MiviTro.Professional.vdPrimaries
     }
 
     [Serializable]
-    public class vdLayer : vdNamedPrimary
+    public partial class vdLayer : vdNamedPrimary
     {
         vdColor mPenColor = new vdColor { ColorIndex = 6 };
         public vdLayer() { }
@@ -59,10 +59,10 @@ namespace MiviTro.Professional.vdPrimaries
     }
 
     [Serializable]
-    public class vdLineType : vdNamedPrimary
+    public partial class vdLineType : vdNamedPrimary
     {
         /// <summary>Dash lengths: positive drawn, negative gap, zero a dot.</summary>
-        public List<double> Segments = new List<double>();
+        public vdLinetypeSegments Segments = new vdLinetypeSegments();
         public vdLineType() { }
         public vdLineType(vdDocument doc) { SetUnRegisterDocument(doc); }
         public vdLineType(vdDocument doc, string name) : this(doc) { Name = name; }
@@ -73,12 +73,12 @@ namespace MiviTro.Professional.vdPrimaries
             base.MatchProperties(_from, thisdocument);
             vdLineType f = _from as vdLineType;
             if (f == null) return;
-            Description = f.Description; Segments = new List<double>(f.Segments);
+            Description = f.Description; Segments = new vdLinetypeSegments(); Segments.AddRange(f.Segments);
         }
     }
 
     [Serializable]
-    public class vdTextstyle : vdNamedPrimary
+    public partial class vdTextstyle : vdNamedPrimary
     {
         public vdTextstyle() { }
         public vdTextstyle(vdDocument doc) { SetUnRegisterDocument(doc); }
@@ -98,7 +98,7 @@ namespace MiviTro.Professional.vdPrimaries
     /// A hatch pattern: families of parallel lines, as in a .pat file.
     /// </summary>
     [Serializable]
-    public class vdHatchPattern : vdNamedPrimary
+    public partial class vdHatchPattern : vdNamedPrimary
     {
         public grPatternLines PatternLines = new grPatternLines();
         public string Description { get; set; } = "";
@@ -123,14 +123,14 @@ namespace MiviTro.Professional.vdPrimaries
     }
 
     [Serializable]
-    public class vdDimstyle : vdNamedPrimary
+    public partial class vdDimstyle : vdNamedPrimary
     {
         public vdDimstyle() { }
         public vdDimstyle(vdDocument doc) { SetUnRegisterDocument(doc); }
     }
 
     [Serializable]
-    public class vdMultilineStyle : vdNamedPrimary
+    public partial class vdMultilineStyle : vdNamedPrimary
     {
         public vdMultilineStyle() { }
         public vdMultilineStyle(vdDocument doc) { SetUnRegisterDocument(doc); }
@@ -138,7 +138,7 @@ namespace MiviTro.Professional.vdPrimaries
 
     /// <summary>An image file a document refers to by name.</summary>
     [Serializable]
-    public class vdImageDef : vdNamedPrimary
+    public partial class vdImageDef : vdNamedPrimary
     {
         Image mImage;
         public vdImageDef() { }
@@ -165,7 +165,7 @@ namespace MiviTro.Professional.vdPrimaries
 
     /// <summary>A named set of figures.</summary>
     [Serializable]
-    public class vdGroup : vdNamedPrimary
+    public partial class vdGroup : vdNamedPrimary, System.Collections.Generic.IEnumerable<vdFigure>
     {
         readonly List<vdFigure> mItems = new List<vdFigure>();
         public vdGroup() { }
@@ -200,7 +200,7 @@ namespace MiviTro.Professional.vdPrimaries
 
     /// <summary>The record of a class of objects the document holds without knowing them.</summary>
     [Serializable]
-    public class vdProxyClass : vdPrimary
+    public partial class vdProxyClass : vdPrimary
     {
         public string CommonName { get; set; } = "";
         public object Clone() { vdProxyClass p = new vdProxyClass(); p.CommonName = CommonName; return p; }

@@ -14,6 +14,7 @@ using MiviTro.Professional.vdPrimaries;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.ActionUtilities;
 using MiviTro.Serialize;
+using GpcWrapper = MiviTro.Geometry.GpcWrapper;
 
 using MiviTro.Professional.PtToolTipTool;
 

@@ -8,7 +8,7 @@ namespace MiviTro.Geometry.GpcWrapper
     /// Mesh kept as records of five facelist entries: four 1-based vertex indices, where a negative
     /// index marks a hidden edge, then a closing entry.
     /// </summary>
-    public class ClippingPolyFace : BaseObject
+    public class ClippingPolyFace : MiviTro.Serialize.BaseObject
     {
         public Vertexes vertices;
         public Int32Array facelist;

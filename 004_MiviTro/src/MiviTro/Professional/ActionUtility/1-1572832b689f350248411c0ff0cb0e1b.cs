@@ -87,7 +87,7 @@ internal class ActionFillet : ActionGetSingleEntity
 			gPoint center = OsnapOrthoMouseLocation;
 			center.x += this.Render.PixelSize * 12.0;
 			center.y += this.Render.PixelSize * 12.0;
-			this.Render.PushPenstyle(new vdGdiPenStyle(System.Drawing.Color.Red, byte.MaxValue, canPlot: false, 100.0));
+			this.Render.PushPenstyle(new vdGdiPenStyle(System.Drawing.Color.Red, byte.MaxValue, IsWidthDU: false, 100.0));
 			grCircle grCircle = new grCircle();
 			grCircle.Center = center;
 			grCircle.Radius = this.Render.PixelSize * 8.0;
@@ -259,7 +259,7 @@ internal class ActionExtend : ActionGetSingleEntity
 			gPoint center = OsnapOrthoMouseLocation;
 			center.x += this.Render.PixelSize * 12.0;
 			center.y += this.Render.PixelSize * 12.0;
-			this.Render.PushPenstyle(new vdGdiPenStyle(System.Drawing.Color.Red, byte.MaxValue, canPlot: false, 100.0));
+			this.Render.PushPenstyle(new vdGdiPenStyle(System.Drawing.Color.Red, byte.MaxValue, IsWidthDU: false, 100.0));
 			grCircle grCircle = new grCircle();
 			grCircle.Center = center;
 			grCircle.Radius = this.Render.PixelSize * 8.0;

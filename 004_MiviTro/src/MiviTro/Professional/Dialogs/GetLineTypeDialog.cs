@@ -19,6 +19,7 @@ using System.Security.Permissions;
 
 namespace MiviTro.Professional.Dialogs
 {
+    using Control = System.Windows.Forms.Control;
 
 	/// <summary>
 	/// Dialog for selecting a line type of a document.

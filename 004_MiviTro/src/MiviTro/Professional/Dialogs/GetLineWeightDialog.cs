@@ -13,6 +13,7 @@ using MiviTro.Geometry;
  
 namespace MiviTro.Professional.Dialogs 
 { 
+    using Control = System.Windows.Forms.Control;
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Assert,Name="FullTrust")]
     [System.Security.Permissions.UIPermission(System.Security.Permissions.SecurityAction.Assert, Window = System.Security.Permissions.UIPermissionWindow.AllWindows)]
     public class GetLineWeightDialog : System.Windows.Forms.Form

@@ -11,6 +11,7 @@ using MiviTro.Serialize;
 
 namespace MiviTro.Professional.Dialogs
 {
+    using Control = System.Windows.Forms.Control;
 	using MiviTro.Professional.Exceptions;
 	using MiviTro.Render;
 	using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
@@ -1137,9 +1138,9 @@ namespace MiviTro.Professional.Dialogs
                         // of 50.
                         double bb = (int)pLayer.LineWeight;
                         if (bb > 100)
-							newStyle.SetLwWidth(1.5 * bb);
+							newStyle.SetLwWidth(1.5 * bb, null);
 						else
-							newStyle.SetLwWidth(2 * bb);
+							newStyle.SetLwWidth(2 * bb, null);
 
 						myrender.PushPenstyle(newStyle);
 						if (myrender.Width > 5)

@@ -823,11 +823,11 @@ namespace MiviTro.Professional.Dialogs
                         double lineweight = (double)(int)element.ElementLineWeight;
                         if (lineweight > 100.0)
                         {
-                            pen.SetLwWidth(1.5 * lineweight);
+                            pen.SetLwWidth(1.5 * lineweight, null);
                         }
                         else
                         {
-                            pen.SetLwWidth(2.0 * lineweight);
+                            pen.SetLwWidth(2.0 * lineweight, null);
                         }
                         render.PushPenstyle(pen);
                         // The sample line fills the left half of the cell, inset by 5 px. It is

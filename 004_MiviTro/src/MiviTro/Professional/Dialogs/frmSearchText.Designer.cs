@@ -34,7 +34,7 @@ namespace MiviTro.Professional.Dialogs
 		protected System.Windows.Forms.Button btnReplace;
 		protected System.Windows.Forms.Button btnSearch;
 		protected System.Windows.Forms.GroupBox groupRslts;
-		protected MiviTro.Professional.vdInternalListView lstResults;
+		protected MiviTro.Professional.Dialogs.vdInternalListView lstResults;
 		protected System.Windows.Forms.CheckBox chkvdAttribs;
 		protected System.Windows.Forms.Button btnDefault;
 		protected System.Windows.Forms.Button btnOpDefault;

@@ -10,7 +10,6 @@ using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
-using MiviTro.Professional.vdSelections;
 using MiviTro.Professional.vdSnap;
 using MiviTro.Professional.vdSpatialIndex;
 using MiviTro.Render;

@@ -156,9 +156,9 @@ namespace MiviTro.Professional.Dialogs
             {
                 mfilename = filename;
                 mAction = "A";
-                // The attach itself does not happen here. Closing with TryAgain hands mfilename to
+                // The attach itself does not happen here. Closing with Retry hands mfilename to
                 // the loop in Show, which opens the insert dialog.
-                this.DialogResult = DialogResult.TryAgain;
+                this.DialogResult = DialogResult.Retry;
                 this.Close();
             }
             // Reached only when no file was chosen; after a successful choice the form has already
@@ -231,10 +231,10 @@ namespace MiviTro.Professional.Dialogs
                 DlgXrefManger.butSupportPath.Visible = ShowSupportPathButton;
                 VdrawDialogs.ShowDialog(DlgXrefManger, Doc, Doc.ActiveActionControl);
                 result = DlgXrefManger.DialogResult;
-                // TryAgain is set only by butAttach_Click. The form closes so that the insert
+                // Retry is set only by butAttach_Click. The form closes so that the insert
                 // dialog can run, then the loop shows the same form again. Only OK or Cancel end
                 // the loop.
-                if (result == DialogResult.TryAgain)
+                if (result == DialogResult.Retry)
                 {
                     InsertBlockDialog dlg = InsertBlockDialog.Show(Doc, Doc.ActiveActionControl, true, DlgXrefManger.mfilename);
                     if (dlg.DialogResult == DialogResult.OK)

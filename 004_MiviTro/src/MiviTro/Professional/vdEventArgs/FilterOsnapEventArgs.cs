@@ -1,5 +1,4 @@
 using System;
-using MiviTro.Professional.vdSelections;
 using System.Runtime.InteropServices;
 using MiviTro.Geometry;
 namespace MiviTro.Professional.vdEventArgs

@@ -7,7 +7,6 @@ using MiviTro.Professional.Constants;
 using MiviTro.Professional.ConstantsSerialization;
 using MiviTro.Professional.EventArguments;
 using MiviTro.Professional.PropertyList;
-using MiviTro.Professional.Serialize;
 using MiviTro.Professional.Utilities;
 using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdObjects;

@@ -9,7 +9,6 @@ using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Render;
 using MiviTro.Serialize;
-using MiviTro.Professional.Serialize;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Collections.Generic;

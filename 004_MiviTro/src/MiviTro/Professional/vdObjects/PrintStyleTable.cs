@@ -2,6 +2,7 @@ using System;
 
 namespace MiviTro.Professional.vdObjects
 {
+    using Control = System.Windows.Forms.Control;
 	using MiviTro.Geometry;
 	using MiviTro.Serialize ;
 	using System.Globalization;

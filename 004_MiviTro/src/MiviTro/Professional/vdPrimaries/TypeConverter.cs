@@ -39,7 +39,7 @@ namespace MiviTro.Professional.vdPrimaries
                     string s = (string)value;
 
                     vdDocument doc = Professional.Utilities.TypeConverterUtilities.getDocument(context);
-                    vdDimStyle x = null;
+                    vdDimstyle x = null;
                     if (doc != null)
                         x = doc.DimStyles.FindName(s);
                     if (x == null)
@@ -91,7 +91,7 @@ namespace MiviTro.Professional.vdPrimaries
                     string s = (string)value;
 
                     vdDocument doc = Professional.Utilities.TypeConverterUtilities.getDocument(context);
-                    vdDimStyle x = null;
+                    vdDimstyle x = null;
                     if (doc != null)
                         x = doc.DimStyles.FindName(s);
                     if (x == null)
