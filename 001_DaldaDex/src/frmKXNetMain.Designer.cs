@@ -290,6 +290,7 @@ namespace DaldaDex
             this.webView21.Name = "webView21";
             this.webView21.Size = new System.Drawing.Size(1345, 536);
             this.webView21.TabIndex = 0;
+            this.webView21.Visible = false;
             this.webView21.ZoomFactor = 1D;
             // 
             // tabProjects

@@ -151,6 +151,8 @@ namespace DaldaDex
                 // follow the await.
                 await webView21.EnsureCoreWebView2Async(null);
                 webView21.CoreWebView2.Navigate("https://www.product-home.example");
+                // Hidden until the browser is in place: the bare control cannot paint itself.
+                webView21.Visible = true;
             }
             catch (Exception ex)
             {
@@ -700,11 +702,9 @@ namespace DaldaDex
                     foreach (string Project in ProjectDirs)
                     {
                         string xProj = Project.ToString();
-                        // Drops the first 15 characters of the full folder path. That is the
-                        // length of a drive root built by PopDrives, such as "C:\CQ_Projects\" (3
-                        // + 11 + 1). What remains is the folder name, which the nodes use as their
+                        // Keeps the folder name of the full path, which the nodes use as their
                         // key.
-                        xProj = xProj.Substring(15);
+                        xProj = Path.GetFileName(xProj);
 
                         // Templates whose folder already exists on the project drive are shown
                         // dark blue, the same colour btnDLFiles_Click gives a new download.
@@ -951,10 +951,10 @@ namespace DaldaDex
                     foreach (string Project in ProjectDirs)
                     {
                         string xProj = Project.ToString();
-                        // Same 15-character cut as in TVTmpAll_AfterSelect: "C:\CQ_Projects\Road1"
-                        // becomes "Road1". That name is both the key and the text of the node, so
-                        // Nodes[name] lookups elsewhere find it.
-                        xProj = xProj.Substring(15);
+                        // As in TVTmpAll_AfterSelect: "C:\CQ_Projects\Road1" becomes "Road1".
+                        // That name is both the key and the text of the node, so Nodes[name]
+                        // lookups elsewhere find it.
+                        xProj = Path.GetFileName(xProj);
 
                         // Only folders that xChkFolderName accepts, checked in lower case, are
                         // listed.

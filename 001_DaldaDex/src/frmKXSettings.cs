@@ -196,11 +196,8 @@ namespace DaldaDex
                     foreach (var folder in Directory.GetDirectories(dpath))
                     {
                         xPrj = folder.ToString();
-                        // Cuts a fixed 15 characters off the full folder path, which matches a
-                        // drive entry such as "C:\CQ_Projects\" (3 + 11 + 1). For example,
-                        // "C:\CQ_Projects\Alpha" gives "Alpha". A drive path of any other length
-                        // leaves a different remainder.
-                        xPrj = xPrj.Substring(15);
+                        // The folder name of the full path: "C:\CQ_Projects\Alpha" gives "Alpha".
+                        xPrj = Path.GetFileName(xPrj);
                         if (BCFunctions.xChkFolderName(xPrj.ToLower()))
                         {
                             TV.Nodes.Add(xPrj);

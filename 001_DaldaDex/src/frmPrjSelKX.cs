@@ -137,15 +137,15 @@ namespace DaldaDex
         {
             try
             {
-                // Only the drive letter is kept. For example, "D:\CQ_Projects\" gives "D", so the
+                // Only the drive root is kept. For example, "D:\CQ_Projects\" gives "D:\", so the
                 // destinations become D:\CQ_Projects\ and D:\CQ_Projects\Blocks\.
-                string xDestFoldr1 = CQBVar.Path.Drive.Substring(0, 1) + ":\\CQ_Projects\\";
-                string xDestFoldr2 = CQBVar.Path.Drive.Substring(0, 1) + ":\\CQ_Projects\\Blocks\\";
+                string xDestFoldr1 = Path.GetPathRoot(CQBVar.Path.Drive) + "CQ_Projects\\";
+                string xDestFoldr2 = Path.GetPathRoot(CQBVar.Path.Drive) + "CQ_Projects\\Blocks\\";
 
-                // Demo files are read from CQ18\DemoFiles on the same drive letter as the selected
+                // Demo files are read from CQ18\DemoFiles on the same drive root as the selected
                 // project drive. If that folder is missing, GetFiles throws and the Blocks copy
                 // below is skipped as well, because both copies share one try.
-                string[] files = Directory.GetFiles(CQBVar.Path.Drive.Substring(0, 1) + ":\\CQ18\\DemoFiles\\");
+                string[] files = Directory.GetFiles(Path.GetPathRoot(CQBVar.Path.Drive) + "CQ18\\DemoFiles\\");
                 foreach (string file in files)
                 {
                     // Demo files always overwrite the copies already in the project folder.
@@ -236,11 +236,9 @@ namespace DaldaDex
                     foreach (string dir in dirs)
                     {
                         xItem = dir.ToString();
-                        // The drive entries from PopDrives are 15 characters long, so cutting 15
-                        // leaves only the folder name. For example, C:\CQ_Projects\Project1
-                        // becomes Project1. A drive string of any other length would cut at the
-                        // wrong place.
-                        xItem = xItem.Substring(15); // 15 is partition of the main directory name
+                        // Only the folder name is kept. For example, C:\CQ_Projects\Project1
+                        // becomes Project1, whatever the length of the drive string.
+                        xItem = Path.GetFileName(xItem);
                         if (BCFunctions.xChkFolderName(xItem.ToLower()))
                         {
                             // The folder name is both the key and the text, so lookups such as
@@ -1395,7 +1393,6 @@ namespace DaldaDex
             this.Controls.Add(this.splitContainer9);
             this.Controls.Add(this.VD);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

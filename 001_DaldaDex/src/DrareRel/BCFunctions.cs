@@ -131,10 +131,14 @@ namespace DrareRel
 
         #region Project
 
+        /// <summary>
+        /// Makes xPrjName the current project and creates its folder under the drive folder.
+        /// </summary>
         public static void SetProjectName(string xPrjName)
         {
             CQBVar.PrjName = xPrjName;
             CQBVar.Path.xProj = CQBVar.Path.Drive + xPrjName;
+            if (CQBVar.Path.Drive != "") { System.IO.Directory.CreateDirectory(CQBVar.Path.xProj); }
         }
 
         /// <summary>
