@@ -344,7 +344,7 @@ namespace vdLayersComboBox
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            MiviTro.Professional.Resources.BlankImages.Fill(this.imageList1, 12);
             this.imageList1.TransparentColor = System.Drawing.Color.Black;
             this.imageList1.Images.SetKeyName(0, "thaw.bmp");
             this.imageList1.Images.SetKeyName(1, "freeze.bmp");

@@ -42,7 +42,7 @@ namespace vdLineWeightComboBox
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            MiviTro.Professional.Resources.BlankImages.Fill(this.imageList1, 12);
             this.imageList1.TransparentColor = Color.Black;
             this.imageList1.Images.SetKeyName(0, "thaw.bmp");
             this.imageList1.Images.SetKeyName(1, "freeze.bmp");

@@ -64,7 +64,8 @@ namespace MiviTro.Geometry
     [Serializable]
     public partial class Vector : gPoint
     {
-        public Vector() { }
+        /// <summary>The z axis (0,0,1), the extrusion of figures drawn in the plan.</summary>
+        public Vector() : base(0, 0, 1) { }
         public Vector(double x, double y, double z) : base(x, y, z) { }
         public Vector(gPoint p) : base(p) { }
         /// <summary>The vector from one point to another.</summary>

@@ -25,7 +25,9 @@ namespace MiviTro.Professional.vdFigures
         public double Height { get; set; } = 1.0;
         /// <summary>Rotation in radians.</summary>
         public double Rotation { get; set; }
-        public double WidthFactor { get; set; } = 1.0;
+        double mWidthFactor = 1.0;
+        /// <summary>The width factor; 0 takes the style's (1 when the style has none).</summary>
+        public double WidthFactor { get { return mWidthFactor > 0 ? mWidthFactor : Style != null && Style.WidthFactor > 0 ? Style.WidthFactor : 1.0; } set { mWidthFactor = value; } }
         public VdConstHorJust HorJustify { get; set; }
         public VdConstVerJust VerJustify { get; set; }
         public vdTextstyle Style { get; set; }

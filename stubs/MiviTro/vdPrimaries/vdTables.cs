@@ -36,7 +36,9 @@ namespace MiviTro.Professional.vdPrimaries
         public vdLayer(vdDocument doc) { SetUnRegisterDocument(doc); }
         public vdLayer(vdDocument doc, string name) : this(doc) { Name = name; }
         public vdColor PenColor { get { return mPenColor; } set { mPenColor = value ?? new vdColor { ColorIndex = 6 }; } }
-        public vdLineType LineType { get; set; }
+        vdLineType mLineType;
+        /// <summary>The line type of the layer's figures; the document's Solid one until another is given.</summary>
+        public vdLineType LineType { get { return mLineType ?? (Document == null ? null : Document.LineTypes.FindName("Solid")); } set { mLineType = value; } }
         public VdConstLineWeight LineWeight { get; set; } = VdConstLineWeight.LW_DEFAULT;
         public bool Frozen { get; set; }
         public bool Lock { get; set; }

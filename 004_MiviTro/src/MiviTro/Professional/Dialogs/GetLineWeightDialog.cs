@@ -403,7 +403,6 @@ namespace MiviTro.Professional.Dialogs
             this.Controls.Add(this.label1);
             this.Controls.Add(this.bCancel);
             this.Controls.Add(this.bOK);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(325, 280);
             this.Name = "GetLineWeightDialog";

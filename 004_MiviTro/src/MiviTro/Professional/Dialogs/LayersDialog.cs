@@ -2403,7 +2403,7 @@ namespace MiviTro.Professional.Dialogs
 			// 
 			// imageList1
 			// 
-			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			MiviTro.Professional.Resources.BlankImages.Fill(this.imageList1, 24);
 			this.imageList1.TransparentColor = System.Drawing.Color.White;
 			this.imageList1.Images.SetKeyName(0, "DeleteHS.png");
 			this.imageList1.Images.SetKeyName(1, "LineColorHS.png");
@@ -2645,7 +2645,6 @@ namespace MiviTro.Professional.Dialogs
 			this.ClientSize = new System.Drawing.Size(868, 466);
 			this.Controls.Add(this.butFilters);
 			this.Controls.Add(this.splitContainer1);
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(590, 313);
 			this.Name = "LayersDialog";

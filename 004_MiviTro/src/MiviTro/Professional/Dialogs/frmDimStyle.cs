@@ -499,7 +499,7 @@ public class frmDimStyle : System.Windows.Forms.Form
 		//
 		// imageList1
 		//
-		this.imageList1.ImageStream = (System.Windows.Forms.ImageListStreamer) (resources.GetObject("imageList1.ImageStream"));
+		MiviTro.Professional.Resources.BlankImages.Fill(this.imageList1, 3);
 		this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
 		this.imageList1.Images.SetKeyName(0, "");
 		this.imageList1.Images.SetKeyName(1, "");
@@ -633,7 +633,6 @@ public class frmDimStyle : System.Windows.Forms.Form
 		this.Controls.Add(this.buttonCancel);
 		this.Controls.Add(this.buttonOK);
 		this.Controls.Add(this.splitContainer1);
-		this.Icon = (System.Drawing.Icon) (resources.GetObject("$this.Icon"));
 		this.MinimizeBox = false;
 		this.MinimumSize = new System.Drawing.Size(737, 523);
 		this.Name = "frmDimStyle";

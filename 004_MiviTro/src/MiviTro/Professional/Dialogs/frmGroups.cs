@@ -691,7 +691,6 @@ namespace MiviTro.Professional.Dialogs
 			this.Controls.Add(this.listGroups);
 			this.Controls.Add(this.groupCreate);
 			this.Controls.Add(this.butClose);
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(555, 330);
 			this.Name = "frmGroups";

@@ -391,7 +391,6 @@ namespace MiviTro.Professional.Dialogs
             this.Controls.Add(this.butOk);
             this.Controls.Add(this.butRemove);
             this.Controls.Add(this.butAdd);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(550, 350);
             this.Name = "frmLightManager";

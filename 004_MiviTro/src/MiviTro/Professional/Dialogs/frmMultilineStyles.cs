@@ -2116,7 +2116,6 @@ namespace MiviTro.Professional.Dialogs
 			this.Controls.Add(this.listMultistyles);
 			this.Controls.Add(this.butOk);
 			this.Controls.Add(this.butCancel);
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(600, 520);
 			this.Name = "frmMultilineStyles";

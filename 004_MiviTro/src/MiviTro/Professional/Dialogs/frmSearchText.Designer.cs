@@ -208,7 +208,6 @@ namespace MiviTro.Professional.Dialogs
 			// btnDefault
 			// 
 			this.btnDefault.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.btnDefault.Image = ((System.Drawing.Image)(resources.GetObject("btnDefault.Image")));
 			this.btnDefault.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.btnDefault.Location = new System.Drawing.Point(199, 77);
 			this.btnDefault.Name = "btnDefault";
@@ -238,7 +237,6 @@ namespace MiviTro.Professional.Dialogs
 			// btnNoObjects
 			// 
 			this.btnNoObjects.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.btnNoObjects.Image = ((System.Drawing.Image)(resources.GetObject("btnNoObjects.Image")));
 			this.btnNoObjects.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnNoObjects.Location = new System.Drawing.Point(199, 48);
 			this.btnNoObjects.Name = "btnNoObjects";
@@ -369,7 +367,6 @@ namespace MiviTro.Professional.Dialogs
 			// btnOpDefault
 			// 
 			this.btnOpDefault.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.btnOpDefault.Image = ((System.Drawing.Image)(resources.GetObject("btnOpDefault.Image")));
 			this.btnOpDefault.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.btnOpDefault.Location = new System.Drawing.Point(199, 77);
 			this.btnOpDefault.Name = "btnOpDefault";
@@ -384,7 +381,6 @@ namespace MiviTro.Professional.Dialogs
 			// btnOpClear
 			// 
 			this.btnOpClear.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.btnOpClear.Image = ((System.Drawing.Image)(resources.GetObject("btnOpClear.Image")));
 			this.btnOpClear.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnOpClear.Location = new System.Drawing.Point(199, 48);
 			this.btnOpClear.Name = "btnOpClear";
@@ -628,7 +624,6 @@ namespace MiviTro.Professional.Dialogs
 			this.Controls.Add(this.txtSearch);
 			this.Controls.Add(this.lblReplace);
 			this.Controls.Add(this.lblFindString);
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(584, 608);
 			this.Name = "frmSearchText";

@@ -708,7 +708,6 @@ namespace MiviTro.Professional.Dialogs
             this.Controls.Add(this.butOK);
             this.Controls.Add(this.butCancel);
             this.Controls.Add(this.listXprops);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(192, 210);
             this.Name = "frmShowXProperties";

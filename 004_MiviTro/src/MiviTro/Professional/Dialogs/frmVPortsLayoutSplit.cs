@@ -1062,7 +1062,6 @@ namespace MiviTro.Professional.Dialogs
             this.Controls.Add(this.textName);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmVPortsLayoutSplit";

@@ -478,7 +478,6 @@ namespace MiviTro.Professional.Dialogs
             this.ClientSize = new System.Drawing.Size(680, 419);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.butOK);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(384, 215);
             this.Name = "frmXrefManager";
