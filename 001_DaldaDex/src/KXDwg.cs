@@ -229,10 +229,10 @@ namespace DaldaDex
 
                 xAddDwgDetailsPost(xCH);
 
-                // The dot in the chainage is replaced with an underscore so the file name has a
-                // single extension dot.
-                string filename = mCh.ToString().Replace('.', '_');
-                string xPath = CQBVar.Path.Drive + CQBVar.PrjName + @"\DWGCS\" + "CS-" + string.Format("{0:0000000.###}", filename) + ".dxf";
+                // The chainage is padded to seven digits, and its dot is replaced with an
+                // underscore so the file name has a single extension dot.
+                string filename = string.Format("{0:0000000.###}", mCh).Replace('.', '_');
+                string xPath = CQBVar.Path.Drive + CQBVar.PrjName + @"\DWGCS\" + "CS-" + filename + ".dxf";
                 if (File.Exists(xPath)) File.Delete(xPath);
 
                 if (!xSingleDwgMultiCS) mDocument.SaveAs(xPath, null, "DXF2000"); ;

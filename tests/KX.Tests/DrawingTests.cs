@@ -47,9 +47,10 @@ namespace KX.Tests
                 KXChainages.CurKM = 0;
                 Assert.True(KXDwg.DrawCSSingle(xDoc, false, false));
 
-                // The file frmBD reopens as its preview, holding the levels of both types, the
-                // border and the bottom text row (title and OGL levels), all on the chainage's layer.
-                List<vdFigure> xFigs = xRead(BCFunctions.GetDwgName(0));
+                // The file the drawing set-up forms reopen as their preview (chainage padded to
+                // seven digits), holding the levels of both types, the border and the bottom text
+                // row (title and OGL levels), all on the chainage's layer.
+                List<vdFigure> xFigs = xRead(xPrj.File("DWGCS/CS-0000000.dxf"));
                 Assert.All(xFigs, p => Assert.Equal("CS-0000000", p.Layer.Name));
                 Assert.Equal(new[] { "-20,99;0,100;20,101", "0,102;-3.5,101.93;-8.1778,99.5911", "0,102;3.5,101.93;6.6909,100.3345" }, BuildDefinitionTests.xPLines(xFigs, "CS-0000000"));
                 Assert.Equal(new[] { "99.000", "100.000", "101.000", "OGL RL" }, xFigs.OfType<vdText>().Select(p => p.TextString));
@@ -58,7 +59,7 @@ namespace KX.Tests
                 // A fractional chainage names its file with '_' and its layer in thousandths.
                 KXChainages.CurKM = 12.5;
                 Assert.True(KXDwg.DrawCSSingle(xDoc, false, false));
-                Assert.Equal("CS-0012500", xRead(xPrj.File("DWGCS/CS-12_5.dxf"))[0].Layer.Name);
+                Assert.Equal("CS-0012500", xRead(xPrj.File("DWGCS/CS-0000012_5.dxf"))[0].Layer.Name);
 
                 // Below datum, the border still reaches above the highest level (-2.5).
                 KXChainages.CurKM = 30;

@@ -151,12 +151,12 @@ namespace DrareRel
         }
 
         /// <summary>
-        /// The section drawing of a chainage, as the drawing code saves it: the dot of the
-        /// chainage becomes an underscore, e.g. 10.5 gives DWGCS\CS-10_5.dxf.
+        /// The section drawing of a chainage, as the drawing code saves it: padded to seven
+        /// digits, the dot of the chainage an underscore, e.g. 10.5 gives DWGCS\CS-0000010_5.dxf.
         /// </summary>
         public static string GetDwgName(double xCH)
         {
-            return CQBVar.Path.Drive + CQBVar.PrjName + @"\DWGCS\" + "CS-" + xCH.ToString().Replace('.', '_') + ".dxf";
+            return CQBVar.Path.Drive + CQBVar.PrjName + @"\DWGCS\" + "CS-" + string.Format("{0:0000000.###}", xCH).Replace('.', '_') + ".dxf";
         }
 
         #endregion
