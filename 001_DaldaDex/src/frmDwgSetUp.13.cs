@@ -1129,28 +1129,35 @@ namespace DaldaDex
             }
         }
 
-        void btnASDFont_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Opens the font dialog on the current font. The dialog reports a choice through the shared
+        /// CQBVar.Misc flags; a choice becomes the current font, is shown in xLbl and (with
+        /// xRedraw) redraws the preview, and the flag is cleared so a later cancel is not read as a
+        /// new selection.
+        /// </summary>
+        private void xPickFont(Label xLbl, bool xRedraw = true)
         {
             try
             {
                 frmKXFont xF = new frmKXFont(mCurFontName);
                 xF.ShowDialog();
                 xF.Dispose();
-                // The font dialog reports a choice through the shared flags in CQBVar.Misc. The
-                // flag is reset after use, so a later cancel is not taken as a new selection.
                 if (CQBVar.Misc.FontUpdateStatus)
                 {
                     mCurFontName = CQBVar.Misc.FontName;
-                    lblFontASD.Text = mCurFontName;
-                    xDrawCS(false);
+                    xLbl.Text = mCurFontName;
+                    if (xRedraw) { xDrawCS(false); }
                     CQBVar.Misc.FontUpdateStatus = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
             }
+        }
 
+        void btnASDFont_Click(object sender, EventArgs e)
+        {
+            xPickFont(lblFontASD);
         }
 
         void btnASDLoopSave_Click(object sender, EventArgs e)
@@ -1218,23 +1225,7 @@ namespace DaldaDex
 
         void btnASDLoops_Click(object sender, EventArgs e)
         {
-            try
-            {
-                frmKXFont xF = new frmKXFont(mCurFontName);
-                xF.ShowDialog();
-                xF.Dispose();
-                if (CQBVar.Misc.FontUpdateStatus)
-                {
-                    mCurFontName = CQBVar.Misc.FontName;
-                    lblFontASDLoop.Text = mCurFontName;
-                    xDrawCS(false);
-                    CQBVar.Misc.FontUpdateStatus = false;
-                }
-            }
-            catch (Exception ex)
-            {
-
-            }
+            xPickFont(lblFontASDLoop);
         }
 
         void btnASDSave_Click(object sender, EventArgs e)
@@ -1325,24 +1316,7 @@ namespace DaldaDex
 
     private void btnDataBlockFonts_Click(object sender, EventArgs e)
     {
-        try
-        {
-            frmKXFont frmKXFont = new frmKXFont(mCurFontName);
-            frmKXFont.ShowDialog();
-            frmKXFont.Dispose();
-            if (CQBVar.Misc.FontUpdateStatus)
-            {
-                mCurFontName = CQBVar.Misc.FontName;
-                lblFontDataBlock.Text = mCurFontName;
-                // The preview is redrawn only when the font dialog reports a change. The flag is
-                // then cleared so an old change does not trigger later redraws.
-                xDrawCS(false);
-                CQBVar.Misc.FontUpdateStatus = false;
-            }
-        }
-        catch (Exception)
-        {
-        }
+        xPickFont(lblFontDataBlock);
     }
 
         void btnHatchSave_Click(object sender, EventArgs e)
@@ -1363,24 +1337,7 @@ namespace DaldaDex
 
         private void btnRLChartFonts_Click(object sender, EventArgs e)
         {
-            try
-            {
-                frmKXFont frmKXFont = new frmKXFont(mCurFontName);
-                frmKXFont.ShowDialog();
-                frmKXFont.Dispose();
-                // FontUpdateStatus is a shared flag that the font dialog sets. It is cleared after
-                // use so that a later cancel is not read as a change.
-                if (CQBVar.Misc.FontUpdateStatus)
-                {
-                    mCurFontName = CQBVar.Misc.FontName;
-                    lblFontRLChart.Text = mCurFontName;
-                    xDrawCS(false);
-                    CQBVar.Misc.FontUpdateStatus = false;
-                }
-            }
-            catch (Exception ex)
-            {
-            }
+            xPickFont(lblFontRLChart);
         }
 
     private void btnRLChartSave_Click(object sender, EventArgs e)
@@ -1788,22 +1745,7 @@ namespace DaldaDex
 
         private void btnGeneralGraphFont_Click(object sender, EventArgs e)
         {
-            try
-            {
-                frmKXFont xFrm = new frmKXFont(mCurFontName);
-                xFrm.ShowDialog();
-                xFrm.Dispose();
-                if (CQBVar.Misc.FontUpdateStatus)
-                {
-                    mCurFontName = CQBVar.Misc.FontName;
-                    lblFontGeneral.Text = mCurFontName;
-                    // Cleared so a later dialog closed without a change does not reapply it.
-                    CQBVar.Misc.FontUpdateStatus = false;
-                }
-            }
-            catch (Exception)
-            {
-            }
+            xPickFont(lblFontGeneral, false);
         }
 
         /// <summary>
@@ -2010,26 +1952,7 @@ namespace DaldaDex
 
         private void btnLinearFonts_Click(object sender, EventArgs e)
         {
-            try
-            {
-                frmKXFont frm = new frmKXFont(mCurFontName);
-                frm.ShowDialog();
-                frm.Dispose();
-
-                // The font dialog reports back through the shared CQBVar.Misc fields, not a return
-                // value.
-                if (CQBVar.Misc.FontUpdateStatus)
-                {
-                    mCurFontName = CQBVar.Misc.FontName;
-                    lblFontLinear.Text = mCurFontName;
-                    xDrawCS();
-
-                    // Reset so that a later dialog closed without a choice is not read as a new
-                    // font.
-                    CQBVar.Misc.FontUpdateStatus = false;
-                }
-            }
-            catch (Exception) { }
+            xPickFont(lblFontLinear);
         }
 
         private void txtLeaderValue_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -2050,25 +1973,7 @@ namespace DaldaDex
 
         private void btnLeaderFonts_Click(object sender, EventArgs e)
         {
-            try
-            {
-                frmKXFont FormLF = new frmKXFont(mCurFontName);
-                FormLF.ShowDialog();
-                FormLF.Dispose();
-                if (CQBVar.Misc.FontUpdateStatus == true)
-                {
-                    mCurFontName = CQBVar.Misc.FontName;
-                    lblFontLeader.Text = mCurFontName;
-                    xDrawCS(false);
-                    // The flag is cleared after use, so a later dialog closed without a change
-                    // does not reapply an old font.
-                    CQBVar.Misc.FontUpdateStatus = false;
-                }
-                return;
-            }
-            catch (Exception )
-            {
-            }
+            xPickFont(lblFontLeader);
         }
 
         /// <summary>
