@@ -941,6 +941,7 @@ namespace DaldaDex
             this.btnRangeReadFile.TabIndex = 64;
             this.btnRangeReadFile.Text = "Read File";
             this.btnRangeReadFile.UseVisualStyleBackColor = true;
+            this.btnRangeReadFile.Click += new System.EventHandler(this.MSRangeReadFromFile_Click);
             // 
             // btnRangeDeleteAll
             // 

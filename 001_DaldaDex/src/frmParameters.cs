@@ -315,7 +315,8 @@ public partial class frmParameters : Form
             {
                 return;
             }
-            KXParamRangeValues.InterpolateVRange(TVRangeParam.SelectedNode.Text);
+            KXParameters.GetByID(Convert.ToInt32(TVRangeParam.SelectedNode.Name), out KXParameter xPara);
+            KXParamRangeValues.InterpolateVRange(xPara.ParaName);
         }
         catch (Exception) { }
     }
@@ -978,7 +979,8 @@ public partial class frmParameters : Form
             {
                 return;
             }
-            KXParamRangeValues.InterpolateVRange(TVRangeParam.SelectedNode.Text);
+            KXParameters.GetByID(Convert.ToInt32(TVRangeParam.SelectedNode.Name), out KXParameter xPara);
+            KXParamRangeValues.InterpolateVRange(xPara.ParaName);
         }
         catch (Exception)
         { }
