@@ -204,11 +204,16 @@ namespace DaldaDex
                             double xto = 0;
                             if (double.TryParse(xData[0], out xFrm) && double.TryParse(xData[1], out xto))
                             {
+                                KXTypeAssignRanges1 TRNew = new KXTypeAssignRanges1(xFrm, xto);
                                 for (int i = 0; i < xCols; i++)
                                 {
                                     Int16 xTN = 0;
-                                    KXTypes.GetIdFromName(xData[i + 2], out xTN);
+                                    if (KXTypes.GetIdFromName(xData[i + 2], out xTN))
+                                    {
+                                        TRNew.LstTypeNos.Add(xTN);
+                                    }
                                 }
+                                mLst.Add(TRNew);
                             }
                         }
                     }

@@ -510,16 +510,16 @@ namespace DaldaDex
 
         /// <summary>
         /// Replaces every assignment, after confirmation, by expanding each range over the
-        /// chainages inside it, with both ends included.
+        /// chainages inside it, with both ends included. False when the user declines.
         /// </summary>
-        public static void ReAssignByRanges()
+        public static bool ReAssignByRanges()
         {
             try
             {
                 List<double> xChainages = KXChainages.GetList(true);
                 if (MessageBox.Show("All Existing Assign Will Be Deleted, Are You Sure?", "CalQuan", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
-                    return;
+                    return false;
                 }
                 mLst.Clear();
                 List<KXTypeAssignRanges1> xAsgnLst = KXTypeAssignRangess.GetList();
@@ -544,9 +544,12 @@ namespace DaldaDex
                     }
                 }
                 xSerialize();
+                return true;
             }
             catch (Exception)
-            { }
+            {
+                return false;
+            }
         }
 
         /// <summary>

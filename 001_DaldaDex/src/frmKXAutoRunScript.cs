@@ -1601,7 +1601,7 @@ namespace DaldaDex
             {
                 if (xScript.xCmdID == "107101")
                 {
-                    return true;
+                    return xMakeReport("Level Data - H", xScript.V2, "", "");
                 }
                 else if (xScript.xCmdID == "107102")
                 {
@@ -1992,23 +1992,27 @@ namespace DaldaDex
             }
         }
 
+        /// <summary>
+        /// Reads the ranges file (From, To, type names) of the project folder and assigns its types
+        /// over its ranges. The step fails when the file is missing, holds no range, or the
+        /// reassignment is declined.
+        /// </summary>
         private bool ARTypeRangeRead(KXScript xScript)
         {
             try
             {
-                try
-                {
-                    string xFHS = CQBVar.Path.Drive + CQBVar.PrjName + @"\" + xScript.V2 + ".CSV";
-                    return true;
-                }
-                catch (Exception ex)
+                string xFHS = CQBVar.Path.Drive + CQBVar.PrjName + @"\" + xScript.V2 + ".CSV";
+                KXTypeAssignRangess.RangeReadFileMulCol(xFHS);
+                if (KXTypeAssignRangess.GetList().Count == 0)
                 {
                     return false;
                 }
+                return KXTypeAssigns.ReAssignByRanges();
             }
             catch (Exception ex)
-            { }
-            return true;
+            {
+                return false;
+            }
         }
 
         private bool ARTypeAssignToAll(KXScript xScript)
@@ -2676,11 +2680,29 @@ namespace DaldaDex
             }
         }
 
+        /// <summary>
+        /// Makes the report of the given kind as the Reports form makes it: ReportData builds it
+        /// and saves it to the reports folder. The step is refused where the Reports form would
+        /// close on opening, that is without registration unless the project holds the demo
+        /// survey.
+        /// </summary>
+        private static bool xMakeReport(string xType, string V1, string V2, string V3)
+        {
+            if (!gAuthentication.mValidRegistration && !gAuthentication.DemoOGL())
+            {
+                return false;
+            }
+            using (ReportData xRD = new ReportData(xType, V1, V2, V3, new List<int>()))
+            {
+            }
+            return true;
+        }
+
         private bool ARReportLevelV(KXScript xScript)
         {
             try
             {
-                return true;
+                return xMakeReport("Level Data - V", xScript.V2, "", "");
             }
             catch (Exception ex)
             {
@@ -2705,7 +2727,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("Sectional Areas", xScript.V2, xScript.V3, "");
             }
             catch (Exception ex)
             {
@@ -2728,7 +2750,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                return true;
+                return xMakeReport("Sectional Details", xScript.V2, xScript.V3, "");
             }
             catch (Exception ex)
             {
@@ -2751,7 +2773,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                return true;
+                return xMakeReport("Sectional Details-A", xScript.V2, xScript.V3, "");
             }
             catch (Exception ex)
             {
@@ -2774,7 +2796,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                return true;
+                return xMakeReport("Sectional Details-B", xScript.V2, xScript.V3, "");
             }
             catch (Exception ex)
             {
@@ -2791,7 +2813,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("Areas", xAreaID, "", "");
             }
             catch (Exception ex)
             {
@@ -2812,7 +2834,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport(xType == 0 ? "Area Details" : xType == 1 ? "Area Details A" : "Area Details B", xAreaID, "", "");
             }
             catch (Exception ex)
             {
@@ -2829,7 +2851,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("L - Section", xScript.V2, "", xScript.V3);
             }
             catch (Exception ex)
             {
@@ -2841,7 +2863,7 @@ namespace DaldaDex
         {
             try
             {
-                return true;
+                return xMakeReport("Area Groups All", "", "", "");
             }
             catch (Exception ex)
             {
@@ -2853,11 +2875,12 @@ namespace DaldaDex
         {
             try
             {
-                if (KXGrpAreas.GetByName(xScript.V2) == null)
+                KXGrpArea xGrArea = KXGrpAreas.GetByName(xScript.V2);
+                if (xGrArea == null)
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("Area Groups", xGrArea.xID, "", "");
             }
             catch (Exception ex)
             {
@@ -2869,7 +2892,7 @@ namespace DaldaDex
         {
             try
             {
-                return true;
+                return xMakeReport("Areas All", "", "", "");
             }
             catch (Exception ex)
             {
@@ -2886,7 +2909,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("Average Level", xScript.V2, "", "");
             }
             catch (Exception ex)
             {
@@ -2908,7 +2931,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("Height", xScript.V2, xScript.V3, xScript.V4);
             }
             catch (Exception ex)
             {
@@ -2925,7 +2948,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                return true;
+                return xMakeReport("Length", xLengID, "", "");
             }
             catch (Exception ex)
             {
@@ -2937,7 +2960,7 @@ namespace DaldaDex
         {
             try
             {
-                return true;
+                return xMakeReport("Points", xScript.V2, "", "");
             }
             catch (Exception ex)
             {
@@ -2961,7 +2984,7 @@ namespace DaldaDex
         {
             try
             {
-                return true;
+                return xMakeReport("RL Charts", xScript.V2, "", "");
             }
             catch (Exception ex)
             {
@@ -2973,7 +2996,7 @@ namespace DaldaDex
         {
             try
             {
-                return true;
+                return xMakeReport("Area Loop", xScript.V2, "", "");
             }
             catch (Exception ex)
             {
@@ -2997,7 +3020,7 @@ namespace DaldaDex
         {
             try
             {
-                return true;
+                return xMakeReport("Area Loop Details", xScript.V2, "", "");
             }
             catch (Exception ex)
             {
@@ -3009,8 +3032,7 @@ namespace DaldaDex
         {
             try
             {
-                gReportGen mG = new gReportGen();
-                return true;
+                return xMakeReport("Volume All", "", "", "");
             }
             catch (Exception ex)
             {
