@@ -2681,10 +2681,10 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Makes the report of the given kind as the Reports form makes it: ReportData builds it
-        /// and saves it to the reports folder. The step is refused where the Reports form would
-        /// close on opening, that is without registration unless the project holds the demo
-        /// survey.
+        /// Makes the report of the given kind as the Reports form makes it: over the range the
+        /// form sets on opening, ReportData builds it and saves it to the reports folder. The step
+        /// is refused where the Reports form would close on opening, that is without registration
+        /// unless the project holds the demo survey.
         /// </summary>
         private static bool xMakeReport(string xType, string V1, string V2, string V3)
         {
@@ -2692,6 +2692,7 @@ namespace DaldaDex
             {
                 return false;
             }
+            frmReports.xSetFullRange();
             using (ReportData xRD = new ReportData(xType, V1, V2, V3, new List<int>()))
             {
             }

@@ -222,6 +222,37 @@ namespace DaldaDex
             mCaller = xCaller;
         }
 
+        /// <summary>
+        /// Widens the report range to the whole chainage list as the form does on opening; script
+        /// report steps call it too.
+        /// </summary>
+        internal static void xSetFullRange()
+        {
+            // With an empty chainage list the stored range is left as it is.
+            List<double> xKMs = KXChainages.GetList(true);
+            if (xKMs.Count > 0)
+            {
+                // A range of 0 to 0 means no range has been set yet, so it takes the first and
+                // last entries of the chainage list. With chainages 0, 20 … 500, the range
+                // becomes 0 to 500.
+                if (CQBVar.KX.MinKmNo == 0 && CQBVar.KX.MaxKmNo == 0)
+                {
+                    CQBVar.KX.MinKmNo = xKMs[0];
+                    CQBVar.KX.MaxKmNo = xKMs[xKMs.Count - 1];
+                }
+                // A stored range that starts after the first chainage or ends before the last
+                // one is reset to the full list. A stored range of 100 to 400 with chainages 0
+                // to 500 becomes 0 to 500 again.
+                if (CQBVar.KX.MinKmNo > xKMs[0] ||
+                   CQBVar.KX.MaxKmNo < xKMs[xKMs.Count - 1])
+                {
+                    CQBVar.KX.MinKmNo = xKMs[0];
+                    CQBVar.KX.MaxKmNo = xKMs[xKMs.Count - 1];
+                }
+
+            }
+        }
+
         private void frmReports_Load(object sender, EventArgs e)
         {
             try
@@ -249,29 +280,7 @@ namespace DaldaDex
                 lstAreaStyle.SelectedIndex = 0;
 
 
-                // With an empty chainage list the stored range is left as it is.
-                List<double> xKMs = KXChainages.GetList(true);
-                if (xKMs.Count > 0)
-                {
-                    // A range of 0 to 0 means no range has been set yet, so it takes the first and
-                    // last entries of the chainage list. With chainages 0, 20 … 500, the range
-                    // becomes 0 to 500.
-                    if (CQBVar.KX.MinKmNo == 0 && CQBVar.KX.MaxKmNo == 0)
-                    {
-                        CQBVar.KX.MinKmNo = xKMs[0];
-                        CQBVar.KX.MaxKmNo = xKMs[xKMs.Count - 1];
-                    }
-                    // A stored range that starts after the first chainage or ends before the last
-                    // one is reset to the full list. A stored range of 100 to 400 with chainages 0
-                    // to 500 becomes 0 to 500 again.
-                    if (CQBVar.KX.MinKmNo > xKMs[0] ||
-                       CQBVar.KX.MaxKmNo < xKMs[xKMs.Count - 1])
-                    {
-                        CQBVar.KX.MinKmNo = xKMs[0];
-                        CQBVar.KX.MaxKmNo = xKMs[xKMs.Count - 1];
-                    }
-
-                }
+                xSetFullRange();
                 // The title shows the range currently in use. mnuRange_Click rebuilds it in the
                 // same format after the range changes.
                 this.Text = "Reports  ( Range : " + CQBVar.KX.MinKmNo.ToString() + " : " + CQBVar.KX.MaxKmNo.ToString() + ")";
