@@ -126,5 +126,35 @@ namespace KX.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ReportStepIsRefusedWithoutLicenceOffTheDemoSurvey()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                ReportTests.xFillProject();
+                mAnswer = DialogResult.No;
+                xRun(new[] { "Report-Volume-All", "107121" });
+                // The Reports form would close on opening: no report, and the step fails.
+                Assert.Equal(new[] { "Report-Volume-All: Failed Do You Want To Continue ?" }, mBoxes);
+                Assert.Empty(Directory.GetFiles(xPrj.File("Reports")));
+            }
+        }
+
+        [Fact]
+        public void TypeRangeReadAssignsTheFilesTypesOverItsRanges()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                DemoPrj_HC_003_BD_Comp_FourLane.LoadProject();
+                KXTypes.AddRange(new List<KXType> { new KXType("Road-R", 1, true), new KXType("Road-L", 2, true) }, true);
+                File.WriteAllLines(xPrj.File("Ranges.CSV"), new[] { "From,To,Types", "0,40,Road-R", "50,100,Road-L,Road-R" });
+                xRun(new[] { "Type-Range-Read", "103102", "Ranges" });
+                Assert.Equal(new[] { "All Existing Assign Will Be Deleted, Are You Sure?" }, mBoxes);
+                Assert.Equal(new[] { 1 }, KXTypeAssigns.GetListForCH(40).ConvertAll(p => p.TypeNo));
+                Assert.Equal(new[] { 2, 1 }, KXTypeAssigns.GetListForCH(50).ConvertAll(p => p.TypeNo));
+                Assert.Equal(11, KXTypeAssigns.GetList().Select(p => p.CH).Distinct().Count());
+            }
+        }
     }
 }
