@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace DevExpress.Spreadsheet
 {
-    public enum DocumentFormat { Undefined, Xlsx, Xlsm, Xltm, Xls, Xlt, Csv }
+    public enum DocumentFormat { Xlsx = 1, Xlsm, Xltm, Xls, Xlt, Csv }
 
     public interface ISpreadsheetComponent
     {

@@ -14,9 +14,9 @@ namespace MiviTro.Actions
     /// <summary>The coordinate system an action gives its point value in.</summary>
     public enum ValuePointCoordinateSystem { World = 0, User = 1 }
     /// <summary>Where a point action's fixed point lies.</summary>
-    public enum FixPointLocationEnum { None = 0, ReferencePoint = 1, Value = 2 }
+    public enum FixPointLocationEnum { None = 0 }
     /// <summary>What a selection transform action does with the mouse.</summary>
-    public enum ActionTransformParameter { Translation = 0, Rotation = 1, Scale = 2 }
+    public enum ActionTransformParameter { Translation = 0 }
 
     public abstract partial class BaseAction
     {

@@ -21,12 +21,12 @@ namespace MiviTro.Actions
     /// <summary>How a tool tip is shown.</summary>
     public interface IToolTipDisplayProps { }
 
-    public enum StatusCode { Success = 0, Cancel = 1, Error = 2, Other = 3 }
+    public enum StatusCode { Success = 0, Cancel = 1, Other = 3 }
 
     public abstract partial class BaseAction : IBaseAction, IDisposable
     {
         [Flags]
-        public enum valueType { NONE = 0, POINT = 1, DISTANCE = 2, ANGLE = 4, STRING = 8, MULTIOBJECTSELECT = 16, SUPPORT_PERSPECTIVEMOD = 32, OBJECTSELECT = 64, IGNORE_OSNAPS = 128, HOLDKEYANDMOUSEINPUT = 256, LOCKTIMER = 512 }
+        public enum valueType { NONE = 0, POINT = 1, MULTIOBJECTSELECT = 16, SUPPORT_PERSPECTIVEMOD = 32, OBJECTSELECT = 64, IGNORE_OSNAPS = 128, HOLDKEYANDMOUSEINPUT = 256, LOCKTIMER = 512 }
         /// <summary>The mouse state passed to the layout's action handlers.</summary>
         public partial class BaseActionMouseEventArgs : EventArgs
         {

@@ -18,8 +18,8 @@ namespace MiviTro.Professional.Constants
         VdFillModeHatchDiagCross = 9, VdFillModeHatchFDiagonal = 10, VdFillModeHatchHorizontal = 11, VdFillModeHatchVertical = 12
     }
     public enum VdConstPlineFlag { PlFlagOPEN = 0, PlFlagCLOSE = 1 }
-    public enum VdConstSplineFlag { SFlagSTANDARD = 0, SFlagFITTING = 1, SFlagCONTROLPOINTS = 2, SFlagQUADRATIC = 4 }
-    public enum VdConstImg { VdImageShowImage = 1, VdImageShowBorder = 2 }
+    public enum VdConstSplineFlag { SFlagSTANDARD = 0 }
+    public enum VdConstImg { VdImageShowImage = 1 }
     public enum VdConstFilterFig { FILTERFIG_NONE = 0, FILTERFIG_GETEPOINTNTITY = 1, FILTERFIG_MOUSE_OVER = 2 }
     public enum VdConstTextstyleFlag { LEFTTORIGHT = 0, BACKWARD = 2, UPSIDEDOWN = 4, BACKWARD_UPSIDEDOWN = 6 }
     /// <summary>The kinds of extra property values (the DXF extended data group codes).</summary>

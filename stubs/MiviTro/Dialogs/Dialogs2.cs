@@ -183,7 +183,7 @@ namespace MiviTro.Professional.Dialogs
             {
                 CheckedListBox list = new CheckedListBox { Width = 280, Height = 110, CheckOnClick = true };
                 foreach (MiviTro.Geometry.OsnapMode m in Enum.GetValues(typeof(MiviTro.Geometry.OsnapMode)))
-                    if (m != MiviTro.Geometry.OsnapMode.NONE && m != MiviTro.Geometry.OsnapMode.DISABLE) list.Items.Add(m, (doc.osnapMode & m) != 0);
+                    if (m != MiviTro.Geometry.OsnapMode.NONE) list.Items.Add(m, (doc.osnapMode & m) != 0);
                 f.mBody.Controls.Add(list);
                 DialogResult r = owner == null ? f.ShowDialog() : f.ShowDialog(owner);
                 if (r != DialogResult.OK) return r;

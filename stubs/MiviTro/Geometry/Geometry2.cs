@@ -162,14 +162,13 @@ namespace MiviTro.Geometry
 
     public partial class LUnits
     {
-        public enum LZeroSuppression { None = 0, DecimalLeading = 1, DecimalTrailing = 2 }
+        public enum LZeroSuppression { None = 0, DecimalTrailing = 2 }
         /// <summary>The units dialogs format their values with.</summary>
         public static readonly LUnits DefaultTypeConverter = new LUnits();
         public string FormatDecimalPrecision(double value, int precision, LZeroSuppression suppress)
         {
             string s = value.ToString("F" + precision, CultureInfo.InvariantCulture);
             if ((suppress & LZeroSuppression.DecimalTrailing) != 0 && s.Contains(".")) s = s.TrimEnd('0').TrimEnd('.');
-            if ((suppress & LZeroSuppression.DecimalLeading) != 0 && s.StartsWith("0.")) s = s.Substring(1);
             return s;
         }
     }

@@ -6,16 +6,12 @@ using MiviTro.Generics;
 namespace MiviTro.Geometry
 {
     [Flags]
-    public enum OsnapMode
-    {
-        NONE = 0, END = 1, MID = 2, CEN = 4, NODE = 8, QUA = 16, INS = 32, PER = 64, TANG = 128, NEA = 256,
-        APPINT = 512, INTERS = 1024, EXT = 2048, PAR = 4096, NEA_3D = 8192, DISABLE = 16384
-    }
+    public enum OsnapMode { NONE = 0, INS = 32, NEA_3D = 8192 }
 
     /// <summary>A snap point a figure offers: the point (world), its mode and the figure.</summary>
     public partial class OsnapPoint : gPoint
     {
-        public enum PointCoordSystem { World = 0, Object = 1, View = 2 }
+        public enum PointCoordSystem { World = 0 }
         public OsnapMode Mode;
         public object Object;
         public OsnapPoint() { }

@@ -115,7 +115,7 @@ namespace RenderFormats
 }
 
 /// <summary>The kinds of Windows device contexts.</summary>
-public enum ObjectType { OBJ_PEN = 1, OBJ_BRUSH = 2, OBJ_DC = 3, OBJ_METADC = 4, OBJ_PAL = 5, OBJ_FONT = 6, OBJ_BITMAP = 7, OBJ_REGION = 8, OBJ_METAFILE = 9, OBJ_MEMDC = 10 }
+public enum ObjectType { OBJ_DC = 3, OBJ_MEMDC = 10 }
 
 /// <summary>The GDI calls of the component: native, and not made off Windows.</summary>
 public static class GDI

@@ -35,7 +35,7 @@ namespace MiviTro.Render
         {
             left = 0; bottom = 0; max = CharWidth; baseline = 0; lowestBottom = 0; lowestTop = Ascent;
         }
-        public enum VdConstCodePage { DrawingDefault = 0, ANSI_1252 = 1252, UTF8 = 65001 }
+        public enum VdConstCodePage { DrawingDefault = 0, ANSI_1252 = 1252 }
         /// <summary>The code page of the system (used for text without one of its own).</summary>
         public static VdConstCodePage SystemCodePage() { return VdConstCodePage.ANSI_1252; }
     }

@@ -47,7 +47,7 @@ namespace MiviTro.Render
     /// <summary>An image used as the material of a fill.</summary>
     public partial class ImageBind : IDisposable
     {
-        public enum ImageInterpolationMode { Default = 0, NearestNeighbor = 1, Bilinear = 2 }
+        public enum ImageInterpolationMode { Default = 0, NearestNeighbor = 1 }
         public ImageInterpolationMode InterpolationMode { get; set; }
         public Image Image { get; private set; }
         public ImageBind() { }
@@ -143,5 +143,5 @@ namespace MiviTro.Geometry
 namespace MiviTro.Geometry.GpcWrapper
 {
     /// <summary>How an outline combines with the ones before it.</summary>
-    public enum ClippingOperation { Difference = 0, Intersection = 1, XOr = 2, Union = 3 }
+    public enum ClippingOperation { Intersection = 1, XOr = 2, Union = 3 }
 }

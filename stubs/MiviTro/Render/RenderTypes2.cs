@@ -18,9 +18,9 @@ namespace MiviTro.Render
         bool Enable { get; }
         bool ApplyShadow { get; }
     }
-    [Flags] public enum PolylineFlag { None = 0, Closed = 1, Fill = 2 }
-    public enum PolygonType { Polygon = 0, Triangles = 1, TriangleStrip = 2, Quads = 3 }
-    public enum PSFillStyleFlag { UseObject = 0, Solid = 1, Checkerboard = 2, Crosshatch = 3, Diamonds = 4, HorizontalBars = 5, SlantLeft = 6, SlantRight = 7, SquareDots = 8, VerticalBars = 9 }
+    [Flags] public enum PolylineFlag { None = 0 }
+    public enum PolygonType { Polygon = 0 }
+    public enum PSFillStyleFlag { UseObject = 0 }
 
     /// <summary>The extra drawing data of a text: oblique angle and the over/under/centre lines.</summary>
     public partial class grTextStyleExtra
@@ -60,8 +60,8 @@ namespace MiviTro.Render
 /// <summary>The flags of the OpenGL engine, which is not part of this stand-in.</summary>
 public static partial class vdglTypes
 {
-    [Flags] public enum ScanFlag { NONE = 0, OSNAPS = 1, TOOLTIP = 2, HIGHLIGHT = 4 }
-    public enum COLOR_MIX { Visible = 0, Invisible = 1, Transparent = 2 }
+    [Flags] public enum ScanFlag { NONE = 0, OSNAPS = 1, TOOLTIP = 2 }
+    public enum COLOR_MIX { Visible = 0 }
 }
 
 namespace RenderFormats
@@ -81,7 +81,7 @@ namespace RenderFormats
     /// <summary>The drawing of a document as lists of triangles and meshes per pen.</summary>
     public partial class PrimitiveRender3d : RenderFormat
     {
-        [Flags] public enum DrawFlags { None = 0, IgnoreTexts = 1, IgnoreHatches = 2 }
+        [Flags] public enum DrawFlags { None = 0 }
         public class Primitive { }
         /// <summary>A triangle: its points and texture points.</summary>
         public class TRIANGLE : Primitive { public gPoint p1 = new gPoint(), p2 = new gPoint(), p3 = new gPoint(), tp1 = new gPoint(), tp2 = new gPoint(), tp3 = new gPoint(); }

@@ -11,10 +11,10 @@ namespace MiviTro.Render
 {
     public partial class vdRender
     {
-        public enum PolygonModeEnum { FILL = 0, LINES = 1, POINT = 2 }
-        public enum ColorDisplay { TrueColor = 0, GrayScale = 1, BlackWhite = 2 }
+        public enum PolygonModeEnum { FILL = 0 }
+        public enum ColorDisplay { TrueColor = 0, GrayScale = 1 }
         public enum HighLightFilter { Off = 0, On = 1 }
-        public enum RenderingQualityMode { HighSpeed = 0, Default = 1, HighQuality = 2 }
+        public enum RenderingQualityMode { HighSpeed = 0 }
         [Flags] public enum MatrixPushFlag { None = 0, AlignToView = 1, SupportNoStrechText = 2 }
         public delegate void TimerPassed(object sender);
         /// <summary>Raised while a long drawing runs (not raised by this stand-in's renders).</summary>

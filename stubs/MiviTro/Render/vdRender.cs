@@ -14,7 +14,7 @@ namespace MiviTro.Render
     public partial class vdRender
     {
         public enum DrawStatus { Successed = 0, Failed = 1, Break = 2 }
-        public enum DisplayMode { SCREEN = 0, SCREEN_ACTION = 1, PRINT = 2, PRINT_MAX = 3, EXPORT = 4, SCREEN_BITMAP_PIXEL_FORMAT = 5 }
+        public enum DisplayMode { SCREEN = 0, SCREEN_ACTION = 1, PRINT_MAX = 3, SCREEN_BITMAP_PIXEL_FORMAT = 5 }
         public enum Mode { Wire2d = 0, Wire3d = 1, Hide = 2, Shade = 3, Render = 4, Wire2dGdiPlus = 5 }
         public Mode RenderMode { get; set; }
         public VdConstPerspectiveMod PerspectiveMod { get; set; }
@@ -45,7 +45,7 @@ namespace MiviTro.Render
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Low;
         }
         public enum HatchingMethod { None = 0, Linear = 1, SolidFill2d = 2 }
-        public enum GridDrawingStyle { Line = 0, Point = 1 }
+        public enum GridDrawingStyle { Line = 0 }
         public enum VdConstPerspectiveMod { PerspectOFF = 0, PerspectON = 1 }
 
         readonly Stack<Matrix> mMatrices = new Stack<Matrix>();
@@ -150,11 +150,7 @@ namespace MiviTro.Render
         public virtual void DrawLine(object sender, gPoint sp, gPoint ep) { DrawPLine(sender, new gPoints { sp, ep }); }
         /// <summary>A line without end (or a ray); not drawn by this stand-in.</summary>
         public virtual void DrawInfinityLine(object sender, gPoint basept, Vector direction, bool isRay) { }
-        public virtual void DrawPLine(object sender, gPoints points, double thickness, PolylineFlag plineFlag)
-        {
-            if ((plineFlag & PolylineFlag.Closed) != 0 && points.Count > 1) { points = (gPoints)points.Clone(); points.Add(points[0]); }
-            DrawPLine(sender, points);
-        }
+        public virtual void DrawPLine(object sender, gPoints points, double thickness, PolylineFlag plineFlag) { DrawPLine(sender, points); }
         /// <summary>A text in the box of its style (the glyphs are drawn by the renders that can).</summary>
         public virtual void DrawString(object sender, grTextStyle style, grTextStyleExtra extra, string str, Box textBox) { }
         public virtual void DrawSolidPolygon(object sender, gPoints inpoints, PolygonType ptype) { vdArray<gPoints> a = new vdArray<gPoints>(); a.AddItem(inpoints); FillPolygons(sender, a); }
@@ -196,7 +192,7 @@ namespace MiviTro.Render
 
     public partial class RenderSelect : vdRender
     {
-        public enum SelectingMode { SingleSelect = 0, WindowRectangle = 1, CrossingWindowRectangle = 2, WindowPolygon = 3, CrossingWindowPolygon = 4, Fence = 5 }
+        public enum SelectingMode { SingleSelect = 0, CrossingWindowRectangle = 2 }
         /// <summary>The objects a pick found.</summary>
         public partial class RenterSelectObjectArray : List<SelectedObject> { }
         /// <summary>A picked figure and the figures it was reached through (the outermost first).</summary>

@@ -34,7 +34,7 @@ namespace MiviTro.WinMessages
             public IntPtr Result;
         }
         /// <summary>The platforms the component tells apart (ordered: the ones above VDMONO are Windows and Mac).</summary>
-        public enum eOperatingSystem { VDLINUX = 0, VDMONO = 1, VDWINDOWS = 2, VDMAC = 3 }
+        public enum eOperatingSystem { VDLINUX = 0, VDMONO = 1 }
         public static eOperatingSystem GetOperatingSystem() { return Kernel32.IsMonoVM ? eOperatingSystem.VDMONO : eOperatingSystem.VDLINUX; }
         /// <summary>Which waiting messages break a long drawing.</summary>
         public enum BreakMessageMethod { None = 0, All = 1, ActionDraw = 2 }

@@ -65,7 +65,7 @@ namespace MiviTro.Professional.vdCollections
     [Serializable]
     public partial class vdSelection : vdGenericCollection<vdFigure>, INamedObject
     {
-        public enum AddItemCheck { Nochecking = 0, RemoveInVisibleEntities = 1, IsLockLayer = 2 }
+        public enum AddItemCheck { Nochecking = 0, RemoveInVisibleEntities = 1 }
         public vdSelection() { }
         public vdSelection(string name) { Name = name; }
         public string Name { get; set; } = "";
@@ -87,7 +87,6 @@ namespace MiviTro.Professional.vdCollections
         {
             if (item == null) return false;
             if (check == AddItemCheck.RemoveInVisibleEntities && !item.IsVisible()) return false;
-            if (check == AddItemCheck.IsLockLayer && item.Layer != null && item.Layer.Lock) return false;
             if (checkExist && FindItem(item)) return false;
             bool cancel = false;
             if (raiseEvents && Fire && OnAddItem != null) OnAddItem(this, item, ref cancel);

@@ -206,5 +206,5 @@ namespace MiviTro.Render
 
 namespace MiviTro.Professional.Constants
 {
-    public enum VdConstDimType { dim_Rotated = 0, dim_Aligned = 1, dim_Angular = 2, dim_Diameter = 3, dim_Radial = 4, dim_Angular3P = 5, dim_Ordinate = 6 }
+    public enum VdConstDimType { dim_Aligned = 1, dim_Angular = 2, dim_Diameter = 3 }
 }

@@ -22,7 +22,7 @@ namespace MiviTro.Professional.vdObjects
         public delegate void DrawAfterEventHandler(object sender, vdRender render);
         public delegate void DrawOverAllEventHandler(object sender, vdRender render, ref bool cancel);
         public delegate void AfterModifyObjectEventHandler(object sender, string propertyname);
-        [Flags] public enum ExtraGripsEnum { None = 0, ExtraTextGrips = 1, ExtraCurveGrips = 2 }
+        [Flags] public enum ExtraGripsEnum { None = 0, ExtraTextGrips = 1 }
 
         /// <summary>Raised after the views drew the drawing (the stand-in's views do not raise it).</summary>
         public event DrawAfterEventHandler OnDrawAfter;
@@ -138,7 +138,7 @@ namespace MiviTro.Professional.vdObjects
     }
 
     /// <summary>How a pick finds figures.</summary>
-    public enum PickEntityMode { Default = 0, Outline = 1, Fill = 2 }
+    public enum PickEntityMode { Default = 0 }
 
     /// <summary>The notes drawn over the views of a document (none are kept by this stand-in).</summary>
     public partial class vdNotes

@@ -67,5 +67,5 @@ namespace MiviTro.Professional.vdObjects
 
 namespace MiviTro.Professional.Actions
 {
-    [Flags] public enum PolarTrackActionFlags { None = 0, Polar = 1, ObjectTrack = 2 }
+    [Flags] public enum PolarTrackActionFlags { None = 0 }
 }
