@@ -62,8 +62,6 @@ namespace vdLayersComboBox
         internal int mMaxNumberOfLayersShown = 10;
         ListForm mList;
         public event EventHandler LayerSelected;
-        /// <summary>The layer picked for the caller, when the combo picks one instead of the active layer.</summary>
-        public vdLayer UserLayer { get { return mUserLayer; } set { mUserLayer = value; mShowingLayer = value; mIsShowingActiveLayer = value == null; FillActiveLayer(); } }
         internal override void FillActive() { FillActiveLayer(); }
         internal void FillActiveLayer()
         {
@@ -91,7 +89,6 @@ namespace vdLinetypeComboBox
         internal int mMaxNumberOfLinetypesShown = 10;
         ListForm mList;
         public event EventHandler LinetypeSelected;
-        public vdLineType UserLinetype { get { return mUserLinetype; } set { mUserLinetype = value; mShowingLinetype = value; mIsShowingActiveLinetype = value == null; FillActiveLinetype(); } }
         internal override void FillActive() { FillActiveLinetype(); }
         internal void FillActiveLinetype()
         {
@@ -120,7 +117,6 @@ namespace vdLineWeightComboBox
         internal int mMaxNumberOfLineWeightsShown = 10;
         ListForm mList;
         public event EventHandler LineWeightSelected;
-        public VdConstLineWeight UserLineWeight { get { return mUserLineWeight; } set { mUserLineWeight = value; mShowingLineWeight = value; misUserLineWeight = true; mIsShowingActiveLineWeight = false; FillActiveLineWeight(); } }
         internal override void FillActive() { FillActiveLineWeight(); }
         internal void FillActiveLineWeight()
         {

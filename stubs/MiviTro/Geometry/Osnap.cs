@@ -41,8 +41,6 @@ namespace MiviTro.Geometry.GpcWrapper
     /// <summary>Outlines given to the clipping library.</summary>
     public partial class ClippingPolygon
     {
-        public int NofContours;
-        public bool[] ContourIsHole = new bool[0];
     }
     /// <summary>A strip of triangles from the clipping library.</summary>
     class ClippingVertexList

@@ -10,12 +10,12 @@ namespace MiviTro.Geometry
     [Serializable]
     public partial class Vertex : gPoint
     {
-        public double Bulge, StartWidth, EndWidth;
+        public double Bulge;
         public Vertex() { }
         public Vertex(gPoint pt) : base(pt) { }
         public Vertex(double x, double y, double z) : base(x, y, z) { }
         public Vertex(double x, double y, double z, double bulge) : base(x, y, z) { Bulge = bulge; }
-        public Vertex(Vertex v) : base(v) { Bulge = v.Bulge; StartWidth = v.StartWidth; EndWidth = v.EndWidth; }
+        public Vertex(Vertex v) : base(v) { Bulge = v.Bulge; }
         public gPoint AsgPoint() { return new gPoint(x, y, z); }
     }
 

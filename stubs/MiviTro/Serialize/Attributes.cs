@@ -28,9 +28,8 @@ namespace MiviTro.Serialize
     public partial class ScriptSerializeAttribute : Attribute
     {
         public ScriptSerializeAttribute() { }
-        /// <summary>With the value written when the member holds its default.</summary>
-        public ScriptSerializeAttribute(object defaultValue) { DefaultValue = defaultValue; }
-        public object DefaultValue { get; }
+        /// <summary>With the value written when the member holds its default (not read by this stand-in).</summary>
+        public ScriptSerializeAttribute(object defaultValue) { }
         /// <summary>The order the member is written in (-1: first).</summary>
         public int SortId { get; set; }
         /// <summary>True when the string is written character by character.</summary>

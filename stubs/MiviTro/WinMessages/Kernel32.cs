@@ -29,7 +29,6 @@ namespace MiviTro.WinMessages
             public IntPtr hwnd;
             public int message;
             public IntPtr wParam, lParam;
-            public int time, pt_x, pt_y;
             /// <summary>The answer to the message (non-zero: handled).</summary>
             public IntPtr Result;
         }

@@ -199,7 +199,6 @@ namespace MiviTro.Professional.vdFigures
         readonly System.Collections.Generic.Dictionary<int, System.Drawing.Color> mColors = new System.Collections.Generic.Dictionary<int, System.Drawing.Color>();
         public bool IsIndexed { get; set; }
         public void SetAt(int index, System.Drawing.Color color) { mColors[index] = color; }
-        public System.Drawing.Color GetAt(int index) { System.Drawing.Color c; return mColors.TryGetValue(index, out c) ? c : System.Drawing.Color.Empty; }
     }
 
     /// <summary>A view of the model space placed on a paper layout.</summary>

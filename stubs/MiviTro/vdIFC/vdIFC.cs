@@ -42,7 +42,6 @@ namespace vdIFC
     {
         readonly Dictionary<string, object> mGlobalIds = new Dictionary<string, object>();
         public void AddToGlobalIdTable(IIFCGlobalId obj) { if (obj != null) mGlobalIds[obj.IFCGlobalId] = obj; }
-        public object FindFromGlobalId(string id) { object o; return mGlobalIds.TryGetValue(id ?? "", out o) ? o : null; }
     }
 
     /// <summary>A named IFC object holding a visible and a deleted flag.</summary>
@@ -121,7 +120,7 @@ namespace vdIFC
     [Serializable]
     public partial class vdAddress : ICloneable
     {
-        public string Purpose = "", Description = "", AddressLines = "", PostalBox = "", Town = "", Region = "", PostalCode = "", Country = "";
+        public string AddressLines = "";
         public object Clone() { return MemberwiseClone(); }
         public override string ToString() { return AddressLines; }
     }

@@ -70,7 +70,6 @@ namespace MiviTro.Serialize
         public string caption;
         public System.Type EnumType;
         public FlagCheckedListBoxItem(int v, string c, System.Type enumType) { value = v; caption = c; EnumType = enumType; }
-        public bool IsFlag { get { return (value & (value - 1)) == 0; } }
         public override string ToString() { return caption; }
     }
 }

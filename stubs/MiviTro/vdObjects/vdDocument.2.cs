@@ -28,7 +28,7 @@ namespace MiviTro.Professional.vdObjects
         public event DrawAfterEventHandler OnDrawAfter;
         /// <summary>Raised to draw over all the views (the stand-in's views do not raise it).</summary>
         public event DrawOverAllEventHandler OnDrawOverAll;
-        /// <summary>Raised after an object of the document changed.</summary>
+        /// <summary>Raised after an object of the document changed (the stand-in does not raise it).</summary>
         public event AfterModifyObjectEventHandler OnAfterModifyObject;
 
         /// <summary>The clipboard formats of copied drawing data.</summary>
@@ -131,7 +131,6 @@ namespace MiviTro.Professional.vdObjects
         internal void RaiseOnGripSelectionModified(vdLayout layout, vdSelection selection) { }
         internal void RaiseExportedExtraFiles(string fileName, object extraFiles) { }
         internal void RaiseProgressEx(long percent, string jobDescription) { RaiseProgress(percent, jobDescription); }
-        internal void RaiseOnAfterModifyObject(object sender, string propertyName) { if (OnAfterModifyObject != null) OnAfterModifyObject(sender, propertyName); }
         /// <summary>How figures are picked by a render (their outlines, in this stand-in).</summary>
         internal PickEntityMode GetEntitySelectMode(vdRender render) { return PickEntityMode.Default; }
         internal void SetOsnapSelectMethod(RenderSelect render) { }

@@ -15,7 +15,6 @@ namespace MiviTro.Professional.vdObjects
         public vdHandle Handle { get { return mHandle; } }
         /// <summary>Takes the handle of another object (it replaces that one).</summary>
         public void SetNewHandle(vdObject from) { if (from != null) mHandle = from.mHandle; }
-        internal void SetHandle(ulong value) { mHandle = new vdHandle(value); if (Document != null) Document.SetLastHandle(value); }
 
         internal override bool SetDocument(vdDocument document, bool isDocumentUnregister)
         {

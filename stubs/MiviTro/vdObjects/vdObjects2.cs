@@ -72,10 +72,9 @@ namespace MiviTro.Render
     public class vdRenderViewProperties : IvdRenderViewProperties
     {
         public double mViewSize; public gPoint mCenter; public int mWidth, mHeight; public Point mUL;
-        public vdRender.VdConstPerspectiveMod mPerspective;
         public vdRenderViewProperties(double viewSize, gPoint center, int width, int height, Point upperLeft, vdRender.VdConstPerspectiveMod perspective)
         {
-            mViewSize = viewSize; mCenter = new gPoint(center); mWidth = width; mHeight = height; mUL = upperLeft; mPerspective = perspective;
+            mViewSize = viewSize; mCenter = new gPoint(center); mWidth = width; mHeight = height; mUL = upperLeft;
         }
         /// <summary>The drawing area of the view.</summary>
         public Box Extends

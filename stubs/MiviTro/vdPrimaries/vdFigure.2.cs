@@ -11,9 +11,8 @@ namespace MiviTro.Professional.vdPrimaries
 {
     public abstract partial class vdFigure
     {
-        /// <summary>Raised after a property of this figure changed.</summary>
+        /// <summary>Raised after a property of this figure changed (the stand-in does not raise it).</summary>
         public event vdDocument.AfterModifyObjectEventHandler OnAfterModifyObjectEx;
-        internal void RaiseOnAfterModifyObjectEx(string propertyName) { if (OnAfterModifyObjectEx != null) OnAfterModifyObjectEx(this, propertyName); }
 
         // The mouse over a figure: hosts may hook these; the figures of this stand-in do nothing.
         public virtual bool MouseEnter(object sender, BaseAction.BaseActionMouseEventArgs args) { return true; }

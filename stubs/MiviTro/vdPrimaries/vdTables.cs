@@ -69,7 +69,6 @@ namespace MiviTro.Professional.vdPrimaries
         public vdLineType(vdDocument doc) { SetUnRegisterDocument(doc); }
         public vdLineType(vdDocument doc, string name) : this(doc) { Name = name; }
         public string Description { get; set; } = "";
-        public double PatternLength { get { double l = 0; foreach (double d in Segments) l += Math.Abs(d); return l; } }
         public override void MatchProperties(vdPrimary _from, vdDocument thisdocument)
         {
             base.MatchProperties(_from, thisdocument);

@@ -59,7 +59,6 @@ namespace MiviTro.Professional.vdObjects
     /// <summary>The grid of a layout measured for drawing (its spacing in pixels).</summary>
     public partial class GridMeasured
     {
-        public double SpaceX, SpaceY;
         /// <summary>Gets the grid ready for a drawing on the render (nothing to measure in this stand-in).</summary>
         public void StartRendering(MiviTro.Render.vdRender render) { }
     }
