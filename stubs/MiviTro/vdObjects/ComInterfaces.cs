@@ -68,8 +68,7 @@ namespace MiviTro.Serialize
     {
         public int value;
         public string caption;
-        public System.Type EnumType;
-        public FlagCheckedListBoxItem(int v, string c, System.Type enumType) { value = v; caption = c; EnumType = enumType; }
+        public FlagCheckedListBoxItem(int v, string c, System.Type enumType) { value = v; caption = c; }
         public override string ToString() { return caption; }
     }
 }
