@@ -29,12 +29,11 @@ namespace MiviTro.WinMessages
             public IntPtr hwnd;
             public int message;
             public IntPtr wParam, lParam;
-            public int time, pt_x, pt_y;
             /// <summary>The answer to the message (non-zero: handled).</summary>
             public IntPtr Result;
         }
         /// <summary>The platforms the component tells apart (ordered: the ones above VDMONO are Windows and Mac).</summary>
-        public enum eOperatingSystem { VDLINUX = 0, VDMONO = 1, VDWINDOWS = 2, VDMAC = 3 }
+        public enum eOperatingSystem { VDLINUX = 0, VDMONO = 1 }
         public static eOperatingSystem GetOperatingSystem() { return Kernel32.IsMonoVM ? eOperatingSystem.VDMONO : eOperatingSystem.VDLINUX; }
         /// <summary>Which waiting messages break a long drawing.</summary>
         public enum BreakMessageMethod { None = 0, All = 1, ActionDraw = 2 }

@@ -22,13 +22,13 @@ namespace MiviTro.Professional.vdObjects
         public delegate void DrawAfterEventHandler(object sender, vdRender render);
         public delegate void DrawOverAllEventHandler(object sender, vdRender render, ref bool cancel);
         public delegate void AfterModifyObjectEventHandler(object sender, string propertyname);
-        [Flags] public enum ExtraGripsEnum { None = 0, ExtraTextGrips = 1, ExtraCurveGrips = 2 }
+        [Flags] public enum ExtraGripsEnum { None = 0, ExtraTextGrips = 1 }
 
         /// <summary>Raised after the views drew the drawing (the stand-in's views do not raise it).</summary>
         public event DrawAfterEventHandler OnDrawAfter;
         /// <summary>Raised to draw over all the views (the stand-in's views do not raise it).</summary>
         public event DrawOverAllEventHandler OnDrawOverAll;
-        /// <summary>Raised after an object of the document changed.</summary>
+        /// <summary>Raised after an object of the document changed (the stand-in does not raise it).</summary>
         public event AfterModifyObjectEventHandler OnAfterModifyObject;
 
         /// <summary>The clipboard formats of copied drawing data.</summary>
@@ -131,14 +131,13 @@ namespace MiviTro.Professional.vdObjects
         internal void RaiseOnGripSelectionModified(vdLayout layout, vdSelection selection) { }
         internal void RaiseExportedExtraFiles(string fileName, object extraFiles) { }
         internal void RaiseProgressEx(long percent, string jobDescription) { RaiseProgress(percent, jobDescription); }
-        internal void RaiseOnAfterModifyObject(object sender, string propertyName) { if (OnAfterModifyObject != null) OnAfterModifyObject(sender, propertyName); }
         /// <summary>How figures are picked by a render (their outlines, in this stand-in).</summary>
         internal PickEntityMode GetEntitySelectMode(vdRender render) { return PickEntityMode.Default; }
         internal void SetOsnapSelectMethod(RenderSelect render) { }
     }
 
     /// <summary>How a pick finds figures.</summary>
-    public enum PickEntityMode { Default = 0, Outline = 1, Fill = 2 }
+    public enum PickEntityMode { Default = 0 }
 
     /// <summary>The notes drawn over the views of a document (none are kept by this stand-in).</summary>
     public partial class vdNotes
