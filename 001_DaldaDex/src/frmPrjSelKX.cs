@@ -283,6 +283,9 @@ namespace DaldaDex
 
                 BCFunctions.SetProjectName(xPrjName);
                 KXFunctions.CheckProjFolderStructure(mDocument);
+                // A project with no settings file yet (a new one, or a demo before its loader runs)
+                // gets a new project's settings saved, so its default types exist.
+                if (!File.Exists(CQBVar.Path.Settings + "KXSettings-" + xPrjName + ".XML")) { KXFunctions.XMLDeserializeKXSettings(); KXFunctions.xSaveSettings(); }
 
                 Application.UserAppDataRegistry.SetValue("SelectedProject", xPrjName);
                 // Stores the combo text, not xDrive. Both are the same for every caller here. Load
