@@ -1573,7 +1573,9 @@ namespace DaldaDex
         {
             // Only the columns are cleared, not the rows. In a DataGridView, clearing all columns
             // also removes the rows. The loops then add 21 columns and 21 rows, because the
-            // post-increment test runs for num from 0 to 20.
+            // post-increment test runs for num from 0 to 20. The current cell is let go first:
+            // under Mono, clearing the columns under a current cell throws and leaves the grid empty.
+            DGVDataBlock.CurrentCell = null;
             DGVDataBlock.Columns.Clear();
             int num = 0;
             while (num++ <= 20)

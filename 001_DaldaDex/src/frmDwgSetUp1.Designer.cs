@@ -204,6 +204,7 @@ namespace DaldaDex
             DGVDataBlock.Name = "DGVDataBlock";
             DGVDataBlock.Size = new System.Drawing.Size(660, 360);
             DGVDataBlock.TabIndex = 44;
+            DGVDataBlock.ReadOnly = true;
             DGVDataBlock.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(DGVDataBlock_CellDoubleClick);
             // 
             // lblRowHeight
