@@ -775,7 +775,7 @@ namespace DraroRa
 
                 // Node 0 of TVPrinters is always the "PDF" entry added first by PopPrinters.
                 // Choosing it creates the folder's PDF subfolder.
-                if (TVPrinters.SelectedNode.Index == 0)
+                if (TVPrinters.SelectedNode?.Index == 0)
                 {
                     string xPDFPath = mDrive + mPrjName + "\\" + TVFolders.SelectedNode.Text + "\\PDF";
                     if (!Directory.Exists(xPDFPath))
@@ -1014,8 +1014,9 @@ namespace DraroRa
 
                 // The merge order comes from DrareRel.BCFunctions.CreateCSDwgList, not from the
                 // directory listing order. The merged file is written to the path given to
-                // CreateEmptyDocument in the same folder.
+                // CreateEmptyDocument in the same folder, so only the other PDF files are taken.
                 List<string> xPDFFilesList = (from p in Directory.GetFiles(xDrawingFolder)
+                                              where p.ToLower().EndsWith(".pdf") && !p.ToLower().EndsWith("pdf_merged.pdf")
                                               select Path.GetFileName(p)).ToList();
 
                 xPDFFilesList = DrareRel.BCFunctions.CreateCSDwgList(xPDFFilesList);

@@ -66,10 +66,11 @@ namespace DraroRa
                     }
                    
                     // This returns after the drawing is opened and the paper set, and before the
-                    // status line is updated.
+                    // status line is updated. The batch then stops, as with Stop.
                     if (TVPrinters.SelectedNode == null)
                     {
                         MessageBox.Show("Select Printer");
+                        mStop = true;
                         return;
                     }
  
