@@ -1771,6 +1771,16 @@ namespace DaldaDex
 
 		private void btnCopyToClipBoard_Click(object sender, EventArgs e)
 		{
+			try
+			{
+				// The sheet shown goes to the clipboard as tab-separated rows, the text that the
+				// program's own paste (KXFunctions.xCopyFromClipBoard) reads back.
+				CellRange xUsed = SpSh.ActiveWorksheet.GetUsedRange();
+				Clipboard.SetText(string.Join("\r\n", Enumerable.Range(0, xUsed.RowCount).Select(r => string.Join("\t", Enumerable.Range(0, xUsed.ColumnCount).Select(c => xUsed[r * xUsed.ColumnCount + c].DisplayText)))));
+			}
+			catch
+			{
+			}
 		}
 
 		private void rbtnKXCS_CheckedChanged(object sender, EventArgs e)
