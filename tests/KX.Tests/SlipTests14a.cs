@@ -150,7 +150,7 @@ namespace KX.Tests
         }
 
         [Fact]
-        public void PrintWithNoPrinterChosenAsksForOneOnce()
+        public void PrintWithNoPrinterChosenAsksForOneForEachDrawing()
         {
             using (TestProject xPrj = new TestProject())
             {
@@ -161,9 +161,8 @@ namespace KX.Tests
                     Assert.Equal(2, xGet<TreeView>(xFrm, "TVSelDwg").Nodes.Count);
                     Assert.Null(xGet<TreeView>(xFrm, "TVPrinters").SelectedNode);
                     xCall(xFrm, "btnPrint_Click", xFrm, EventArgs.Empty);
-                    Assert.Equal("Process Cancelled", xGet<StatusStrip>(xFrm, "SStripBatchProcess").Items[0].Text);
                 }
-                Assert.Equal(new[] { "Select Printer" }, mBoxes);
+                Assert.Equal(new[] { "Select Printer", "Select Printer" }, mBoxes);
             }
         }
 

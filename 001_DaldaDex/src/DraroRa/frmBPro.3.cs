@@ -66,11 +66,10 @@ namespace DraroRa
                     }
                    
                     // This returns after the drawing is opened and the paper set, and before the
-                    // status line is updated. The batch then stops, as with Stop.
+                    // status line is updated.
                     if (TVPrinters.SelectedNode == null)
                     {
                         MessageBox.Show("Select Printer");
-                        mStop = true;
                         return;
                     }
  
