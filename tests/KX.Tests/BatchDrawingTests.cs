@@ -91,18 +91,17 @@ namespace KX.Tests
         {
             using (TestProject xPrj = new TestProject())
             {
-                string xFolder = CQBVar.Path.DWGCS + "PDF";
-                Directory.CreateDirectory(xFolder);
+                Directory.CreateDirectory(CQBVar.Path.DWGCS + "PDF");
                 xPdf(xPrj.File("DWGCS/PDF/CS-10.pdf"), 310);
                 xPdf(xPrj.File("DWGCS/PDF/CS-2.pdf"), 302);
-                // btnPrintMergePDF_Click (which ends in a message box): the folder's files in
-                // drawing order appended to PDF_Merged.PDF.
-                List<string> xNames = BCFunctions.CreateCSDwgList(Directory.GetFiles(xPrj.File("DWGCS/PDF")).Select(Path.GetFileName).ToList());
-                using (DevExpress.Pdf.PdfDocumentProcessor xPdfP = new DevExpress.Pdf.PdfDocumentProcessor())
+                using (Form xFrm = (Form)Priv.New("DraroRa.frmBPro", CQBVar.Path.Drive, CQBVar.PrjName))
                 {
-                    xPdfP.CreateEmptyDocument(xFolder + "\\PDF_Merged.PDF");
-                    foreach (string xName in xNames) { xPdfP.AppendDocument(xFolder + "\\" + xName); }
+                    Priv.Click(xFrm, "frmBPro_Load");
+                    TreeView xFolders = Priv.Get<TreeView>(xFrm, "TVFolders");
+                    xFolders.SelectedNode = xFolders.Nodes.Cast<TreeNode>().First(p => p.Text == "DWGCS");
+                    Priv.Click(xFrm, "btnPrintMergePDF_Click");
                 }
+                Assert.EndsWith("Merge PDF Complete", xSeen());
                 string xMerged = File.ReadAllText(xPrj.File("DWGCS/PDF/PDF_Merged.PDF"), Encoding.GetEncoding(28591));
                 Assert.Equal(new[] { "302", "310" }, Regex.Matches(xMerged, @"/MediaBox\s*\[\s*0\s+0\s+(\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
             }

@@ -35,6 +35,9 @@ namespace KX.Tests
             mTimer.Start();
         }
 
+        /// <summary>The last message box closed, forgotten here, for a job that ends in one.</summary>
+        protected string xSeen() { string s = mSeen; mSeen = null; return s; }
+
         public void Dispose()
         {
             mTimer.Dispose();

@@ -24,7 +24,11 @@ namespace KX.Tests
         static void xBuiltRoad(TestProject xPrj)
         {
             ComputeTests.xRoadProject(xPrj);
-            ComputeTests.xBuildRange(0, 20);
+            foreach (double xCH in new[] { 0, 10, 12.5, 20 })
+            {
+                KXChainages.CurKM = xCH;
+                KXEngine.xBuildSingle(false);
+            }
             DwgDetails.AddSingle(new KXDwgDetails("--", "--", "-", "-", "--", "-", "1", "-", "OGL RL", "0", "-", "Line102101", "Level-RLs", "1", "BotTextRow", "KX-BTR", 1101001, 1));
         }
 
