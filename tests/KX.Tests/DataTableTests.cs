@@ -28,8 +28,8 @@ namespace KX.Tests
                     TreeView TV = Priv.Get<TreeView>(xFrm, "TV");
                     TV.SelectedNode = TV.Nodes["Levels"];
                     Priv.Click(xFrm, "btnView_Click");
-                    // The right-click "Save File" writes DataFile\<table>.xls (then opens it, left out here).
-                    Priv.Get<SpreadsheetControl>(xFrm, "SpSh").Document.SaveDocument(CQBVar.Path.DataFile + "Levels.xls");
+                    // The right-click "Save File": DataFile\<table>.xls, then opened.
+                    Priv.Call(xFrm, "SSCInValidItemWF_ClickHandler", null, System.EventArgs.Empty);
                 }
                 Workbook xWB = new Workbook();
                 xWB.LoadDocument(xPrj.File("DataFile/Levels.xls"));

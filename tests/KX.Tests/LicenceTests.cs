@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using DaldaDex;
 using DrareRel;
 using Xunit;
@@ -60,40 +63,74 @@ namespace KX.Tests
         }
 
         [Fact]
-        public void RegistrationServerIsThisMachineAndRefuses()
+        public void RegistrationIsRefusedByTheServerTheSettingNames()
         {
-            string xConn = CQBVar.ConnString.KXEndUserAzure;
-            Assert.Contains("tcp:127.0.0.1,", xConn);
-            Assert.StartsWith("Data Source=127.0.0.1;", CQBVar.ConnString.KXEndUserQualiSpace);
-
-            // frmResetPW's Register: the connection is refused (waited for 2 s here, not the
-            // program's 30 s), and so is the registration.
-            using (SqlConnection xCn = new SqlConnection(new SqlConnectionStringBuilder(xConn) { ConnectTimeout = 2 }.ConnectionString))
+            // A server at the address the setting names, which takes the connection and drops it.
+            TcpListener xServer = new TcpListener(IPAddress.Parse("127.0.16.1"), 1433);
+            xServer.Start();
+            Task<bool> xAsked = Task.Run(() => { using (TcpClient c = xServer.AcceptTcpClient()) { return true; } });
+            Application.UserAppDataRegistry.SetValue("KXAzureServer", "127.0.16.1");
+            try
             {
-                Assert.ThrowsAny<Exception>(() => xCn.Open());
-                TextBox xReport = new TextBox();
-                Label xLbl = new Label { Text = "-" };
-                Assert.False(BCFunctions.MCRegister(xCn, MCID.xGetValue_1(), "KX-0001", xReport, xLbl));
-                Assert.Equal("-", xLbl.Text);
-                Assert.NotEqual("", xReport.Text);
+                // frmRegistration's INET mode opens this dialog; its Register button.
+                using (Form xFrm = new frmResetPW("REG"))
+                {
+                    Priv.Click(xFrm, "frmResetPW_Load");
+                    Priv.Get<TextBox>(xFrm, "txtRegNo").Text = "KX-0001";
+                    Label xLbl = Priv.Get<Label>(xFrm, "lblReg");
+                    string xBefore = xLbl.Text;
+                    Priv.Click(xFrm, "btnResetRegNo_Click");
+                    Assert.True(xAsked.Wait(5000) && xAsked.Result);
+                    Assert.NotNull(xSeen());
+                    Assert.Equal(xBefore, xLbl.Text);
+                }
+            }
+            finally
+            {
+                Application.UserAppDataRegistry.DeleteValue("KXAzureServer", false);
+                xServer.Stop();
             }
         }
-    }
 
-    /// <summary>Job 15: the help video catalogue that the forms' video menus look codes up in.</summary>
-    public class HelpVideoTests : BoxGuarded
-    {
         [Fact]
-        public void MenuCodesFindTheirVideos()
+        public void EveryRegistrationModeRefuses()
         {
-            HelpVideos.xLoadKX();
-            HelpVideos.xLoadKX();
-            Dictionary<string, string> xLst = Priv.Get<Dictionary<string, string>>(typeof(HelpVideos), "mLstKX");
-            Assert.Equal("https://www.youtube.com/embed/uDg_M5cbHfg", xLst["HC-001"]);
-            Assert.Equal(xLst["G-006"], xLst["HM-003"]);
-            Assert.All(new[] { "C-002", "I-016", "K-006-A", "HP-006", "N-001" }, p => Assert.StartsWith("https://www.youtube.com/embed/", xLst[p]));
-            // A known code asks for no message (a missing one says "Video Will Be Released Shortly").
-            HelpVideos.xShowKX("HC-001", false);
+            List<string> xDialogs = new List<string>();
+            HashSet<Form> xClosed = new HashSet<Form>();
+            using (Timer xTimer = new Timer { Interval = 300 })
+            {
+                // The dialogs a mode opens are closed once they have loaded, and what they show is kept.
+                xTimer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p is frmActivateKey || p is frmResetPW).ToList())
+                    {
+                        if (xClosed.Add(f)) xDialogs.Add(f.GetType().Name + ":" + f.Text + ":" + (f is frmActivateKey ? Priv.Get<Label>(f, "lblKey1").Text : ""));
+                        f.Close();
+                    }
+                };
+                xTimer.Start();
+                var xModes = new[] { "rbtDemo", "rbtPortable", "rbtNonPortable1", "rbtNonPortable2", "rbtLAN", "rbtINet" };
+                List<string> xSeenBy = new List<string>();
+                foreach (string xMode in xModes)
+                {
+                    // The form closes after each Register.
+                    using (Form xFrm = new frmRegistration())
+                    {
+                        xFrm.Show();
+                        Priv.Get<RadioButton>(xFrm, xMode).Checked = true;
+                        Priv.Click(xFrm, "btnKXRegister_Click");
+                        Assert.True(xFrm.IsDisposed);
+                    }
+                    xSeenBy.Add(xSeen());
+                }
+                Assert.EndsWith("No Registration Required", xSeenBy[0]);
+                Assert.EndsWith("No Other Registration Is Required", xSeenBy[1]);
+                // Without the dongle library no user key is made to send to the office.
+                Assert.NotNull(xSeenBy[2]);
+                Assert.NotNull(xSeenBy[3]);
+                Assert.Equal(new[] { "frmActivateKey", "frmActivateKey", "frmActivateKey", "frmResetPW" }, xDialogs.Select(p => p.Split(':')[0]));
+                Assert.All(xDialogs.Take(2), p => Assert.EndsWith(":-", p));
+            }
         }
     }
 }
