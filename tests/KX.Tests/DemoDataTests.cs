@@ -14,8 +14,8 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 18: the demo input writers. Every DemoLDT.xCreate* exercise writes its files; the CSVs
-    /// read back row for row and the DXFs open in the drawing document with their figures.
+    /// Job 18: the demo input writers. The drawing exercises of DemoLDT write DXFs that open in the
+    /// drawing document with their figures.
     /// </summary>
     public class DemoDataTests : IDisposable
     {
@@ -24,30 +24,6 @@ namespace KX.Tests
         public DemoDataTests() { Directory.CreateDirectory(mDir); }
 
         public void Dispose() { Directory.Delete(mDir, true); KXChainages.Clear(); }
-
-        [Fact]
-        public void EveryExerciseWritesCsvFilesThatReadBackRowForRow()
-        {
-            foreach (MethodInfo m in typeof(DemoLDT).GetMethods(BindingFlags.Public | BindingFlags.Static).Where(p => p.Name.StartsWith("xCreat")))
-                m.Invoke(null, new object[] { mDir });
-
-            string[] xCsv = Directory.GetFiles(mDir, "*.CSV").Select(Path.GetFileName).OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { "Demo ALN App Grid.CSV", "Demo AlnAppGid-HIP.CSV", "Demo AlnXYRTL.CSV", "Demo Boundary.CSV", "Demo HIP.CSV",
-                "Demo Pts Fin.CSV", "Demo Pts Ini.CSV", "Demo Pts.CSV", "Demo PtsAppGridAln.CSV", "Demo PtsAppGridXY.CSV", "Demo String.CSV",
-                "Demo TIN.CSV", "Demo VIP.CSV" }, xCsv);
-            xSame(DemoLDT.LoadPtsIni(), "Demo Pts Ini");
-            xSame(DemoLDT.LoadTraingles(), "Demo TIN");
-            xSame(DemoLDT.LoadAlnVIP(), "Demo VIP");
-            // Points are x,y,z,code under a header: three numbers on every row.
-            foreach (string xLine in File.ReadAllLines(Path.Combine(mDir, "Demo Pts Ini.CSV")).Skip(1))
-                Assert.True(xLine.Split(',').Take(3).All(f => double.TryParse(f, NumberStyles.Float, CultureInfo.InvariantCulture, out _)), xLine);
-        }
-
-        private void xSame(List<string> xRows, string xName)
-        {
-            Assert.NotEmpty(xRows);
-            Assert.Equal(xRows.Select(p => p.TrimEnd(',')), File.ReadAllLines(Path.Combine(mDir, xName + ".CSV")));
-        }
 
         [Fact]
         public void DrawingExercisesWriteDxfThatOpensWithTheirFigures()

@@ -1,3 +1,4 @@
+using System.Linq;
 using MiviTro.Geometry;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
@@ -9,6 +10,31 @@ namespace KX.Tests
     /// <summary>Job 19: the CAD component slice as a library, through its own document code.</summary>
     public class MiviTroTests
     {
+        [Fact]
+        public void ReadmeExampleDocumentIsSavedAsDxfAndOpensAgain()
+        {
+            vdDocument doc = new vdDocument();
+            doc.Layers.Add("Walls").PenColor = new vdColor(System.Drawing.Color.Red);
+            doc.Layers.Add("Notes");
+            vdTextstyle title = doc.TextStyles.Add("Title"); title.Height = 2.5;
+            vdMText note = new vdMText(doc, "First line\\PSecond line", new gPoint(0, 0), 2.5) { Style = title, Layer = doc.Layers.FindName("Notes") };
+            doc.Model.Entities.AddItem(note);
+            string xFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kx-readme-" + System.Guid.NewGuid().ToString("N") + ".dxf");
+            try
+            {
+                Assert.True(doc.SaveAs(xFile, null, "DXF2000"));
+
+                vdDocument xBack = new vdDocument();
+                Assert.True(xBack.Open(xFile));
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), xBack.Layers.FindName("Walls").PenColor.SystemColor.ToArgb());
+                Assert.Equal(2.5, xBack.TextStyles.FindName("Title").Height);
+                // The multi-line text is written as one text a line.
+                Assert.Equal(new[] { "Notes:First line:2.5", "Notes:Second line:2.5" },
+                    xBack.Model.Entities.Cast<vdText>().Select(p => p.Layer.Name + ":" + p.TextString + ":" + p.Height));
+            }
+            finally { System.IO.File.Delete(xFile); }
+        }
+
         [Fact]
         public void PurgeRemovesUnusedLayerAndKeepsUsedOne()
         {
