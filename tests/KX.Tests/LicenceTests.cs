@@ -97,6 +97,7 @@ namespace KX.Tests
         {
             List<string> xDialogs = new List<string>();
             HashSet<Form> xClosed = new HashSet<Form>();
+            object xReg = Application.UserAppDataRegistry.GetValue("KXRegistration");
             using (Timer xTimer = new Timer { Interval = 300 })
             {
                 // The dialogs a mode opens are closed once they have loaded, and what they show is kept.
@@ -131,6 +132,9 @@ namespace KX.Tests
                 Assert.Equal(new[] { "frmActivateKey", "frmActivateKey", "frmActivateKey", "frmResetPW" }, xDialogs.Select(p => p.Split(':')[0]));
                 Assert.All(xDialogs.Take(2), p => Assert.EndsWith(":-", p));
             }
+            // Each mode is kept as the user's choice; the one before is put back.
+            if (xReg == null) Application.UserAppDataRegistry.DeleteValue("KXRegistration", false);
+            else Application.UserAppDataRegistry.SetValue("KXRegistration", xReg);
         }
     }
 }

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DaldaDex;
+using DrareRel;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace KX.Tests
+{
+    /// <summary>
+    /// The main window: it opens with the project dialog, makes the chosen project current and
+    /// opens each job on it from its menu. The dialogs it opens are driven by a timer, as a user
+    /// would answer them.
+    /// </summary>
+    public class MainWindowTests : BoxGuarded
+    {
+        private static readonly string[] mRegNames = { "SelectedProject", "SelectedDrive", "SelPrjSelTab" };
+
+        [Fact]
+        public void OpensWithTheProjectDialogAndAMenuJobOpensOnTheProject()
+        {
+            string xDrive = "/tmp/kx" + Guid.NewGuid().ToString("N").Substring(0, 7) + "/";
+            Directory.CreateDirectory(xDrive + "Main1");
+            object[] xReg = Array.ConvertAll(mRegNames, n => Application.UserAppDataRegistry.GetValue(n));
+            List<string> xOpened = new List<string>();
+            HashSet<Form> xDone = new HashSet<Form>();
+            using (Timer xTimer = new Timer { Interval = 300 })
+            {
+                xTimer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p is frmPrjSelKX || p is frmLevels).ToList())
+                    {
+                        if (!xDone.Add(f)) { f.Close(); continue; }
+                        xOpened.Add(f.GetType().Name + ":" + CQBVar.PrjName);
+                        if (f is frmPrjSelKX)
+                        {
+                            // The drive picked, the project chosen in the list, Select.
+                            ComboBox xCmb = Priv.Get<ComboBox>(f, "CmbDrives");
+                            xCmb.SelectedIndex = xCmb.Items.Add(xDrive);
+                            TreeView TV = Priv.Get<TreeView>(f, "TVSelPrj");
+                            TV.SelectedNode = TV.Nodes["Main1"];
+                            Priv.Click(f, "btnSelect_Click");
+                        }
+                        else f.Close();
+                    }
+                };
+                xTimer.Start();
+                try
+                {
+                    using (Form xMain = new frmKXMain())
+                    {
+                        xMain.Show();
+                        Assert.Equal("Main1", CQBVar.PrjName);
+                        Assert.Contains("[ Main1 ]", xMain.Text);
+                        Assert.True(Directory.Exists(xDrive + "Main1/Settings"));
+                        Priv.Click(xMain, "mnuLevels_Click");
+                    }
+                    Assert.Equal(new[] { "frmPrjSelKX:", "frmLevels:Main1" }, xOpened.Select(p => p.StartsWith("frmPrjSelKX") ? "frmPrjSelKX:" : p));
+                }
+                finally
+                {
+                    for (int i = 0; i < mRegNames.Length; i++)
+                        if (xReg[i] == null) Application.UserAppDataRegistry.DeleteValue(mRegNames[i], false);
+                        else Application.UserAppDataRegistry.SetValue(mRegNames[i], xReg[i]);
+                    try { Directory.Delete(xDrive, true); } catch (IOException) { }
+                }
+            }
+        }
+    }
+}
