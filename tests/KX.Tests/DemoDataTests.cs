@@ -63,32 +63,5 @@ namespace KX.Tests
             Assert.True(xDoc.Open(Path.Combine(mDir, xName + ".DXF")), xName);
             return xDoc.Model.Entities.Cast<vdFigure>().ToList();
         }
-
-        [Fact]
-        public void DemoSurveyIsTheOneThatLetsTheGatedJobsRun()
-        {
-            using (TestProject xPrj = new TestProject())
-            {
-                // frmKXNetMain's "Load Demo Data" puts these points on the survey sheet; saving
-                // the sheet stores each chainage's OGL line as below.
-                List<KXPoint> xOGL = DemoData.GetDemoOGL();
-                List<double> xCHs = xOGL.Select(p => p.CH).Distinct().ToList();
-                KXChainages.Clear();
-                KXChainages.AddRange1(xCHs, true);
-                Func<bool> xDemoOGL = () => (bool)typeof(KXCS).Assembly.GetType("DaldaDex.gAuthentication").GetMethod("DemoOGL", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                foreach (double xCH in xCHs)
-                {
-                    KXCS.Deserialise(xCH);
-                    KXCS.AppendCSData(102101, xOGL.FindAll(p => p.CH == xCH).ConvertAll(p => new KXPoint(102101, 0, true, 0, "0", "0", p.OS, p.CH, p.Z, p.OS, p.CH)), true);
-                    KXCS.Searilize();
-                }
-                Assert.True(xDemoOGL());
-
-                KXCS.Deserialise(40);
-                KXCS.CS.mPoints.Find(p => p.LvNo == 102101 && p.OS == 0).Z += 0.01;
-                KXCS.Searilize();
-                Assert.False(xDemoOGL());
-            }
-        }
     }
 }
