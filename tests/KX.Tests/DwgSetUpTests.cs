@@ -1,69 +1,87 @@
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
+using MiviTro.Professional.vdFigures;
+using MiviTro.Professional.vdObjects;
+using MiviTro.Professional.vdPrimaries;
 using Xunit;
 
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 7: drawing set-up rows (DwgDetails, DwgDetails1) and text styles (gFonts) as the set-up
-    /// forms save them, through the project settings file and the network shell's DwgSetUp*.XML.
+    /// Job 7: the drawing set-up forms (shown under Xvfb as the main window opens them): a setting
+    /// changed through the form's own handlers, saved as the form saves on closing, read back
+    /// with the project, then the section drawn with it.
     /// </summary>
     public class DwgSetUpTests : BoxGuarded
     {
+        /// <summary>The road of ComputeTests built at chainage 0.</summary>
+        static void xBuiltRoad(TestProject xPrj)
+        {
+            ComputeTests.xRoadProject(xPrj);
+            KXChainages.CurKM = 0;
+            Assert.True(KXEngine.xBuildSingle(false));
+        }
+
+        /// <summary>The settings read back from the project file, then chainage 0 drawn and read from its DXF.</summary>
+        static List<vdFigure> xReadBackAndDraw(TestProject xPrj)
+        {
+            DwgDetails.Clear();
+            KXFunctions.XMLDeserializeKXSettings();
+            KXChainages.CurKM = 0;
+            Assert.True(KXDwg.DrawCSSingle(new vdControls.vdFramedControl().BaseControl.ActiveDocument, false, false));
+            vdDocument xDoc = new vdDocument();
+            Assert.True(xDoc.Open(xPrj.File("DWGCS/CS-0000000.dxf")));
+            return xDoc.Model.Entities.Cast<vdFigure>().ToList();
+        }
+
         [Fact]
-        public void SetUpRowsAndStylesAreSavedAndReadBack()
+        public void GeneralScaleSetOnTheFormIsSavedAndDrawnWith()
         {
             using (TestProject xPrj = new TestProject())
             {
-                KXFunctions.XMLDeserializeKXSettings();
-                gFonts.Clear();
-                // A trim row, a hatch row (palette colour 1, no condition) as frmDwgSetUpHatch saves
-                // it, and a drawing block whose last row asks for the settings file.
-                KXFunctions.AddDwgDetailTrim(102101, 102102, "High", 1);
-                DwgDetails.AddSingle(new KXDwgDetails("-", "-", "-", "-", "-", "", "1", "Low", "Seq", "102102", "0", "1", "ANSI31", "102101", "Hatch", "KX-General", 115101, 1));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", "0.5", "dX", "Blk1", "DwgBlocks", 1), false);
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", "KX-Linear", "FontID", "Blk1", "DwgBlocks", 1), true);
-                Assert.True(File.Exists(xPrj.File("Settings/KXSettings-Prj1.XML")));
+                xBuiltRoad(xPrj);
+                Form xFrm = new frmDwgSetUp("General");
+                xFrm.Show();
+                // Two vertical units to a drawing unit.
+                Priv.Get<TextBox>(xFrm, "txtGeneralVDwg").Text = "2";
+                Priv.Get<TextBox>(xFrm, "txtGeneralHDwg").Text = "1";
+                Priv.Click(xFrm, "btnGeneralSaveAll_Click");
+                xFrm.Close();
 
-                DwgDetails.Clear(); DwgDetails1.Clear();
-                KXFunctions.XMLDeserializeKXSettings();
-                Assert.Equal("Line102101", DwgDetails.GetByTypeEntKey(1, 114100).V1);
-                KXDwgDetails xHatch = DwgDetails.GetByTypeEntKey(1, "115101");
-                Assert.Equal("-", xHatch.V9);
-                Assert.Equal(System.Drawing.Color.Yellow.ToArgb().ToString(), xHatch.V8);
-                Assert.Equal(new[] { "dX", "FontID" }, DwgDetails1.GetListType(1).ConvertAll(p => p.V2));
-                // Every item has its default style; a style gone from the list falls back to it.
-                Assert.Equal(90, gFonts.GetByName("KX-Verticals").Oritentation);
-                Assert.Equal("KX-Leader", gFonts.GetByName("Deleted", "KX-Leader").xName);
-
-                // frmKXNetMain's Save and Load of DwgSetUp.XML / DwgSetUp1.XML.
-                BaseFunctions.xXMLSerialize(DwgDetails.GetList(), xPrj.File("DwgSetUp.XML"));
-                BaseFunctions.xXMLSerialize(DwgDetails1.GetList(), xPrj.File("DwgSetUp1.XML"));
-                DwgDetails.Clear(); DwgDetails1.Clear();
-                DwgDetails.LoadList(BaseFunctions.xXMLDeSerialize<KXDwgDetails>(xPrj.File("DwgSetUp.XML")));
-                DwgDetails1.LoadList(BaseFunctions.xXMLDeSerialize<KXDwgDetails1>(xPrj.File("DwgSetUp1.XML")));
-                Assert.Equal(2, DwgDetails.GetListType(1).Count);
-                Assert.Equal(2, DwgDetails1.GetListType(1).Count);
+                List<vdFigure> xFigs = xReadBackAndDraw(xPrj);
+                Assert.Equal("2", DwgDetails.GetNonTypeItem("SetUpScale").V1);
+                Assert.Contains("-20,49.5;0,50;20,50.5", BuildDefinitionTests.xPLines(xFigs, "CS-0000000"));
             }
         }
 
         [Fact]
-        public void DeletesTouchOnlyTheirTypeAndGroup()
+        public void TrimSetOnTheFormIsSavedAndDrawnWith()
         {
-            DwgDetails.AddRange(new List<KXDwgDetails> { new KXDwgDetails(1, 114101, "-", "Trim", "a", "", "", "", "", "", "", "", "", "", "", "", "", ""),
-                new KXDwgDetails(1, 114102, "-", "Trim", "b", "", "", "", "", "", "", "", "", "", "", "", "", ""),
-                new KXDwgDetails(1, 121101, "-", "TTR", "c", "", "", "", "", "", "", "", "", "", "", "", "", ""),
-                new KXDwgDetails(2, 114101, "-", "Trim", "d", "", "", "", "", "", "", "", "", "", "", "", "", "") }, true);
-            DwgDetails.DelByGroup(1, 114);
-            Assert.Equal(new[] { "c", "d" }, DwgDetails.GetList().ConvertAll(p => p.V1));
+            using (TestProject xPrj = new TestProject())
+            {
+                xBuiltRoad(xPrj);
+                Form xFrm = new frmDwgSetUp1("Trim");
+                xFrm.Show();
+                // The OGL kept only below the right type's FRL.
+                foreach (var xPick in new[] { ("TVTrimLevelToTrim", "102101"), ("TVTrimCuttingEdge", "104101") })
+                {
+                    TreeView TV = Priv.Get<TreeView>(xFrm, xPick.Item1);
+                    TV.SelectedNode = TV.Nodes.Find(xPick.Item2, true)[0];
+                }
+                Priv.Get<RadioButton>(xFrm, "RBTrimHigh").Checked = true;
+                Priv.Click(xFrm, "btnTrimSave_Click");
+                xFrm.Close();
 
-            // A data block's settings go, its cells (V2 "Data") stay.
-            DwgDetails1.AddRange(new List<KXDwgDetails1> { new KXDwgDetails1("-", "-", "-", "1", "Rows", "DB1", "DataBlock", 1),
-                new KXDwgDetails1("-", "-", "0", "0", "Data", "DB1", "DataBlock", 1) }, true);
-            DwgDetails1.DelByTypeDBMisc(1, "DataBlock", "DB1");
-            Assert.Equal("Data", Assert.Single(DwgDetails1.GetList()).V2);
+                List<vdFigure> xFigs = xReadBackAndDraw(xPrj);
+                Assert.Equal("Line104101", DwgDetails.GetListType(1).Single(p => p.xItem == "Trim").V2);
+                // The OGL line gives way to its stretch under the FRL, from the centre line to the toe.
+                Assert.DoesNotContain("-20,99;0,100;20,101", BuildDefinitionTests.xPLines(xFigs, "CS-0000000"));
+                Assert.Equal(new[] { "0,100-3.5,100.175", "3.5,100.175-6.6908,100.3345" }, xFigs.OfType<vdLine>().Where(p => p.StartPoint.x >= 0)
+                    .Select(p => System.Math.Round(p.StartPoint.x, 4) + "," + System.Math.Round(p.StartPoint.y, 4) + "-" + System.Math.Round(p.EndPoint.x, 4) + "," + System.Math.Round(p.EndPoint.y, 4)));
+            }
         }
     }
 }
