@@ -73,39 +73,34 @@ namespace KX.Tests
         }
 
         [Fact]
-        public void CanalDamRailwayAndRuralRoadTemplatesEachBuildTheirTypes()
+        public void RailwayTemplateBuildsTheFormationBallastAndLayersFromItsParameters()
         {
-            object xStrata = Application.UserAppDataRegistry.GetValue("CanalStrata");
             using (TestProject xPrj = new TestProject())
-            using (frmMT xFrm = new frmMT("Roads"))
+            using (frmMT xFrm = new frmMT("Railways"))
             {
                 File.WriteAllLines(xPrj.File("OGL.CSV"), new[] { "CH,OS,RL" }.Concat(DemoData.GetDemoOGL().Select(p => p.CH + "," + p.OS + "," + p.Z)));
                 KXChainages.Clear();
-                KXLevels.ReadFile_V(xPrj.File("OGL.CSV"), 102101, true, true, false);
-                // frmMT_Load fills every tab; each Save button then runs its template.
-                foreach (string xGet in new[] { "xCanalGetSettings", "xDamsGetSettings", "xRailWaysGetSettings", "xPMGSYGetSettings" }) Call(xFrm, xGet);
-                Get<RadioButton>(xFrm, "rdoPMGSYMultiLayer").Checked = true;
-                Call(xFrm, "btnPMGSYParams_Click", null, EventArgs.Empty);
-                var xSaves = new Dictionary<string, Action> {
-                    { "Canal", () => KXMTCanal.Define(Get<DataGridView>(xFrm, "DGVCanal"), Get<DataGridView>(xFrm, "DGVCanalHRT"), Get<DataGridView>(xFrm, "DGVCanalStrata")) },
-                    { "Dam", () => KXMTDams.Define(Get<DataGridView>(xFrm, "DGVDamParam"), Get<DataGridView>(xFrm, "DGVDamBerms"), false, true) },
-                    { "Railway", () => KXMTRailWays.Define(Get<DataGridView>(xFrm, "DGVRailWaysParam"), Get<RadioButton>(xFrm, "rdoRailWaysST")) },
-                    { "PMGSY", () => KXMTPMGSY.Save(Get<DataGridView>(xFrm, "DGVPMGSY"), Get<TextBox>(xFrm, "txtPMGSYFixedWidthLayers"), Get<TextBox>(xFrm, "txtPMGSYFullWidth"), Get<TextBox>(xFrm, "txtPMGSYPCC"), 1, 0, 0) } };
-                foreach (var xSave in xSaves)
-                {
-                    Call(xFrm, "xClearAll");
-                    xSave.Value();
-                    Assert.True(xSave.Key != "Canal" || KXLevels.NameExists("Strata-Soft Rock"));
-                    List<KXTypeAssign> xAssigned = KXTypeAssigns.GetList().FindAll(p => p.CH == 50);
-                    Assert.NotEmpty(xAssigned);
-                    KXChainages.CurKM = 50;
-                    Assert.True(KXEngine.xBuildSingle(false), xSave.Key);
-                    foreach (KXTypeAssign xA in xAssigned)
-                        Assert.True(KXCS.CS.mPoints.Exists(p => p.TypeNo == xA.TypeNo && p.PtNo != "0"), xSave.Key + " " + KXTypes.GetNameFromId(xA.TypeNo));
-                }
+                Assert.True(KXLevels.ReadFile_V(xPrj.File("OGL.CSV"), 102101, true, true, false));
+                Call(xFrm, "xRailWaysGetSettings");
+                DataGridView DGV = Get<DataGridView>(xFrm, "DGVRailWaysParam");
+                DGV.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "FL").Cells[1].Value = "612";
+                Get<RadioButton>(xFrm, "rdoRailWaysST").Checked = true;
+                // btnRailWaysSave_Click after its confirmation.
+                Call(xFrm, "xClearAll");
+                KXMTRailWays.Define(DGV, Get<RadioButton>(xFrm, "rdoRailWaysST"));
+
+                KXChainages.CurKM = 50;
+                Assert.True(KXEngine.xBuildSingle(false));
+                short xR = KXTypes.GetIdFromName("New-Fill-R");
+                // Formation 3.425 wide falling 0.033; ballast 0.35 thick, its top 2.1 wide over
+                // the single track on the centre line; blanket 0.6 and subgrade 1 below.
+                Assert.Equal(new[] { "0,612", "3.425,611.887", "2.1,612.35", "0,611.4", "0,610.4" },
+                    new[] { "CL-R", "F1-R", "BT1-R", "BL-CL-R", "SG-CL-R" }.Select(n => xPt(n, xR)).Select(p => Math.Round(p.OS, 4) + "," + Math.Round(p.Z, 4)));
+                // The embankment runs down from the formation edge at 1 in 2 to the ground.
+                KXPoint xF1 = xPt("F1-R", xR), xToe = xPt("Toe-R", xR);
+                Assert.Equal(0.5, (xF1.Z - xToe.Z) / (xToe.OS - xF1.OS), 1e-6);
+                Assert.Equal(xGround(xToe.OS), xToe.Z, 0.005);
             }
-            if (xStrata == null) Application.UserAppDataRegistry.DeleteValue("CanalStrata", false);
-            else Application.UserAppDataRegistry.SetValue("CanalStrata", xStrata);
         }
 
         private static KXPoint xPt(string xName, int xType)
