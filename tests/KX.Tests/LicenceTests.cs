@@ -15,7 +15,7 @@ namespace KX.Tests
 {
     /// <summary>
     /// Job 16: registration, activation and licence checks kept in force. Here there is no dongle
-    /// library and nothing answers at the registration server's address, so every check refuses;
+    /// library and no registration server, so every check and every registration mode refuses;
     /// these tests hold that, and that a wrong office key is refused. gAuthentication is internal
     /// and the activation form's steps private, so they are reached by name.
     /// </summary>
