@@ -171,6 +171,34 @@ namespace DaldaDex
         private void mnuMT_Click(object sender, EventArgs e) { xOpen(() => new frmMT("Roads")); }
         private void mnuReports_Click(object sender, EventArgs e) { xOpen(() => new frmReports("Areas")); }
 
+        private void mnuDwgItem_Click(object sender, EventArgs e)
+        {
+            // The item forms by their menu text; the slope form takes its caller's name, which
+            // selects its group ("Slope" or "% Slope") in its tree.
+            switch (((ToolStripMenuItem)sender).Text)
+            {
+                case "ASD": xOpen(() => new frmDwgSetUpASD()); break;
+                case "ASD Loops": xOpen(() => new frmDwgSetUpASDLoop()); break;
+                case "BTR": xOpen(() => new frmDwgSetUpBTR()); break;
+                case "Blocks": xOpen(() => new frmDwgSetUpBlocks()); break;
+                case "Cut-Fill Widths": xOpen(() => new frmDwgSetUpCutWidths()); break;
+                case "Data Block": xOpen(() => new frmDwgSetUpDataBlock()); break;
+                case "Hatch": xOpen(() => new frmDwgSetUpHatch()); break;
+                case "Hor Widths": xOpen(() => new frmDwgSetUpHorW()); break;
+                case "Leader": xOpen(() => new frmDwgSetUpLeader()); break;
+                case "Linear": xOpen(() => new frmDwgSetUpLinear()); break;
+                case "Parameter": xOpen(() => new frmDwgSetUpParameter()); break;
+                case "RL Chart": xOpen(() => new frmDwgSetUpRLChart()); break;
+                case "Slope": xOpen(() => new frmDwgSetUpSlope("Slope")); break;
+                case "% Slope": xOpen(() => new frmDwgSetUpSlope("% Slope")); break;
+                case "TTR": xOpen(() => new frmDwgSetUpTTR()); break;
+                case "Trim": xOpen(() => new frmDwgSetUpTrim()); break;
+                case "Vertical": xOpen(() => new frmDwgSetUpVertical()); break;
+            }
+        }
+
+        private void mnuExercises_Click(object sender, EventArgs e) { xOpen(() => new frmDemoLDT()); }
+
         private void mnuBatchDwg_Click(object sender, EventArgs e)
         {
             if (!mPrjSet) { xSelectProject(); }
@@ -187,6 +215,23 @@ namespace DaldaDex
                 xFrm.Dispose();
                 // The mode may have changed, so its check runs again.
                 xCheckLic();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void mnuResetPW_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The connection fields are set from the server setting, as the network window's
+                // sign-in sets them, so the form shows and asks that server.
+                string xCn = CQBVar.ConnString.KXEndUserQualiSpace;
+                frmResetPW xFrm = new frmResetPW("PWD");
+                xFrm.ShowDialog();
+                xFrm.Dispose();
             }
             catch (Exception ex)
             {
@@ -243,6 +288,7 @@ namespace DaldaDex
             mnuPrj.DropDownItems.AddRange(new ToolStripItem[] {
                 xMenu("Select / Create / Demo Project", mnuProject_Click),
                 xMenu("Registration", mnuRegistration_Click),
+                xMenu("ReSet Password", mnuResetPW_Click),
                 xMenu("Switch To KX-Net", mnuKXNet_Click),
                 xMenu("Exit", mnuExit_Click) });
             ToolStripMenuItem mnuData = new ToolStripMenuItem("Data");
@@ -256,15 +302,23 @@ namespace DaldaDex
                 xMenu("Extract Data", mnuExtractData_Click),
                 xMenu("BackUp Settings", mnuSettings_Click),
                 xMenu("Master Templates", mnuMT_Click) });
+            ToolStripMenuItem mnuDwgItems = new ToolStripMenuItem("Set-Up Items");
+            foreach (string xItem in new[] { "Linear", "Hor Widths", "% Slope", "Slope", "Leader", "Vertical", "Parameter", "BTR",
+                "Data Block", "ASD", "RL Chart", "Trim", "Hatch", "Blocks", "ASD Loops", "TTR", "Cut-Fill Widths" })
+            {
+                mnuDwgItems.DropDownItems.Add(xMenu(xItem, mnuDwgItem_Click));
+            }
             ToolStripMenuItem mnuDwg = new ToolStripMenuItem("Drawings");
             mnuDwg.DropDownItems.AddRange(new ToolStripItem[] {
                 xMenu("Drawing Set-Up", mnuDwgSetUp1_Click),
                 xMenu("Drawing Set-Up (All Items)", mnuDwgSetUp_Click),
+                mnuDwgItems,
                 xMenu("Batch Drawings", mnuBatchDwg_Click) });
             ToolStripMenuItem mnuRep = new ToolStripMenuItem("Reports");
             mnuRep.DropDownItems.Add(xMenu("Reports", mnuReports_Click));
             ToolStripMenuItem mnuHelp = new ToolStripMenuItem("Help");
             mnuHelp.DropDownItems.Add(xMenu("Help Videos", mnuHelpVideos_Click));
+            mnuHelp.DropDownItems.Add(xMenu("LDT Exercise Files", mnuExercises_Click));
             MS.Items.AddRange(new ToolStripItem[] { mnuPrj, mnuData, mnuDwg, mnuRep, mnuHelp });
             MS.Name = "MS";
             MS.Dock = DockStyle.Top;
