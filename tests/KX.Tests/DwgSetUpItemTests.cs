@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DaldaDex;
+using DrareRel;
+using MiviTro.Professional.vdFigures;
+using MiviTro.Professional.vdPrimaries;
+using Xunit;
+
+namespace KX.Tests
+{
+    /// <summary>
+    /// Job 7: the sixteen drawing set-up item forms, each opened as the main window opens it on a
+    /// road project built from chainage 0 to 20, values entered and saved through its own
+    /// handlers; the row lands in the project's settings file, the preview of chainage 0 shows
+    /// the item, and the form opened again shows the saved values.
+    /// </summary>
+    public class DwgSetUpItemTests : BoxGuarded
+    {
+        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        static T xGet<T>(object xObj, string xName) { return (T)xObj.GetType().GetField(xName, cAny).GetValue(xObj); }
+        static void xClick(Form xFrm, string xHandler) { xFrm.GetType().GetMethod(xHandler, cAny).Invoke(xFrm, new object[] { xFrm, EventArgs.Empty }); }
+        static void xText(Form xFrm, params string[] xBoxValue)
+        {
+            for (int i = 0; i < xBoxValue.Length; i += 2) { xGet<Control>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
+        }
+
+        /// <summary>Selects the node of that text (a point, a level) anywhere in the tree.</summary>
+        static void xPick(Form xFrm, string xTree, string xText)
+        {
+            TreeView TV = xGet<TreeView>(xFrm, xTree);
+            TV.SelectedNode = xAll(TV.Nodes).First(p => p.Text == xText);
+        }
+
+        static IEnumerable<TreeNode> xAll(TreeNodeCollection xNodes)
+        {
+            foreach (TreeNode n in xNodes) { yield return n; foreach (TreeNode c in xAll(n.Nodes)) yield return c; }
+        }
+
+        /// <summary>The figures of the form's preview.</summary>
+        static List<vdFigure> xPreview(Form xFrm)
+        {
+            return xGet<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
+        }
+
+        static List<string> xTexts(Form xFrm) { return xPreview(xFrm).OfType<vdText>().Select(p => p.TextString).ToList(); }
+
+        static Form xShow(string xForm, params object[] xArgs)
+        {
+            Form xFrm = (Form)Activator.CreateInstance(typeof(KXEngine).Assembly.GetType("DaldaDex." + xForm), xArgs);
+            xFrm.Show();
+            return xFrm;
+        }
+
+        /// <summary>
+        /// The road project of ComputeTests built from chainage 0 to 20, chainage 0 current, then
+        /// the form opened. Closing it saves the settings; they are read again from the file before
+        /// the form is opened a second time.
+        /// </summary>
+        static void xRun(string xForm, object[] xArgs, Action<Form> xEnter, Action<Form> xSaved, Action<Form> xShown)
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                ComputeTests.xRoadProject(xPrj);
+                ComputeTests.xBuildRange(0, 20);
+                KXChainages.CurKM = 0;
+                Form xFrm = xShow(xForm, xArgs);
+                xEnter(xFrm);
+                xSaved(xFrm);
+                xFrm.Close();
+                DwgDetails.Clear(); DwgDetails1.Clear();
+                KXFunctions.XMLDeserializeKXSettings();
+                xFrm = xShow(xForm, xArgs);
+                xShown(xFrm);
+                xFrm.Close();
+            }
+        }
+
+        [Fact]
+        public void LinearDimension()
+        {
+            xRun("frmDwgSetUpLinear", new object[0], f =>
+            {
+                Assert.DoesNotContain("3.500", xTexts(f));
+                xPick(f, "TVLinPointNo1", "CL");
+                xPick(f, "TVLinPointNo2", "EP");
+                xGet<RadioButton>(f, "RBLinHorDistance").Checked = true;
+                xText(f, "txtLinSideDist", "2");
+                xClick(f, "btnLinSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 101101);
+                Assert.Equal(new[] { "CL", "EP", "1", "2" }, new[] { xRow.V1, xRow.V2, xRow.V3, xRow.V4 });
+                Assert.Contains("3.500", xTexts(f));
+            }, f =>
+            {
+                xGet<TreeView>(f, "TV").SelectedNode = xGet<TreeView>(f, "TV").Nodes["101101"];
+                Assert.Equal("2", xGet<TextBox>(f, "txtLinSideDist").Text);
+                Assert.True(xGet<RadioButton>(f, "RBLinHorDistance").Checked);
+            });
+        }
+
+        static void xCheck(Form xFrm, string xTree, string xText)
+        {
+            TreeView TV = xGet<TreeView>(xFrm, xTree);
+            xAll(TV.Nodes).First(p => p.Text == xText).Checked = true;
+        }
+
+        static void xSelectKey(Form xFrm, string xKey)
+        {
+            TreeView TV = xGet<TreeView>(xFrm, "TV");
+            TV.SelectedNode = TV.Nodes.Find(xKey, true)[0];
+        }
+
+        [Fact]
+        public void HorizontalWidths()
+        {
+            xRun("frmDwgSetUpHorW", new object[0], f =>
+            {
+                Assert.DoesNotContain("6.691", xTexts(f));
+                xCheck(f, "TVHorWidthPointNo1", "CL");
+                xCheck(f, "TVHorWidthPointNo1", "TOE");
+                xText(f, "txtHWNLineNo", "2", "txtHWNMargins", "3");
+                xClick(f, "btnHorWidthNSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "102101");
+                Assert.Equal(new[] { "CL", "TOE" }, xRows.Select(p => p.V2));
+                Assert.All(xRows, p => Assert.Equal("2;3", p.V1 + ";" + p.V4));
+                Assert.True(xTexts(f).Contains("6.691"), string.Join("|", xTexts(f)));
+            }, f =>
+            {
+                xSelectKey(f, "102101");
+                Assert.Equal("3", xGet<TextBox>(f, "txtHWNMargins").Text);
+                Assert.Equal(new[] { "CL", "TOE" }, xAll(xGet<TreeView>(f, "TVHorWidthPointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
+            });
+        }
+
+        [Fact]
+        public void SlopeOpenedAsSlope()
+        {
+            xRun("frmDwgSetUpSlope", new object[] { "Slope" }, f =>
+            {
+                Assert.Equal("104", xGet<TreeView>(f, "TV").SelectedNode.Name);
+                xPick(f, "TVPerSlopePointNo1", "EP");
+                xPick(f, "TVPerSlopePointNo2", "TOE");
+                xGet<RadioButton>(f, "RBSlope").Checked = true;
+                xClick(f, "btnPSNSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 104101);
+                Assert.Equal(new[] { "EP", "TOE", "Slope" }, new[] { xRow.V1, xRow.V2, xRow.V9 });
+                Assert.Equal(new[] { "1 V : 2.000 H" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "104101");
+                Assert.Equal("EP", xGet<TreeView>(f, "TVPerSlopePointNo1").SelectedNode.Text);
+                Assert.True(xGet<RadioButton>(f, "RBSlope").Checked);
+            });
+        }
+
+        [Fact]
+        public void Leader()
+        {
+            xRun("frmDwgSetUpLeader", new object[0], f =>
+            {
+                xPick(f, "TVLeaderPointNo1", "TOE");
+                xPick(f, "TVLeaderText", "RL");
+                xText(f, "txtLPNdx1", "2", "txtLPNdy1", "3");
+                xClick(f, "btnLPNSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 105101);
+                Assert.Equal(new[] { "TOE", "RL", "2", "3" }, new[] { xRow.V1, xRow.V3, xRow.V5, xRow.V6 });
+                Assert.Equal(new[] { "RL : 100.335" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "105101");
+                Assert.Equal("TOE", xGet<TreeView>(f, "TVLeaderPointNo1").SelectedNode.Text);
+                Assert.Equal("3", xGet<TextBox>(f, "txtLPNdy1").Text);
+            });
+        }
+
+        [Fact]
+        public void Vertical()
+        {
+            xRun("frmDwgSetUpVertical", new object[0], f =>
+            {
+                xPick(f, "TVVerticalsPointNo1", "TOE");
+                xGet<RadioButton>(f, "RBVerticalAddText").Checked = true;
+                xText(f, "txtVPNAddText", "Toe Line");
+                xGet<RadioButton>(f, "RBVerBotOnly").Checked = true;
+                xClick(f, "btnVerticalNSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 107101);
+                Assert.Equal(new[] { "TOE", "Toe Line", "1", "1" }, new[] { xRow.V1, xRow.V3, xRow.V8, xRow.V9 });
+                Assert.Equal(new[] { "Toe Line" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "107101");
+                Assert.Equal("Toe Line", xGet<TextBox>(f, "txtVPNAddText").Text);
+                Assert.True(xGet<RadioButton>(f, "RBVerBotOnly").Checked);
+            });
+        }
+
+        [Fact]
+        public void Parameter()
+        {
+            xRun("frmDwgSetUpParameter", new object[0], f =>
+            {
+                xPick(f, "TVParamPointNo1", "CL");
+                // As the data dialog (double click on the value) hands back a parameter.
+                xText(f, "lblVarType", "Parameters", "txtParameter", "FRL", "txtParamdy", "1");
+                xClick(f, "btnParamSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 108101);
+                Assert.Equal(new[] { "CL", "FRL", "1", "Parameters" }, new[] { xRow.V1, xRow.V2, xRow.V4, xRow.V5 });
+                Assert.Equal(new[] { "102.000" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "108101");
+                Assert.Equal("FRL", xGet<TextBox>(f, "txtParameter").Text);
+                Assert.Equal("1", xGet<TextBox>(f, "txtParamdy").Text);
+            });
+        }
+
+        [Fact]
+        public void BottomTextRow()
+        {
+            xRun("frmDwgSetUpBTR", new object[0], f =>
+            {
+                TreeView TVBTR = xGet<TreeView>(f, "TVBTR");
+                TVBTR.SelectedNode = TVBTR.Nodes["12"];
+                xGet<ComboBox>(f, "CmbBTRStyle").Text = "Level-RLs";
+                xPick(f, "TVBTRParam1", "OGL");
+                xText(f, "txtBTRRowTitle", "Ground", "txtBTRMargin", "4");
+                xClick(f, "btnAdd_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 110101);
+                Assert.Equal(new[] { "12", "Level-RLs", "Line102101", "Ground", "4" }, new[] { xRow.V1, xRow.V2, xRow.V3, xRow.V6, xRow.V8 });
+                Assert.Equal(new[] { "99.000", "100.000", "101.000", "Ground" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "12");
+                Assert.Equal("Level-RLs", xGet<ComboBox>(f, "CmbBTRStyle").Text);
+                Assert.Equal("Ground", xGet<TextBox>(f, "txtBTRRowTitle").Text);
+            });
+        }
+    }
+}
