@@ -79,6 +79,26 @@ namespace KX.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a handler that opens a dialog, answering the dialog (found among the open forms by
+        /// its type name) as a user would once it shows.
+        /// </summary>
+        static void xWithDialog(string xDialog, Action<Form> xAnswer, Action xHandler)
+        {
+            using (Timer xTimer = new Timer { Interval = 100 })
+            {
+                xTimer.Tick += (s, e) =>
+                {
+                    Form xDlg = Application.OpenForms.Cast<Form>().FirstOrDefault(p => p.GetType().Name == xDialog && p.Visible);
+                    if (xDlg == null) { return; }
+                    xTimer.Stop();
+                    xAnswer(xDlg);
+                };
+                xTimer.Start();
+                xHandler();
+            }
+        }
+
         [Fact]
         public void LinearDimension()
         {
@@ -250,6 +270,91 @@ namespace KX.Tests
                 xSelectKey(f, "12");
                 Assert.Equal("Level-RLs", xGet<ComboBox>(f, "CmbBTRStyle").Text);
                 Assert.Equal("Ground", xGet<TextBox>(f, "txtBTRRowTitle").Text);
+            });
+        }
+
+        [Fact]
+        public void DataBlock()
+        {
+            xRun("frmDwgSetUpDataBlock", new object[0], f =>
+            {
+                xText(f, "txtBlockName", "DB1");
+                xClick(f, "txtBlockName_Leave");
+                xText(f, "txtDataBlockdX", "2");
+                DataGridView DGV = xGet<DataGridView>(f, "DGVDataBlock");
+                DGV.CurrentCell = DGV.Rows[0].Cells[1];
+                // The cell's data entered in frmKXData as direct text.
+                xWithDialog("frmKXData", d =>
+                {
+                    xGet<ListBox>(d, "lstFamily").SelectedItem = "TextDirect";
+                    xText(d, "txtValue", "Road Top");
+                    xClick(d, "btnSelectExit_Click");
+                }, () => f.GetType().GetMethod("DGVDataBlock_CellDoubleClick", cAny).Invoke(f, new object[] { DGV, new DataGridViewCellEventArgs(1, 0) }));
+                xClick(f, "btnSaveDataBlock_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "DB1");
+                Assert.Equal("2", xRows.Find(p => p.V2 == "dX").V3);
+                KXDwgDetails1 xCell = xRows.Find(p => p.V2 == "Data");
+                Assert.Equal(new[] { "00", "01", "Road Top", "TextDirect" }, new[] { xCell.V3, xCell.V4, xCell.V5, xCell.V6 });
+                Assert.Equal(new[] { "Road Top" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "111DB1");
+                Assert.Equal("2", xGet<TextBox>(f, "txtDataBlockdX").Text);
+                Assert.Equal("Road Top", xGet<DataGridView>(f, "DGVDataBlock").Rows[0].Cells[1].Value);
+            });
+        }
+
+        [Fact]
+        public void AreaSectionData()
+        {
+            xRun("frmDwgSetUpASD", new object[0], f =>
+            {
+                xPick(f, "TVASDLevel1", "OGL");
+                xPick(f, "TVASDLevel2", "FRL-R");
+                xGet<ComboBox>(f, "CmbASDStyle").SelectedIndex = 3;
+                xText(f, "txtASDDX", "1.5");
+                xClick(f, "btnASDSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "OGL_FRL-R" && p.xItem == "ASDBlock");
+                Assert.Equal("1.5", xRows.Find(p => p.V2 == "dX").V3);
+                Assert.Equal("OffSet,RL-1,RL-2,Width,Height,Avg-Ht,Area", xRows.Find(p => p.V2 == "Headers").V3);
+                // The table of the area between the two levels, under its headers, with its total.
+                List<string> xTable = xTexts(f);
+                Assert.Equal(new[] { "OffSet", "RL-1", "RL-2", "Width", "Height", "Avg-Ht", "Area" }, xTable.Take(7));
+                Assert.Equal(new[] { "Total ", "9.371" }, xTable.Skip(xTable.Count - 2));
+            }, f =>
+            {
+                xSelectKey(f, "112OGL_FRL-R");
+                Assert.Equal("1.5", xGet<TextBox>(f, "txtASDDX").Text);
+                Assert.Equal(3, xGet<ComboBox>(f, "CmbASDStyle").SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void AreaSectionLoops()
+        {
+            xRun("frmDwgSetUpASDLoop", new object[0], f =>
+            {
+                xText(f, "txtName", "Loop1", "txtASDLoopdY", "2");
+                xCheck(f, "TVASDLoops", "OGL");
+                xCheck(f, "TVASDLoops", "FRL-R");
+                xClick(f, "btnASDLoopSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Loop1" && p.xItem == "ASDLoopBlock");
+                Assert.Equal("2", xRows.Find(p => p.V2 == "dY").V3);
+                Assert.Equal("102101,104101", xRows.Find(p => p.V2 == "Level1").V3);
+                // One row a level under the headers (open levels enclose no loop).
+                Assert.Equal(new[] { "Name", "Top-W", "Bot-W", "Avg-W", "Ht", "Area", "OGL" }, xTexts(f).Take(7));
+                Assert.Equal("FRL-R", xTexts(f)[12]);
+            }, f =>
+            {
+                xSelectKey(f, "Loop1");
+                Assert.Equal("2", xGet<TextBox>(f, "txtASDLoopdY").Text);
+                Assert.Equal(new[] { "OGL", "FRL-R" }, xAll(xGet<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
             });
         }
     }
