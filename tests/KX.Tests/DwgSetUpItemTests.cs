@@ -46,6 +46,8 @@ namespace KX.Tests
             return xGet<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
         }
 
+        static List<string> xLines(Form xFrm) { return BuildDefinitionTests.xPLines(xPreview(xFrm), "CS-0000000"); }
+
         static List<string> xTexts(Form xFrm) { return xPreview(xFrm).OfType<vdText>().Select(p => p.TextString).ToList(); }
 
         static Form xShow(string xForm, params object[] xArgs)
@@ -60,13 +62,14 @@ namespace KX.Tests
         /// the form opened. Closing it saves the settings; they are read again from the file before
         /// the form is opened a second time.
         /// </summary>
-        static void xRun(string xForm, object[] xArgs, Action<Form> xEnter, Action<Form> xSaved, Action<Form> xShown)
+        static void xRun(string xForm, object[] xArgs, Action<Form> xEnter, Action<Form> xSaved, Action<Form> xShown, Action xBefore = null)
         {
             using (TestProject xPrj = new TestProject())
             {
                 ComputeTests.xRoadProject(xPrj);
                 ComputeTests.xBuildRange(0, 20);
                 KXChainages.CurKM = 0;
+                xBefore?.Invoke();
                 Form xFrm = xShow(xForm, xArgs);
                 xEnter(xFrm);
                 xSaved(xFrm);
@@ -355,6 +358,63 @@ namespace KX.Tests
                 xSelectKey(f, "Loop1");
                 Assert.Equal("2", xGet<TextBox>(f, "txtASDLoopdY").Text);
                 Assert.Equal(new[] { "OGL", "FRL-R" }, xAll(xGet<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
+            });
+        }
+
+        [Fact]
+        public void RLChart()
+        {
+            xRun("frmDwgSetUpRLChart", new object[0], f =>
+            {
+                xGet<ListBox>(f, "lstRLCharts").SelectedItem = "Chart1";
+                xText(f, "txtRLCWidth", "2.5", "txtRLCdXCorner", "1");
+                xClick(f, "btnRLChartSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Chart1" && p.xItem == "RLChart");
+                Assert.Equal("2.5", xRows.Find(p => p.V2 == "Width").V3);
+                // The OGL's levels at its own offsets and the chart's.
+                Assert.Equal(new[] { "Levels \\ OS", "-20.000", "-5.000" }, xTexts(f).Take(3));
+                Assert.Equal(new[] { "OGL", "99.000", "99.750" }, xTexts(f).Skip(7).Take(3));
+            }, f =>
+            {
+                xSelectKey(f, "113Chart1");
+                Assert.Equal("2.5", xGet<TextBox>(f, "txtRLCWidth").Text);
+                Assert.Equal("1", xGet<TextBox>(f, "txtRLCdXCorner").Text);
+            }, () =>
+            {
+                // A chart of the OGL at offsets -5, 0 and 5, as frmReports defines one.
+                KXRLCharts.Add(new KXRLChart("0", "0", "0", "0", "-5,0,5", "False", "0", "0", "0", "-", "Chart1"));
+                KXRLCharts.AddLevel("Chart1", "102101");
+            });
+        }
+
+        [Fact]
+        public void Trim()
+        {
+            List<string> xBefore = null;
+            xRun("frmDwgSetUpTrim", new object[0], f =>
+            {
+                xBefore = xLines(f);
+                xPick(f, "TVTrimLevelToTrim", "OGL");
+                xPick(f, "TVTrimCuttingEdge", "FRL-R");
+                xGet<RadioButton>(f, "RBTrimHigh").Checked = true;
+                xGet<CheckBox>(f, "ChkTrimRetainExt").Checked = true;
+                xClick(f, "btnTrimSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 114101);
+                Assert.Equal(new[] { "Line102101", "Line104101", "1" }, new[] { xRow.V1, xRow.V2, xRow.V3 });
+                // The OGL is drawn again only where it lies below the edge (0 to the toe) and,
+                // kept beyond the edge's ends, outside it.
+                Assert.Equal(new[] { "0,102;-3.5,101.93;-8.1778,99.5911", "0,102;3.5,101.93;6.6909,100.3345" }, xLines(f));
+                Assert.Equal(new[] { "0,100;3.5,100.175", "3.5,100.175;6.691,100.335", "-20,99;0,100", "20,101;6.691,100.335" },
+                    xPreview(f).OfType<vdLine>().Skip(2).Select(p => p.StartPoint.x + "," + Math.Round(p.StartPoint.y, 3) + ";" + Math.Round(p.EndPoint.x, 3) + "," + Math.Round(p.EndPoint.y, 3)));
+            }, f =>
+            {
+                xSelectKey(f, "114101");
+                Assert.Equal("OGL", xGet<TreeView>(f, "TVTrimLevelToTrim").SelectedNode.Text);
+                Assert.True(xGet<RadioButton>(f, "RBTrimHigh").Checked);
             });
         }
     }
