@@ -417,5 +417,33 @@ namespace KX.Tests
                 Assert.True(xGet<RadioButton>(f, "RBTrimHigh").Checked);
             });
         }
+
+        [Fact]
+        public void Hatch()
+        {
+            xRun("frmDwgSetUpHatch", new object[0], f =>
+            {
+                Assert.Empty(xPreview(f).OfType<vdPolyhatch>());
+                xGet<RadioButton>(f, "RBHatchLR").Checked = true;
+                xPick(f, "TVHatchLevel1", "OGL");
+                xPick(f, "TVHatchLevel2", "FRL-R");
+                xGet<ListBox>(f, "lstHatchPatterns").SelectedIndex = 0;
+                xText(f, "txtHatchScale", "2");
+                xClick(f, "btnHatchSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 115101);
+                Assert.Equal(new[] { "102101", "SOLID", "2", "104101", "LR" }, new[] { xRow.V1, xRow.V2, xRow.V3, xRow.V5, xRow.V6 });
+                // The area between the two levels, outlined and hatched.
+                Assert.Contains("0,100;0,100;3.5,100.175;6.691,100.335;6.691,100.335;3.5,101.93;0,102;0,102;0,100",
+                    xPreview(f).OfType<vdPolyline>().Select(p => string.Join(";", p.VertexList.Cast<MiviTro.Geometry.Vertex>().Select(v => Math.Round(v.x, 3) + "," + Math.Round(v.y, 3)))));
+                Assert.NotEmpty(xPreview(f).OfType<vdPolyhatch>());
+            }, f =>
+            {
+                xSelectKey(f, "115101");
+                Assert.Equal("2", xGet<TextBox>(f, "txtHatchScale").Text);
+                Assert.Equal("FRL-R", xGet<TreeView>(f, "TVHatchLevel2").SelectedNode.Text);
+            });
+        }
     }
 }
