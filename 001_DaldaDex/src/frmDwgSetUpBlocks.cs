@@ -366,7 +366,8 @@ namespace DaldaDex
                 Lst.Items.Add("None");
                 foreach (string File in Files)
                 {
-                    string FileName = File.Substring(22);
+                    // The name below the Blocks folder, which the drawing loads the block from.
+                    string FileName = File.Substring(FolderName.Length + 1);
                     // This keeps names with at most one dot. "road.dxf" has 8 characters and 7
                     // without dots, so it is kept. "a.b.dxf" has 7 characters and 5 without dots,
                     // so it is skipped.
@@ -379,7 +380,7 @@ namespace DaldaDex
 
                 foreach (string File in files)
                 {
-                    string FileName = File.Substring(22);
+                    string FileName = File.Substring(FolderName.Length + 1);
                     if (FileName.Replace(".", "").Length >= FileName.Length - 1)
                         Lst.Items.Add(FileName);
                 }

@@ -445,5 +445,28 @@ namespace KX.Tests
                 Assert.Equal("FRL-R", xGet<TreeView>(f, "TVHatchLevel2").SelectedNode.Text);
             });
         }
+
+        [Fact]
+        public void DrawingBlock()
+        {
+            xRun("frmDwgSetUpBlocks", new object[0], f =>
+            {
+                xGet<ListBox>(f, "lstBlocks").SelectedItem = "Box.dxf";
+                xText(f, "txtBlockdX", "3", "txtBlockXScale", "2");
+                xClick(f, "btnBlockSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Box.dxf" && p.xItem == "DwgBlocks");
+                Assert.Equal("3", xRows.Find(p => p.V2 == "dX").V3);
+                // The block from the Blocks folder, 3 right of the border's left bottom corner.
+                vdInsert xIns = Assert.Single(xPreview(f).OfType<vdInsert>());
+                Assert.Equal(new object[] { "Box", -18.0, 2.0 }, new object[] { xIns.Block.Name, xIns.InsertionPoint.x, xIns.Xscale });
+            }, f =>
+            {
+                xSelectKey(f, "116100");
+                Assert.Equal("Box.dxf", xGet<ListBox>(f, "lstBlocks").Text);
+                Assert.Equal("2", xGet<TextBox>(f, "txtBlockXScale").Text);
+            }, () => System.IO.File.WriteAllLines(CQBVar.Path.Drive + "Blocks/Box.dxf", DemoDXF.LoadBoundary()));
+        }
     }
 }
