@@ -468,5 +468,51 @@ namespace KX.Tests
                 Assert.Equal("2", xGet<TextBox>(f, "txtBlockXScale").Text);
             }, () => System.IO.File.WriteAllLines(CQBVar.Path.Drive + "Blocks/Box.dxf", DemoDXF.LoadBoundary()));
         }
+
+        [Fact]
+        public void TextToRow()
+        {
+            xRun("frmDwgSetUpTTR", new object[0], f =>
+            {
+                xCheck(f, "TVTTRpointNo1", "EP");
+                xCheck(f, "TVTTRpointNo1", "TOE");
+                xText(f, "txtTTRLineNo", "2", "txtTTRText", "Edge");
+                xClick(f, "btnTTRSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "121101");
+                Assert.Equal(new[] { "EP", "TOE" }, xRows.Select(p => p.V2));
+                Assert.All(xRows, p => Assert.Equal("2;Edge", p.V1 + ";" + p.V5));
+                Assert.Equal(new[] { "Edge" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "121101");
+                Assert.Equal("Edge", xGet<TextBox>(f, "txtTTRText").Text);
+                Assert.Equal(new[] { "EP", "TOE" }, xAll(xGet<TreeView>(f, "TVTTRpointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
+            });
+        }
+
+        [Fact]
+        public void CutFillWidths()
+        {
+            xRun("frmDwgSetUpCutWidths", new object[0], f =>
+            {
+                xPick(f, "TVCutWidthLv1", "FRL-R");
+                xPick(f, "TVCutWidthLv2", "OGL");
+                xText(f, "txtCutWidthMargin", "1");
+                xClick(f, "btnCutWidthSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 122101);
+                Assert.Equal(new[] { "104101", "102101", "1" }, new[] { xRow.V1, xRow.V2, xRow.V3 });
+                // The span where the first level lies above the second, from the centre line to the toe.
+                Assert.Equal(new[] { "6.690" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "122101");
+                Assert.Equal("1", xGet<TextBox>(f, "txtCutWidthMargin").Text);
+                Assert.Equal("OGL", xGet<TreeView>(f, "TVCutWidthLv2").SelectedNode.Text);
+            });
+        }
     }
 }
