@@ -341,9 +341,10 @@ namespace DrareRel
                 {
                     dbUser = "cq_" + dbUser;
                 }
-                // DBMSSOCN selects TCP/IP. TimeOut is inserted as text, so it must hold a whole
-                // number of seconds for the string to parse.
-                return "Data Source=" + DB_IPAddress + " ;Network Library=DBMSSOCN;Initial Catalog=" + xCatalogName + "; User ID=" + dbUser + "; Password = " + Password + ";Connection Timeout= " + TimeOut + " ;";
+                // The tcp: prefix selects TCP/IP (the Network Library keyword is refused outside
+                // Windows). TimeOut is inserted as text, so it must hold a whole number of seconds
+                // for the string to parse.
+                return "Data Source=tcp:" + DB_IPAddress + ";Initial Catalog=" + xCatalogName + "; User ID=" + dbUser + "; Password = " + Password + ";Connection Timeout= " + TimeOut + " ;";
             }
 
             /// <summary>
