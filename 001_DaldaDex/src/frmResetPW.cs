@@ -62,6 +62,9 @@ namespace DaldaDex
                 }
                 else if (mCaller == "PWD")
                 {
+                    // The page kept is selected before the other goes, so it shows (under Mono a
+                    // removed selected page leaves the tab control empty).
+                    TC.SelectedTab = tabReSetPW;
                     TC.TabPages.Remove(tabReg);
                     txtResetPWIPAddr.Text = DrareRel.CQBVar.ConnString.DB_IPAddress;
                     txtResetPWUserID.Text = DrareRel.CQBVar.ConnString.UserName;

@@ -72,6 +72,7 @@ namespace KX.Tests
         public void PasswordChangeAsksTheSettingsServerAndIsRefused()
         {
             string xIP = null, xBox = null, xTitle = null;
+            bool xShown = false;
             string xTimeOut = CQBVar.ConnString.TimeOut;
             // Waited for 2 s here, not the program's 30 s.
             CQBVar.ConnString.TimeOut = "2";
@@ -94,6 +95,7 @@ namespace KX.Tests
                     xTimer.Stop();
                     xIP = ((TextBox)typeof(frmResetPW).GetField("txtResetPWIPAddr", cAny).GetValue(f)).Text;
                     xTitle = f.Text;
+                    xShown = ((TextBox)typeof(frmResetPW).GetField("txtResetPWOldPW", cAny).GetValue(f)).Visible;
                     foreach (string xName in new[] { "txtResetPWOldPW", "txtResetPWNewPW1", "txtResetPWNewPW2" })
                         ((TextBox)typeof(frmResetPW).GetField(xName, cAny).GetValue(f)).Text = "pw-" + xName.Length;
                     typeof(frmResetPW).GetMethod("btnReSetPW_Click", cAny).Invoke(f, new object[] { f, EventArgs.Empty });
@@ -106,6 +108,7 @@ namespace KX.Tests
             CQBVar.ConnString.TimeOut = xTimeOut;
             Assert.Equal("127.0.0.1", xIP);
             Assert.Equal("ReSet Password", xTitle);
+            Assert.True(xShown);
             // The connection to that server is refused, and the form shows why.
             Assert.Contains("Connect", xBox);
         }
