@@ -1,0 +1,518 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DaldaDex;
+using DrareRel;
+using MiviTro.Professional.vdFigures;
+using MiviTro.Professional.vdPrimaries;
+using Xunit;
+
+namespace KX.Tests
+{
+    /// <summary>
+    /// Job 7: the sixteen drawing set-up item forms, each opened as the main window opens it on a
+    /// road project built from chainage 0 to 20, values entered and saved through its own
+    /// handlers; the row lands in the project's settings file, the preview of chainage 0 shows
+    /// the item, and the form opened again shows the saved values.
+    /// </summary>
+    public class DwgSetUpItemTests : BoxGuarded
+    {
+        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        static T xGet<T>(object xObj, string xName) { return (T)xObj.GetType().GetField(xName, cAny).GetValue(xObj); }
+        static void xClick(Form xFrm, string xHandler) { xFrm.GetType().GetMethod(xHandler, cAny).Invoke(xFrm, new object[] { xFrm, EventArgs.Empty }); }
+        static void xText(Form xFrm, params string[] xBoxValue)
+        {
+            for (int i = 0; i < xBoxValue.Length; i += 2) { xGet<Control>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
+        }
+
+        /// <summary>Selects the node of that text (a point, a level) anywhere in the tree.</summary>
+        static void xPick(Form xFrm, string xTree, string xText)
+        {
+            TreeView TV = xGet<TreeView>(xFrm, xTree);
+            TV.SelectedNode = xAll(TV.Nodes).First(p => p.Text == xText);
+        }
+
+        static IEnumerable<TreeNode> xAll(TreeNodeCollection xNodes)
+        {
+            foreach (TreeNode n in xNodes) { yield return n; foreach (TreeNode c in xAll(n.Nodes)) yield return c; }
+        }
+
+        /// <summary>The figures of the form's preview.</summary>
+        static List<vdFigure> xPreview(Form xFrm)
+        {
+            return xGet<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
+        }
+
+        static List<string> xLines(Form xFrm) { return BuildDefinitionTests.xPLines(xPreview(xFrm), "CS-0000000"); }
+
+        static List<string> xTexts(Form xFrm) { return xPreview(xFrm).OfType<vdText>().Select(p => p.TextString).ToList(); }
+
+        static Form xShow(string xForm, params object[] xArgs)
+        {
+            Form xFrm = (Form)Activator.CreateInstance(typeof(KXEngine).Assembly.GetType("DaldaDex." + xForm), xArgs);
+            xFrm.Show();
+            return xFrm;
+        }
+
+        /// <summary>
+        /// The road project of ComputeTests built from chainage 0 to 20, chainage 0 current, then
+        /// the form opened. Closing it saves the settings; they are read again from the file before
+        /// the form is opened a second time.
+        /// </summary>
+        static void xRun(string xForm, object[] xArgs, Action<Form> xEnter, Action<Form> xSaved, Action<Form> xShown, Action xBefore = null)
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                ComputeTests.xRoadProject(xPrj);
+                ComputeTests.xBuildRange(0, 20);
+                KXChainages.CurKM = 0;
+                xBefore?.Invoke();
+                Form xFrm = xShow(xForm, xArgs);
+                xEnter(xFrm);
+                xSaved(xFrm);
+                xFrm.Close();
+                DwgDetails.Clear(); DwgDetails1.Clear();
+                KXFunctions.XMLDeserializeKXSettings();
+                xFrm = xShow(xForm, xArgs);
+                xShown(xFrm);
+                xFrm.Close();
+            }
+        }
+
+        /// <summary>
+        /// Runs a handler that opens a dialog, answering the dialog (found among the open forms by
+        /// its type name) as a user would once it shows.
+        /// </summary>
+        static void xWithDialog(string xDialog, Action<Form> xAnswer, Action xHandler)
+        {
+            using (Timer xTimer = new Timer { Interval = 100 })
+            {
+                xTimer.Tick += (s, e) =>
+                {
+                    Form xDlg = Application.OpenForms.Cast<Form>().FirstOrDefault(p => p.GetType().Name == xDialog && p.Visible);
+                    if (xDlg == null) { return; }
+                    xTimer.Stop();
+                    xAnswer(xDlg);
+                };
+                xTimer.Start();
+                xHandler();
+            }
+        }
+
+        [Fact]
+        public void LinearDimension()
+        {
+            xRun("frmDwgSetUpLinear", new object[0], f =>
+            {
+                Assert.DoesNotContain("3.500", xTexts(f));
+                xPick(f, "TVLinPointNo1", "CL");
+                xPick(f, "TVLinPointNo2", "EP");
+                xGet<RadioButton>(f, "RBLinHorDistance").Checked = true;
+                xText(f, "txtLinSideDist", "2");
+                xClick(f, "btnLinSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 101101);
+                Assert.Equal(new[] { "CL", "EP", "1", "2" }, new[] { xRow.V1, xRow.V2, xRow.V3, xRow.V4 });
+                Assert.Contains("3.500", xTexts(f));
+            }, f =>
+            {
+                xGet<TreeView>(f, "TV").SelectedNode = xGet<TreeView>(f, "TV").Nodes["101101"];
+                Assert.Equal("2", xGet<TextBox>(f, "txtLinSideDist").Text);
+                Assert.True(xGet<RadioButton>(f, "RBLinHorDistance").Checked);
+            });
+        }
+
+        static void xCheck(Form xFrm, string xTree, string xText)
+        {
+            TreeView TV = xGet<TreeView>(xFrm, xTree);
+            xAll(TV.Nodes).First(p => p.Text == xText).Checked = true;
+        }
+
+        static void xSelectKey(Form xFrm, string xKey)
+        {
+            TreeView TV = xGet<TreeView>(xFrm, "TV");
+            TV.SelectedNode = TV.Nodes.Find(xKey, true)[0];
+        }
+
+        [Fact]
+        public void HorizontalWidths()
+        {
+            xRun("frmDwgSetUpHorW", new object[0], f =>
+            {
+                Assert.DoesNotContain("6.691", xTexts(f));
+                xCheck(f, "TVHorWidthPointNo1", "CL");
+                xCheck(f, "TVHorWidthPointNo1", "TOE");
+                xText(f, "txtHWNLineNo", "2", "txtHWNMargins", "3");
+                xClick(f, "btnHorWidthNSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "102101");
+                Assert.Equal(new[] { "CL", "TOE" }, xRows.Select(p => p.V2));
+                Assert.All(xRows, p => Assert.Equal("2;3", p.V1 + ";" + p.V4));
+                Assert.True(xTexts(f).Contains("6.691"), string.Join("|", xTexts(f)));
+            }, f =>
+            {
+                xSelectKey(f, "102101");
+                Assert.Equal("3", xGet<TextBox>(f, "txtHWNMargins").Text);
+                Assert.Equal(new[] { "CL", "TOE" }, xAll(xGet<TreeView>(f, "TVHorWidthPointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
+            });
+        }
+
+        [Fact]
+        public void SlopeOpenedAsSlope()
+        {
+            xRun("frmDwgSetUpSlope", new object[] { "Slope" }, f =>
+            {
+                Assert.Equal("104", xGet<TreeView>(f, "TV").SelectedNode.Name);
+                xPick(f, "TVPerSlopePointNo1", "EP");
+                xPick(f, "TVPerSlopePointNo2", "TOE");
+                xGet<RadioButton>(f, "RBSlope").Checked = true;
+                xClick(f, "btnPSNSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 104101);
+                Assert.Equal(new[] { "EP", "TOE", "Slope" }, new[] { xRow.V1, xRow.V2, xRow.V9 });
+                Assert.Equal(new[] { "1 V : 2.000 H" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "104101");
+                Assert.Equal("EP", xGet<TreeView>(f, "TVPerSlopePointNo1").SelectedNode.Text);
+                Assert.True(xGet<RadioButton>(f, "RBSlope").Checked);
+            });
+        }
+
+        [Fact]
+        public void Leader()
+        {
+            xRun("frmDwgSetUpLeader", new object[0], f =>
+            {
+                xPick(f, "TVLeaderPointNo1", "TOE");
+                xPick(f, "TVLeaderText", "RL");
+                xText(f, "txtLPNdx1", "2", "txtLPNdy1", "3");
+                xClick(f, "btnLPNSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 105101);
+                Assert.Equal(new[] { "TOE", "RL", "2", "3" }, new[] { xRow.V1, xRow.V3, xRow.V5, xRow.V6 });
+                Assert.Equal(new[] { "RL : 100.335" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "105101");
+                Assert.Equal("TOE", xGet<TreeView>(f, "TVLeaderPointNo1").SelectedNode.Text);
+                Assert.Equal("3", xGet<TextBox>(f, "txtLPNdy1").Text);
+            });
+        }
+
+        [Fact]
+        public void Vertical()
+        {
+            xRun("frmDwgSetUpVertical", new object[0], f =>
+            {
+                xPick(f, "TVVerticalsPointNo1", "TOE");
+                xGet<RadioButton>(f, "RBVerticalAddText").Checked = true;
+                xText(f, "txtVPNAddText", "Toe Line");
+                xGet<RadioButton>(f, "RBVerBotOnly").Checked = true;
+                xClick(f, "btnVerticalNSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 107101);
+                Assert.Equal(new[] { "TOE", "Toe Line", "1", "1" }, new[] { xRow.V1, xRow.V3, xRow.V8, xRow.V9 });
+                Assert.Equal(new[] { "Toe Line" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "107101");
+                Assert.Equal("Toe Line", xGet<TextBox>(f, "txtVPNAddText").Text);
+                Assert.True(xGet<RadioButton>(f, "RBVerBotOnly").Checked);
+            });
+        }
+
+        [Fact]
+        public void Parameter()
+        {
+            xRun("frmDwgSetUpParameter", new object[0], f =>
+            {
+                xPick(f, "TVParamPointNo1", "CL");
+                // As the data dialog (double click on the value) hands back a parameter.
+                xText(f, "lblVarType", "Parameters", "txtParameter", "FRL", "txtParamdy", "1");
+                xClick(f, "btnParamSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 108101);
+                Assert.Equal(new[] { "CL", "FRL", "1", "Parameters" }, new[] { xRow.V1, xRow.V2, xRow.V4, xRow.V5 });
+                Assert.Equal(new[] { "102.000" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "108101");
+                Assert.Equal("FRL", xGet<TextBox>(f, "txtParameter").Text);
+                Assert.Equal("1", xGet<TextBox>(f, "txtParamdy").Text);
+            });
+        }
+
+        [Fact]
+        public void BottomTextRow()
+        {
+            xRun("frmDwgSetUpBTR", new object[0], f =>
+            {
+                TreeView TVBTR = xGet<TreeView>(f, "TVBTR");
+                TVBTR.SelectedNode = TVBTR.Nodes["12"];
+                xGet<ComboBox>(f, "CmbBTRStyle").Text = "Level-RLs";
+                xPick(f, "TVBTRParam1", "OGL");
+                xText(f, "txtBTRRowTitle", "Ground", "txtBTRMargin", "4");
+                xClick(f, "btnAdd_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 110101);
+                Assert.Equal(new[] { "12", "Level-RLs", "Line102101", "Ground", "4" }, new[] { xRow.V1, xRow.V2, xRow.V3, xRow.V6, xRow.V8 });
+                Assert.Equal(new[] { "99.000", "100.000", "101.000", "Ground" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "12");
+                Assert.Equal("Level-RLs", xGet<ComboBox>(f, "CmbBTRStyle").Text);
+                Assert.Equal("Ground", xGet<TextBox>(f, "txtBTRRowTitle").Text);
+            });
+        }
+
+        [Fact]
+        public void DataBlock()
+        {
+            xRun("frmDwgSetUpDataBlock", new object[0], f =>
+            {
+                xText(f, "txtBlockName", "DB1");
+                xClick(f, "txtBlockName_Leave");
+                xText(f, "txtDataBlockdX", "2");
+                DataGridView DGV = xGet<DataGridView>(f, "DGVDataBlock");
+                DGV.CurrentCell = DGV.Rows[0].Cells[1];
+                // The cell's data entered in frmKXData as direct text.
+                xWithDialog("frmKXData", d =>
+                {
+                    xGet<ListBox>(d, "lstFamily").SelectedItem = "TextDirect";
+                    xText(d, "txtValue", "Road Top");
+                    xClick(d, "btnSelectExit_Click");
+                }, () => f.GetType().GetMethod("DGVDataBlock_CellDoubleClick", cAny).Invoke(f, new object[] { DGV, new DataGridViewCellEventArgs(1, 0) }));
+                xClick(f, "btnSaveDataBlock_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "DB1");
+                Assert.Equal("2", xRows.Find(p => p.V2 == "dX").V3);
+                KXDwgDetails1 xCell = xRows.Find(p => p.V2 == "Data");
+                Assert.Equal(new[] { "00", "01", "Road Top", "TextDirect" }, new[] { xCell.V3, xCell.V4, xCell.V5, xCell.V6 });
+                Assert.Equal(new[] { "Road Top" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "111DB1");
+                Assert.Equal("2", xGet<TextBox>(f, "txtDataBlockdX").Text);
+                Assert.Equal("Road Top", xGet<DataGridView>(f, "DGVDataBlock").Rows[0].Cells[1].Value);
+            });
+        }
+
+        [Fact]
+        public void AreaSectionData()
+        {
+            xRun("frmDwgSetUpASD", new object[0], f =>
+            {
+                xPick(f, "TVASDLevel1", "OGL");
+                xPick(f, "TVASDLevel2", "FRL-R");
+                xGet<ComboBox>(f, "CmbASDStyle").SelectedIndex = 3;
+                xText(f, "txtASDDX", "1.5");
+                xClick(f, "btnASDSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "OGL_FRL-R" && p.xItem == "ASDBlock");
+                Assert.Equal("1.5", xRows.Find(p => p.V2 == "dX").V3);
+                Assert.Equal("OffSet,RL-1,RL-2,Width,Height,Avg-Ht,Area", xRows.Find(p => p.V2 == "Headers").V3);
+                // The table of the area between the two levels, under its headers, with its total.
+                List<string> xTable = xTexts(f);
+                Assert.Equal(new[] { "OffSet", "RL-1", "RL-2", "Width", "Height", "Avg-Ht", "Area" }, xTable.Take(7));
+                Assert.Equal(new[] { "Total ", "9.371" }, xTable.Skip(xTable.Count - 2));
+            }, f =>
+            {
+                xSelectKey(f, "112OGL_FRL-R");
+                Assert.Equal("1.5", xGet<TextBox>(f, "txtASDDX").Text);
+                Assert.Equal(3, xGet<ComboBox>(f, "CmbASDStyle").SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void AreaSectionLoops()
+        {
+            xRun("frmDwgSetUpASDLoop", new object[0], f =>
+            {
+                xText(f, "txtName", "Loop1", "txtASDLoopdY", "2");
+                xCheck(f, "TVASDLoops", "OGL");
+                xCheck(f, "TVASDLoops", "FRL-R");
+                xClick(f, "btnASDLoopSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Loop1" && p.xItem == "ASDLoopBlock");
+                Assert.Equal("2", xRows.Find(p => p.V2 == "dY").V3);
+                Assert.Equal("102101,104101", xRows.Find(p => p.V2 == "Level1").V3);
+                // One row a level under the headers (open levels enclose no loop).
+                Assert.Equal(new[] { "Name", "Top-W", "Bot-W", "Avg-W", "Ht", "Area", "OGL" }, xTexts(f).Take(7));
+                Assert.Equal("FRL-R", xTexts(f)[12]);
+            }, f =>
+            {
+                xSelectKey(f, "Loop1");
+                Assert.Equal("2", xGet<TextBox>(f, "txtASDLoopdY").Text);
+                Assert.Equal(new[] { "OGL", "FRL-R" }, xAll(xGet<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
+            });
+        }
+
+        [Fact]
+        public void RLChart()
+        {
+            xRun("frmDwgSetUpRLChart", new object[0], f =>
+            {
+                xGet<ListBox>(f, "lstRLCharts").SelectedItem = "Chart1";
+                xText(f, "txtRLCWidth", "2.5", "txtRLCdXCorner", "1");
+                xClick(f, "btnRLChartSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Chart1" && p.xItem == "RLChart");
+                Assert.Equal("2.5", xRows.Find(p => p.V2 == "Width").V3);
+                // The OGL's levels at its own offsets and the chart's.
+                Assert.Equal(new[] { "Levels \\ OS", "-20.000", "-5.000" }, xTexts(f).Take(3));
+                Assert.Equal(new[] { "OGL", "99.000", "99.750" }, xTexts(f).Skip(7).Take(3));
+            }, f =>
+            {
+                xSelectKey(f, "113Chart1");
+                Assert.Equal("2.5", xGet<TextBox>(f, "txtRLCWidth").Text);
+                Assert.Equal("1", xGet<TextBox>(f, "txtRLCdXCorner").Text);
+            }, () =>
+            {
+                // A chart of the OGL at offsets -5, 0 and 5, as frmReports defines one.
+                KXRLCharts.Add(new KXRLChart("0", "0", "0", "0", "-5,0,5", "False", "0", "0", "0", "-", "Chart1"));
+                KXRLCharts.AddLevel("Chart1", "102101");
+            });
+        }
+
+        [Fact]
+        public void Trim()
+        {
+            List<string> xBefore = null;
+            xRun("frmDwgSetUpTrim", new object[0], f =>
+            {
+                xBefore = xLines(f);
+                xPick(f, "TVTrimLevelToTrim", "OGL");
+                xPick(f, "TVTrimCuttingEdge", "FRL-R");
+                xGet<RadioButton>(f, "RBTrimHigh").Checked = true;
+                xGet<CheckBox>(f, "ChkTrimRetainExt").Checked = true;
+                xClick(f, "btnTrimSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 114101);
+                Assert.Equal(new[] { "Line102101", "Line104101", "1" }, new[] { xRow.V1, xRow.V2, xRow.V3 });
+                // The OGL is drawn again only where it lies below the edge (0 to the toe) and,
+                // kept beyond the edge's ends, outside it.
+                Assert.Equal(new[] { "0,102;-3.5,101.93;-8.1778,99.5911", "0,102;3.5,101.93;6.6909,100.3345" }, xLines(f));
+                Assert.Equal(new[] { "0,100;3.5,100.175", "3.5,100.175;6.691,100.335", "-20,99;0,100", "20,101;6.691,100.335" },
+                    xPreview(f).OfType<vdLine>().Skip(2).Select(p => p.StartPoint.x + "," + Math.Round(p.StartPoint.y, 3) + ";" + Math.Round(p.EndPoint.x, 3) + "," + Math.Round(p.EndPoint.y, 3)));
+            }, f =>
+            {
+                xSelectKey(f, "114101");
+                Assert.Equal("OGL", xGet<TreeView>(f, "TVTrimLevelToTrim").SelectedNode.Text);
+                Assert.True(xGet<RadioButton>(f, "RBTrimHigh").Checked);
+            });
+        }
+
+        [Fact]
+        public void Hatch()
+        {
+            xRun("frmDwgSetUpHatch", new object[0], f =>
+            {
+                Assert.Empty(xPreview(f).OfType<vdPolyhatch>());
+                xGet<RadioButton>(f, "RBHatchLR").Checked = true;
+                xPick(f, "TVHatchLevel1", "OGL");
+                xPick(f, "TVHatchLevel2", "FRL-R");
+                xGet<ListBox>(f, "lstHatchPatterns").SelectedIndex = 0;
+                xText(f, "txtHatchScale", "2");
+                xClick(f, "btnHatchSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 115101);
+                Assert.Equal(new[] { "102101", "SOLID", "2", "104101", "LR" }, new[] { xRow.V1, xRow.V2, xRow.V3, xRow.V5, xRow.V6 });
+                // The area between the two levels, outlined and hatched.
+                Assert.Contains("0,100;0,100;3.5,100.175;6.691,100.335;6.691,100.335;3.5,101.93;0,102;0,102;0,100",
+                    xPreview(f).OfType<vdPolyline>().Select(p => string.Join(";", p.VertexList.Cast<MiviTro.Geometry.Vertex>().Select(v => Math.Round(v.x, 3) + "," + Math.Round(v.y, 3)))));
+                Assert.NotEmpty(xPreview(f).OfType<vdPolyhatch>());
+            }, f =>
+            {
+                xSelectKey(f, "115101");
+                Assert.Equal("2", xGet<TextBox>(f, "txtHatchScale").Text);
+                Assert.Equal("FRL-R", xGet<TreeView>(f, "TVHatchLevel2").SelectedNode.Text);
+            });
+        }
+
+        [Fact]
+        public void DrawingBlock()
+        {
+            xRun("frmDwgSetUpBlocks", new object[0], f =>
+            {
+                xGet<ListBox>(f, "lstBlocks").SelectedItem = "Box.dxf";
+                xText(f, "txtBlockdX", "3", "txtBlockXScale", "2");
+                xClick(f, "btnBlockSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Box.dxf" && p.xItem == "DwgBlocks");
+                Assert.Equal("3", xRows.Find(p => p.V2 == "dX").V3);
+                // The block from the Blocks folder, 3 right of the border's left bottom corner.
+                vdInsert xIns = Assert.Single(xPreview(f).OfType<vdInsert>());
+                Assert.Equal(new object[] { "Box", -18.0, 2.0 }, new object[] { xIns.Block.Name, xIns.InsertionPoint.x, xIns.Xscale });
+            }, f =>
+            {
+                xSelectKey(f, "116100");
+                Assert.Equal("Box.dxf", xGet<ListBox>(f, "lstBlocks").Text);
+                Assert.Equal("2", xGet<TextBox>(f, "txtBlockXScale").Text);
+            }, () => System.IO.File.WriteAllLines(CQBVar.Path.Drive + "Blocks/Box.dxf", DemoDXF.LoadBoundary()));
+        }
+
+        [Fact]
+        public void TextToRow()
+        {
+            xRun("frmDwgSetUpTTR", new object[0], f =>
+            {
+                xCheck(f, "TVTTRpointNo1", "EP");
+                xCheck(f, "TVTTRpointNo1", "TOE");
+                xText(f, "txtTTRLineNo", "2", "txtTTRText", "Edge");
+                xClick(f, "btnTTRSave_Click");
+            }, f =>
+            {
+                List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "121101");
+                Assert.Equal(new[] { "EP", "TOE" }, xRows.Select(p => p.V2));
+                Assert.All(xRows, p => Assert.Equal("2;Edge", p.V1 + ";" + p.V5));
+                Assert.Equal(new[] { "Edge" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "121101");
+                Assert.Equal("Edge", xGet<TextBox>(f, "txtTTRText").Text);
+                Assert.Equal(new[] { "EP", "TOE" }, xAll(xGet<TreeView>(f, "TVTTRpointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
+            });
+        }
+
+        [Fact]
+        public void CutFillWidths()
+        {
+            xRun("frmDwgSetUpCutWidths", new object[0], f =>
+            {
+                xPick(f, "TVCutWidthLv1", "FRL-R");
+                xPick(f, "TVCutWidthLv2", "OGL");
+                xText(f, "txtCutWidthMargin", "1");
+                xClick(f, "btnCutWidthSave_Click");
+            }, f =>
+            {
+                KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 122101);
+                Assert.Equal(new[] { "104101", "102101", "1" }, new[] { xRow.V1, xRow.V2, xRow.V3 });
+                // The span where the first level lies above the second, from the centre line to the toe.
+                Assert.Equal(new[] { "6.690" }, xTexts(f));
+            }, f =>
+            {
+                xSelectKey(f, "122101");
+                Assert.Equal("1", xGet<TextBox>(f, "txtCutWidthMargin").Text);
+                Assert.Equal("OGL", xGet<TreeView>(f, "TVCutWidthLv2").SelectedNode.Text);
+            });
+        }
+    }
+}
