@@ -67,7 +67,11 @@ namespace KX.Tests
             using (TestProject xPrj = new TestProject())
             {
                 ComputeTests.xRoadProject(xPrj);
-                ComputeTests.xBuildRange(0, 20);
+                foreach (double xCH in KXChainages.GetList(true).Where(p => p <= 20))
+                {
+                    KXChainages.CurKM = xCH;
+                    KXEngine.xBuildSingle(false);
+                }
                 KXChainages.CurKM = 0;
                 xBefore?.Invoke();
                 Form xFrm = xShow(xForm, xArgs);
