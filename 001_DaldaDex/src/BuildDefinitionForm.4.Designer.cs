@@ -133,7 +133,7 @@ namespace DaldaDex
             splitContainer3.TabIndex = 0;
 
             AutoScaleDimensions = new SizeF(7F, 15F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             AutoSize = true;
             BackColor = Color.White;
             ClientSize = new Size(1184, 661);

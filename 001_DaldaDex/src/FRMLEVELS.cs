@@ -1755,7 +1755,7 @@ public partial class frmLevels : System.Windows.Forms.Form
 		this.splitContainer2.SplitterWidth = 5;
 		this.splitContainer2.TabIndex = 57;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
-		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 		base.AutoSize = true;
 		this.BackColor = System.Drawing.Color.White;
 		base.ClientSize = new System.Drawing.Size(1184, 661);

@@ -396,7 +396,7 @@ namespace DaldaDex
             // ReportData
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.AutoSize = true;
             this.BackColor = Color.White;
             this.ClientSize = new System.Drawing.Size(1184, 661);

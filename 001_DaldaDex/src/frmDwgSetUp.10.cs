@@ -303,7 +303,7 @@ namespace DaldaDex
             // frmDwgSetUp
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             AutoSize = true;
             BackColor = Color.White;
             ClientSize = new Size(1370, 661);

@@ -98,7 +98,7 @@ namespace DaldaDex
             splitContainer3.SplitterWidth = 5;
             splitContainer3.TabIndex = 0;
             AutoScaleDimensions = new SizeF(7F, 15F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             AutoSize = true;
             BackColor = Color.White;
             ClientSize = new Size(1370, 749);

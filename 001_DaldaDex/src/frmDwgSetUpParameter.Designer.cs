@@ -515,7 +515,7 @@ namespace DaldaDex
             // frmDwgSetUpParameter
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             AutoSize = true;
             BackColor = System.Drawing.Color.White;
             ClientSize = new System.Drawing.Size(1184, 661);

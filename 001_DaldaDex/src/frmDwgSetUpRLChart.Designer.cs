@@ -620,7 +620,7 @@ namespace DaldaDex
             // frmDwgSetUpRLChart
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             AutoSize = true;
             BackColor = Color.White;
             ClientSize = new Size(1184, 661);

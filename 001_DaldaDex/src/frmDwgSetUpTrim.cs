@@ -1370,7 +1370,7 @@ public class frmDwgSetUpTrim : Form
             // frmDwgSetUpTrim
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             AutoSize = true;
             BackColor = Color.White;
             ClientSize = new Size(1184, 661);

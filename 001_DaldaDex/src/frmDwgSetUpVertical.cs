@@ -1411,7 +1411,7 @@ public class frmDwgSetUpVertical : Form
 		this.splitContainer3.SplitterWidth = 5;
 		this.splitContainer3.TabIndex = 0;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
-		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 		this.AutoSize = true;
 		this.BackColor = System.Drawing.Color.White;
 		base.ClientSize = new System.Drawing.Size(1184, 661);

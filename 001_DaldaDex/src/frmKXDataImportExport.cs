@@ -2121,7 +2121,7 @@ namespace DaldaDex
 			splitContainer4.SplitterWidth = 5;
 			splitContainer4.TabIndex = 78;
 			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			BackColor = System.Drawing.Color.White;
 			base.ClientSize = new System.Drawing.Size(1287, 605);
 			base.Controls.Add(splitContainer4);

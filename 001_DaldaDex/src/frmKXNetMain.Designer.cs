@@ -1091,7 +1091,7 @@ namespace DaldaDex
             // frmKXNetMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1365, 648);
             this.Controls.Add(this.TC);
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);

@@ -364,7 +364,7 @@ namespace DaldaDex
             this.splitContainer3.TabIndex = 34;
             this.AcceptButton = this.btnSelectExit;
             this.AutoScaleDimensions = new SizeF(7f, 15f);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.AutoSize = true;
             this.BackColor = Color.White;
             this.CancelButton = this.btnCancel;

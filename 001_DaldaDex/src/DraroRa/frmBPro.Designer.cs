@@ -1433,7 +1433,7 @@ namespace DraroRa
 			this.vdFramedControl2.Size = new Size(35, 22);
 			this.vdFramedControl2.TabIndex = 33;
 			this.AutoScaleDimensions = new SizeF(7f, 15f);
-			this.AutoScaleMode = AutoScaleMode.Font;
+			this.AutoScaleMode = AutoScaleMode.None;
 			this.AutoSize = true;
 			this.BackColor = Color.White;
 			this.ClientSize = new Size(645, 570);
