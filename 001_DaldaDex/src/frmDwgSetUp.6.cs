@@ -1113,6 +1113,8 @@ public partial class frmDwgSetUp : Form
         if (disposing && components != null)
         {
             components.Dispose();
+            // Mono's ContextMenuStrip(components) does not join components, so its window is closed here.
+            MSPopUpVD.Dispose();
         }
 
         base.Dispose(disposing);

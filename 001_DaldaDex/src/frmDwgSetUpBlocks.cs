@@ -795,6 +795,8 @@ namespace DaldaDex
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+                // Mono's ContextMenuStrip(components) does not join components, so its window is closed here.
+                this.MSPopUpVD.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -5,6 +5,8 @@ namespace DaldaDex{
         protected override void Dispose(bool disposing){
             if (disposing && components != null){
                 components.Dispose();
+                // Mono's ContextMenuStrip(components) does not join components, so its window is closed here.
+                MSPopUpVD.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -9,6 +9,8 @@ namespace DaldaDex
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's ContextMenuStrip(components) does not join components, so its window is closed here.
+                MSPopUpVD.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -980,6 +980,8 @@ public class frmDwgSetUpVertical : Form
 		if (disposing && components != null)
 		{
 			components.Dispose();
+			// Mono's ContextMenuStrip(components) does not join components, so its window is closed here.
+			MSPopUpVD.Dispose();
 		}
 		base.Dispose(disposing);
 	}

@@ -24,6 +24,15 @@ namespace KX.Tests
             xCheck("frmDwgSetUp", "btnExit", "btnDelete");
         }
 
+        [Fact]
+        public void DrawingRightClickMenuGoesWithItsForm()
+        {
+            Form xFrm = (Form)Activator.CreateInstance(typeof(KXEngine).Assembly.GetType("DaldaDex.frmBD"), cAny, null, new object[] { "" }, null);
+            ContextMenuStrip xMenu = (ContextMenuStrip)xFrm.GetType().GetField("MSPopUpVD", cAny).GetValue(xFrm);
+            xFrm.Dispose();
+            Assert.True(xMenu.IsDisposed);
+        }
+
         static void xCheck(string xForm, params string[] xButtons)
         {
             Type xType = typeof(KXEngine).Assembly.GetType("DaldaDex." + xForm);
