@@ -28,17 +28,19 @@ namespace KX.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    mSeen = f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
-                    f.Close();
+                    xAnswer(f, Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)));
                 }
             };
             mTimer.Start();
         }
 
+        /// <summary>Closes a box the program shows, keeping its caption and text for the end of the test.</summary>
+        protected virtual void xAnswer(Form f, string xText) { mSeen = f.Text + ": " + xText; f.Close(); }
+
         /// <summary>The last message box closed, forgotten here, for a job that ends in one.</summary>
         protected string xSeen() { string s = mSeen; mSeen = null; return s; }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             mTimer.Dispose();
             Assert.True(mSeen == null, "Message box shown: " + mSeen);

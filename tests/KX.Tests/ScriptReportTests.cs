@@ -15,27 +15,13 @@ namespace KX.Tests
     /// Report and Type-Range-Read steps of a script (frmKXAutoRunScript, steps kept by KXScripts)
     /// run by its Auto Run button, on the demo four-lane project as its loader fills it.
     /// </summary>
-    public class ScriptReportTests : IDisposable
+    public class ScriptReportTests : BoxGuarded
     {
-        readonly Timer mTimer = new Timer { Interval = 300 };
         readonly List<string> mBoxes = new List<string>();
         DialogResult mAnswer = DialogResult.Yes;
 
         /// <summary>Message boxes are noted and answered with mAnswer.</summary>
-        public ScriptReportTests()
-        {
-            mTimer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    mBoxes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = mAnswer;
-                }
-            };
-            mTimer.Start();
-        }
-
-        public void Dispose() { mTimer.Dispose(); }
+        protected override void xAnswer(Form f, string xText) { mBoxes.Add(xText); f.DialogResult = mAnswer; }
 
         /// <summary>The script's steps added to script "101" and run from the form's Auto Run button.</summary>
         static void xRun(params string[][] xSteps)

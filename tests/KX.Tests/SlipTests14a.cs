@@ -17,7 +17,7 @@ namespace KX.Tests
     /// forms' own handlers (private, so reached by name). A timer answers the message boxes and
     /// the data picker that the handlers open, as a user would.
     /// </summary>
-    public class SlipTests14a : IDisposable
+    public class SlipTests14a : BoxGuarded
     {
         const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly string[] mRegNames = { "SelectedProject", "SelectedDrive", "SelPrjSelTab", "DwgSetUpType", "rbtn" };
@@ -32,19 +32,21 @@ namespace KX.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name == "MessageBoxForm") { mBoxes.Add(Convert.ToString(f.GetType().GetField("msgbox_text", cAny).GetValue(f))); f.Close(); }
-                    else if (f is frmKXData && f.Visible) { mPicker(f); }
+                    if (f is frmKXData && f.Visible) { mPicker(f); }
                 }
             };
             mTimer.Start();
         }
 
-        public void Dispose()
+        protected override void xAnswer(Form f, string xText) { mBoxes.Add(xText); f.Close(); }
+
+        public override void Dispose()
         {
             mTimer.Dispose();
             for (int i = 0; i < mRegNames.Length; i++)
                 if (mReg[i] == null) Application.UserAppDataRegistry.DeleteValue(mRegNames[i], false);
                 else Application.UserAppDataRegistry.SetValue(mRegNames[i], mReg[i]);
+            base.Dispose();
         }
 
         static T xGet<T>(object xObj, string xName) { return (T)xObj.GetType().GetField(xName, cAny).GetValue(xObj); }
