@@ -14,40 +14,6 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// A message box would wait for a click and hang the run under Xvfb: while a test runs, any
-    /// box the program shows is closed and its text kept, and the test then fails with it.
-    /// </summary>
-    public abstract class BoxGuarded : IDisposable
-    {
-        readonly Timer mTimer = new Timer { Interval = 500 };
-        string mSeen;
-
-        protected BoxGuarded()
-        {
-            mTimer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    xAnswer(f, Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)));
-                }
-            };
-            mTimer.Start();
-        }
-
-        /// <summary>Closes a box the program shows, keeping its caption and text for the end of the test.</summary>
-        protected virtual void xAnswer(Form f, string xText) { mSeen = f.Text + ": " + xText; f.Close(); }
-
-        /// <summary>The last message box closed, forgotten here, for a job that ends in one.</summary>
-        protected string xSeen() { string s = mSeen; mSeen = null; return s; }
-
-        public virtual void Dispose()
-        {
-            mTimer.Dispose();
-            Assert.True(mSeen == null, "Message box shown: " + mSeen);
-        }
-    }
-
-    /// <summary>
     /// Job 5: build definitions entered on frmBD (opened as the main window opens it, shown under
     /// Xvfb) and the preview it draws. The form's controls and handlers are private, so they are
     /// reached by name; only handlers whose paths show no message box are run.
@@ -56,12 +22,10 @@ namespace KX.Tests
     {
         const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
 
-        static T xGet<T>(object xObj, string xName) { return (T)xObj.GetType().GetField(xName, cAny).GetValue(xObj); }
-        static void xClick(Form xFrm, string xHandler) { xFrm.GetType().GetMethod(xHandler, cAny).Invoke(xFrm, new object[] { xFrm, EventArgs.Empty }); }
         static void xSelect(TreeView TV, string xKey) { TV.SelectedNode = TV.Nodes.Find(xKey, true)[0]; }
         static void xType(Form xFrm, params string[] xBoxValue)
         {
-            for (int i = 0; i < xBoxValue.Length; i += 2) { xGet<TextBox>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
+            for (int i = 0; i < xBoxValue.Length; i += 2) { Priv.Get<TextBox>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
         }
 
         /// <summary>
@@ -90,43 +54,43 @@ namespace KX.Tests
         /// </summary>
         internal static void xDefineRoad(Form xFrm)
         {
-            TreeView TVGroupNames = xGet<TreeView>(xFrm, "TVGroupNames");
-            TreeView TVPointStyle = xGet<TreeView>(xFrm, "TVPointStyle");
+            TreeView TVGroupNames = Priv.Get<TreeView>(xFrm, "TVGroupNames");
+            TreeView TVPointStyle = Priv.Get<TreeView>(xFrm, "TVPointStyle");
             xSelect(TVGroupNames, "102");
             xSelect(TVPointStyle, "101101");
             xType(xFrm, "txtPoint1", "CL", "txtPoint4", "0", "txtPoint5", "102");
-            xClick(xFrm, "btnPointSave_Click");
+            Priv.Click(xFrm, "btnPointSave_Click");
             xSelect(TVGroupNames, "102");
             xSelect(TVPointStyle, "101102");
             xType(xFrm, "txtPoint1", "EP", "txtPoint3", "CL", "txtPoint4", "3.5", "txtPoint5", "-0.07");
-            xClick(xFrm, "btnPointSave_Click");
+            Priv.Click(xFrm, "btnPointSave_Click");
             xSelect(TVGroupNames, "102");
             xSelect(TVPointStyle, "103101");
             xType(xFrm, "txtPoint1", "TOE", "txtPoint3", "EP", "txtPoint4", "OGL", "txtPoint5", "RightDown", "txtPoint6", "0.5");
-            xClick(xFrm, "btnPointSave_Click");
+            Priv.Click(xFrm, "btnPointSave_Click");
 
             xSelect(TVGroupNames, "103");
-            xSelect(xGet<TreeView>(xFrm, "TVPLine"), "104101");
-            TreeView TVPLinePoints = xGet<TreeView>(xFrm, "TVPLinePoints");
+            xSelect(Priv.Get<TreeView>(xFrm, "TVPLine"), "104101");
+            TreeView TVPLinePoints = Priv.Get<TreeView>(xFrm, "TVPLinePoints");
             foreach (string xPt in new[] { "CL", "EP", "TOE" })
             {
                 TVPLinePoints.SelectedNode = TVPLinePoints.Nodes.Cast<TreeNode>().SelectMany(p => p.Nodes.Cast<TreeNode>()).First(p => p.Text == xPt);
-                xClick(xFrm, "btnPLineSeqAdd_Click");
+                Priv.Click(xFrm, "btnPLineSeqAdd_Click");
             }
-            xClick(xFrm, "btnPLineSave_Click");
+            Priv.Click(xFrm, "btnPLineSave_Click");
 
             // A calculated-data group, added as btnMainAdd_Click adds one through its dialog.
-            CQBVar.KX.TypeName1 = xGet<ComboBox>(xFrm, "CmbTypes").Text;
+            CQBVar.KX.TypeName1 = Priv.Get<ComboBox>(xFrm, "CmbTypes").Text;
             using (frmKXBDCompGrAdd xAdd = new frmKXBDCompGrAdd())
             {
-                xGet<ComboBox>(xAdd, "CmbGroup").SelectedIndex = 6;
-                xClick(xAdd, "btnAdd_Click");
+                Priv.Get<ComboBox>(xAdd, "CmbGroup").SelectedIndex = 6;
+                Priv.Click(xAdd, "btnAdd_Click");
             }
             KXBuildDefs.PopTV(TVGroupNames);
             TVGroupNames.SelectedNode = TVGroupNames.Nodes[TVGroupNames.Nodes.Count - 1];
-            xSelect(xGet<TreeView>(xFrm, "TVDataEdit"), "FromPoints");
+            xSelect(Priv.Get<TreeView>(xFrm, "TVDataEdit"), "FromPoints");
             xType(xFrm, "txtDEPoint1", "CW", "txtDEPoint4", "CL", "txtDEPoint5", "EP", "txtDEPoint6", "HorDist", "txtDEPoint7", "CarriageWidth");
-            xClick(xFrm, "btnDESave_Click");
+            Priv.Click(xFrm, "btnDESave_Click");
         }
 
         /// <summary>The vertices of the preview polylines (levels) in the drawing, each as "OS,RL;OS,RL...".</summary>
@@ -154,7 +118,7 @@ namespace KX.Tests
 
                 // The preview is the drawing of the section just built: the OGL and the new line,
                 // whose toe meets the OGL at 1 in 2 down from the edge (3.5, 101.93).
-                vdDocument xDoc = xGet<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument;
+                vdDocument xDoc = Priv.Get<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument;
                 Assert.Equal(new[] { "-20,99;0,100;20,101", "0,102;3.5,101.93;6.6909,100.3345" }, xPLines(xDoc, "CS-0000000"));
                 Assert.True(KXParamChValues.GetValue("CarriageWidth", 0, out double xCW));
                 Assert.Equal(3.5, xCW);
@@ -174,15 +138,15 @@ namespace KX.Tests
             {
                 Form xFrm = xOpenBD(xPrj);
                 xDefineRoad(xFrm);
-                TreeView TVGroupNames = xGet<TreeView>(xFrm, "TVGroupNames");
-                vdDocument xDoc = xGet<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument;
+                TreeView TVGroupNames = Priv.Get<TreeView>(xFrm, "TVGroupNames");
+                vdDocument xDoc = Priv.Get<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument;
 
                 // Selecting a point fills its tab; Update keeps its key and place, and the points
                 // built from it follow.
                 xSelect(TVGroupNames, "102001");
-                Assert.Equal("102", xGet<TextBox>(xFrm, "txtPoint5").Text);
+                Assert.Equal("102", Priv.Get<TextBox>(xFrm, "txtPoint5").Text);
                 xType(xFrm, "txtPoint5", "102.5");
-                xClick(xFrm, "btnPointUpdate_Click");
+                Priv.Click(xFrm, "btnPointUpdate_Click");
                 KXBuildDef xCL = KXBuildDefs.GetById(102001);
                 Assert.Equal(new object[] { "102.5", 4 }, new object[] { xCL.V5, xCL.xSeqNo });
                 Assert.Contains("0,102.5;3.5,102.43;7.6,100.38", xPLines(xDoc, "CS-0000000"));
@@ -190,19 +154,19 @@ namespace KX.Tests
                 // A calculated value whose name is taken, or whose point is unknown, is not saved.
                 int xCount = KXBuildDefs.GetList().Count;
                 xSelect(TVGroupNames, "104");
-                xSelect(xGet<TreeView>(xFrm, "TVDataEdit"), "FromPoints");
+                xSelect(Priv.Get<TreeView>(xFrm, "TVDataEdit"), "FromPoints");
                 xType(xFrm, "txtDEPoint1", "CW", "txtDEPoint4", "CL", "txtDEPoint5", "EP", "txtDEPoint6", "HorDist", "txtDEPoint7", "CarriageWidth");
-                xClick(xFrm, "btnDESave_Click");
+                Priv.Click(xFrm, "btnDESave_Click");
                 xType(xFrm, "txtDEPoint1", "CW2", "txtDEPoint4", "NONE", "txtDEPoint5", "EP", "txtDEPoint6", "HorDist", "txtDEPoint7", "CarriageWidth");
-                xClick(xFrm, "btnDESave_Click");
+                Priv.Click(xFrm, "btnDESave_Click");
                 Assert.Equal(xCount, KXBuildDefs.GetList().Count);
 
                 // Groups build in their order: the line group moved above the points finds no
                 // points and draws nothing; moved back, the line is drawn again.
                 xSelect(TVGroupNames, "103");
-                xClick(xFrm, "btnMainUP_Click");
+                Priv.Click(xFrm, "btnMainUP_Click");
                 Assert.Single(xPLines(xDoc, "CS-0000000"));
-                xClick(xFrm, "btnMainDown_Click");
+                Priv.Click(xFrm, "btnMainDown_Click");
                 Assert.Equal(2, xPLines(xDoc, "CS-0000000").Count);
                 xFrm.Close();
             }

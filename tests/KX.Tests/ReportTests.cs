@@ -11,43 +11,6 @@ using Xunit;
 
 namespace KX.Tests
 {
-    /// <summary>Private and internal members of the program's forms and classes, reached by name.</summary>
-    internal static class Priv
-    {
-        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
-        public static object New(string xType, params object[] xArgs)
-        {
-            return Activator.CreateInstance(typeof(KXCS).Assembly.GetType(xType, true), cAny, null, xArgs, null);
-        }
-
-        /// <summary>A method of xObj, or a static one of the type xObj (a Type) or of the type named xObj.</summary>
-        public static object Call(object xObj, string xName, params object[] xArgs)
-        {
-            Type t = xObj as Type ?? (xObj is string s ? typeof(KXCS).Assembly.GetType(s, true) : xObj.GetType());
-            return t.GetMethod(xName, cAny).Invoke(xObj is Type || xObj is string ? null : xObj, xArgs);
-        }
-
-        /// <summary>An event handler run with empty arguments (none for tree and mouse events).</summary>
-        public static void Click(Form xFrm, string xHandler)
-        {
-            MethodInfo m = xFrm.GetType().GetMethod(xHandler, cAny);
-            m.Invoke(xFrm, new object[] { xFrm, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
-        }
-
-        public static T Get<T>(object xObj, string xName)
-        {
-            Type t = xObj as Type ?? xObj.GetType();
-            return (T)t.GetField(xName, cAny).GetValue(xObj is Type ? null : xObj);
-        }
-
-        public static void Set(object xObj, string xName, object xValue)
-        {
-            Type t = xObj as Type ?? xObj.GetType();
-            t.GetField(xName, cAny).SetValue(xObj is Type ? null : xObj, xValue);
-        }
-    }
-
     /// <summary>
     /// Job 9: area reports of computed sections written into spreadsheets, through frmReports'
     /// worker (ReportData, saving to the Reports folder) and the network shell's KXNetReports.RepGen.
