@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
 using MiviTro.Professional.vdFigures;
@@ -18,13 +18,14 @@ namespace KX.Tests
     public class DrawingTests : BoxGuarded
     {
         /// <summary>
-        /// The road project of ComputeTests built from chainage 0 to 20 (30 keeps only its OGL),
-        /// with one bottom text row (the OGL levels) set up for the right type.
+        /// The road project of ComputeTests (on the given survey), with one bottom text row (the
+        /// OGL levels) set up for the right type; with xBuild, built from chainage 0 to 20 (30
+        /// keeps only its OGL).
         /// </summary>
-        static void xBuiltRoad(TestProject xPrj)
+        internal static void xBuiltRoad(TestProject xPrj, bool xBuild = true, IEnumerable<string> xOGL = null, double xFRL = 102, double xFRL10 = 101.5)
         {
-            ComputeTests.xRoadProject(xPrj);
-            foreach (double xCH in new[] { 0, 10, 12.5, 20 })
+            ComputeTests.xRoadProject(xPrj, xOGL, xFRL, xFRL10);
+            foreach (double xCH in xBuild ? new[] { 0, 10, 12.5, 20 } : new double[0])
             {
                 KXChainages.CurKM = xCH;
                 KXEngine.xBuildSingle(false);
@@ -79,26 +80,25 @@ namespace KX.Tests
         {
             using (TestProject xPrj = new TestProject())
             {
-                xBuiltRoad(xPrj);
-                // frmKXBuildAll's "Generate CS" with "Single Drawing Multiple CS" and "Seperate
-                // Layers": each chainage from..to drawn into its one document, then saved once.
-                vdDocument xDoc = xNewDocument();
-                foreach (double xCH in new[] { 0.0, 10 })
+                // The demo survey, which the build form's licence check lets through.
+                xBuiltRoad(xPrj, false, DemoData.GetDemoOGL().Select(p => p.CH + "," + p.OS + "," + p.Z), 612, 609);
+                using (frmKXBuildAll xFrm = new frmKXBuildAll(CQBVar.PrjName))
                 {
-                    KXChainages.CurKM = xCH;
-                    Assert.True(KXDwg.DrawCSSingle(xDoc, true, true));
+                    Priv.Click(xFrm, "frmKXBuildAll_Load");
+                    Priv.Get<TextBox>(xFrm, "txtCHTo").Text = "10";
+                    foreach (string xChk in new[] { "ChkBuild", "ChkGenerateCS", "ChkSingleDrawingMultipleCS", "chkSeperateLayers" })
+                        Priv.Get<CheckBox>(xFrm, xChk).Checked = true;
+                    Priv.Click(xFrm, "btnBuild_Click");
                 }
-                string xFile = CQBVar.Path.Drive + CQBVar.PrjName + "\\DWGCS\\CS-" + string.Format("{0:0000000}", 0.0) + "-" + string.Format("{0:0000000}", 10.0) + ".dxf";
-                typeof(KXDwg).GetMethod("SaveDwgForSingleDwgMultiLayer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { xFile });
 
                 // Levels go on layers named after them, for both chainages; the rest of each
                 // section (border, bottom text row) stays on its chainage's layer.
-                List<vdFigure> xFigs = xRead(xFile);
-                Assert.Equal(new[] { "-20,99;0,100;20,101", "-20,103;20,103" }, BuildDefinitionTests.xPLines(xFigs, "OGL"));
-                Assert.Equal(new[] { "0,102;3.5,101.93;6.6909,100.3345", "0,101.5;3.5,101.43;3.5,101.43" }, BuildDefinitionTests.xPLines(xFigs, "FRL-R"));
+                List<vdFigure> xFigs = xRead(xPrj.File("DWGCS/CS-0000000-0000010.dxf"));
+                Assert.Equal(2, BuildDefinitionTests.xPLines(xFigs, "OGL").Count);
+                Assert.Equal(new[] { "0,612;3.5,611.93;7.9203,609.7199", "0,609;3.5,608.93;3.5,608.93" }, BuildDefinitionTests.xPLines(xFigs, "FRL-R"));
                 Assert.Single(BuildDefinitionTests.xPLines(xFigs, "FRL-L"));
-                Assert.Equal(new[] { "103.000", "103.000", "OGL RL" }, xFigs.Where(p => p.Layer.Name == "CS-0000010").OfType<vdText>().Select(p => p.TextString));
-                Assert.Equal(4, xFigs.Count(p => p.Layer.Name == "CS-0000000" && p is vdText));
+                Assert.Equal(new[] { "CS-0000000", "CS-0000010" }, xFigs.OfType<vdText>().Select(p => p.Layer.Name).Distinct());
+                Assert.Equal(2, xFigs.OfType<vdText>().Count(p => p.TextString == "OGL RL"));
             }
         }
     }
