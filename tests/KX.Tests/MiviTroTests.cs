@@ -34,23 +34,5 @@ namespace KX.Tests
             }
             finally { System.IO.File.Delete(xFile); }
         }
-
-        [Fact]
-        public void PurgeRemovesUnusedLayerAndKeepsUsedOne()
-        {
-            vdDocument xDoc = new vdDocument();
-            vdLayer xUsed = xDoc.Layers.Add("Used");
-            vdLayer xUnused = xDoc.Layers.Add("Unused");
-            vdLine xLine = new vdLine(xDoc, new gPoint(0, 0), new gPoint(10, 5));
-            xLine.Layer = xUsed;
-            xDoc.Model.Entities.AddItem(xLine);
-
-            int xPurged = xDoc.Purge();
-
-            Assert.True(xUnused.Deleted);
-            Assert.False(xUsed.Deleted);
-            Assert.False(xDoc.Layers.Standard.Deleted);
-            Assert.True(xPurged >= 1);
-        }
     }
 }

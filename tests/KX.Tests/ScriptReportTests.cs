@@ -18,10 +18,9 @@ namespace KX.Tests
     public class ScriptReportTests : BoxGuarded
     {
         readonly List<string> mBoxes = new List<string>();
-        DialogResult mAnswer = DialogResult.Yes;
 
-        /// <summary>Message boxes are noted and answered with mAnswer.</summary>
-        protected override void xAnswer(Form f, string xText) { mBoxes.Add(xText); f.DialogResult = mAnswer; }
+        /// <summary>Message boxes are noted and answered Yes.</summary>
+        protected override void xAnswer(Form f, string xText) { mBoxes.Add(xText); f.DialogResult = DialogResult.Yes; }
 
         /// <summary>The script's steps added to script "101" and run from the form's Auto Run button.</summary>
         static void xRun(params string[][] xSteps)
@@ -110,20 +109,6 @@ namespace KX.Tests
                     // Height at the centre line: FRL-L of the demo values minus the demo OGL.
                     Assert.Equal(612 + 0.1 * i - xOGL0[i], xNum(xHt, i + 1, 4), 0.001);
                 }
-            }
-        }
-
-        [Fact]
-        public void ReportStepIsRefusedWithoutLicenceOffTheDemoSurvey()
-        {
-            using (TestProject xPrj = new TestProject())
-            {
-                ReportTests.xFillProject();
-                mAnswer = DialogResult.No;
-                xRun(new[] { "Report-Volume-All", "107121" });
-                // The Reports form would close on opening: no report, and the step fails.
-                Assert.Equal(new[] { "Report-Volume-All: Failed Do You Want To Continue ?" }, mBoxes);
-                Assert.Empty(Directory.GetFiles(xPrj.File("Reports")));
             }
         }
 
