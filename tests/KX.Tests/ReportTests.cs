@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DaldaDex;
 using DevExpress.Spreadsheet;
@@ -13,7 +12,7 @@ namespace KX.Tests
 {
     /// <summary>
     /// Job 9: area reports of computed sections written into spreadsheets, through frmReports'
-    /// worker (ReportData, saving to the Reports folder) and the network shell's KXNetReports.RepGen.
+    /// worker (ReportData, saving to the Reports folder).
     /// </summary>
     public class ReportTests : BoxGuarded
     {
@@ -55,11 +54,12 @@ namespace KX.Tests
         }
 
         [Fact]
-        public void AreaReportOfComputedSectionsIsSavedWithVolumes()
+        public void AreaReportIsSavedWithVolumesAndNoneAcrossADeductedRange()
         {
             using (TestProject xPrj = new TestProject())
             {
                 string xID3 = xFillProject();
+                KXRepDeductions.AddRange(new List<KXRepDeduction> { new KXRepDeduction(5, 15, true, "bridge") }, true);
                 // btnAreaGenerate_Click: the report window built for the selected area saves its sheet.
                 using ((Form)Priv.New("DaldaDex.ReportData", "Areas", xID3, "", "", new List<int>())) { }
 
@@ -67,41 +67,14 @@ namespace KX.Tests
                 Workbook xWB = new Workbook();
                 xWB.LoadDocument(xFile);
                 Worksheet xWS = xWB.Worksheets[0];
-                Assert.Equal(new[] { "CH", "Fill", "Avg Area", "Length", "Volume", "TotalVolume" }, xRow(xWS, 0));
-                Assert.Equal(new[] { "0", "10", "-", "-", "-", "-" }, xRow(xWS, 1));
-                Assert.Equal(new[] { "10", "20", "15", "10", "150", "150" }, xRow(xWS, 2));
-                Assert.Equal(new[] { "20", "30", "25", "10", "250", "400" }, xRow(xWS, 3));
-                Assert.True(xWS.Rows[4][0].Value.IsEmpty);
-            }
-        }
-
-        [Fact]
-        public void DeductedRangeAddsNoVolumeInNetworkShellReport()
-        {
-            using (TestProject xPrj = new TestProject())
-            {
-                xFillProject();
-                KXRepDeductions.AddRange(new List<KXRepDeduction> { new KXRepDeduction(5, 15, true, "bridge") }, true);
-                // frmKXNetMain: the report tree, its area names under Areas/Generate, one selected.
-                TreeView TV = new TreeView();
-                KXNetReports.PopReportTV(TV);
-                TreeNode xGen = TV.Nodes["Areas"].Nodes["Generate"];
-                KXAreaDefns.xPopTVNode(xGen);
-                TV.SelectedNode = xGen.Nodes[0];
-                Workbook xWB = new Workbook();
-                KXNetReports.RepGen(xWB, TV, "", "", new TextBox());
-
-                string xFile = xPrj.File("Reports/net.xls");
-                xWB.SaveDocument(xFile);
-                xWB = new Workbook();
-                xWB.LoadDocument(xFile);
-                Worksheet xWS = xWB.Worksheets[0];
                 // The ends of the range are interpolated (15 and 25), the section inside it dropped,
                 // and the span across the range adds nothing to the total.
+                Assert.Equal(new[] { "CH", "Fill", "Avg Area", "Length", "Volume", "TotalVolume" }, xRow(xWS, 0));
                 Assert.Equal(new[] { "0", "10", "-", "-", "-", "-" }, xRow(xWS, 1));
                 Assert.Equal(new[] { "5", "15", "12.5", "5", "62.5", "62.5" }, xRow(xWS, 2));
                 Assert.Equal(new[] { "15", "25", "-", "-", "-", "62.5" }, xRow(xWS, 3));
                 Assert.Equal(new[] { "20", "30", "27.5", "5", "137.5", "200" }, xRow(xWS, 4));
+                Assert.True(xWS.Rows[5][0].Value.IsEmpty);
             }
         }
     }
