@@ -420,18 +420,19 @@ namespace DaldaDex
                     return;
                 }
 
-                // The old name is kept before xUpDate, because the update can rename the node. The
-                // range values are then re-keyed from the old name to the new one.
+                // Both names are kept before xUpDate: it renames the node, and rebuilding the tree
+                // can select another node, which refills the boxes. The range values are then
+                // re-keyed from the old name to the new one, trimmed as xUpDate stores it.
                 var lrStrNameTemp = TVANParam.SelectedNode.Name;
+                var xNewName = txtANName.Text.Trim();
 
 
                 if (KXANParams.xUpDate(TVANParam, txtANName, txtANValue))
                 {
-                    KXANParamsRangeValues.xUpDateByParam(lrStrNameTemp, txtANName.Text);
+                    KXANParamsRangeValues.xUpDateByParam(lrStrNameTemp, xNewName);
 
-                    // Nodes[key] looks up by node Name, so this reselects the node only if its key
-                    // equals the new text.
-                    TVANParam.SelectedNode = TVANParam.Nodes[txtANName.Text];
+                    // Nodes[key] looks up by node Name, which PopTV sets to the parameter name.
+                    TVANParam.SelectedNode = TVANParam.Nodes[xNewName];
                 }
             }
             catch

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DaldaDex;
@@ -12,8 +11,8 @@ namespace KX.Tests
 {
     /// <summary>
     /// The main window: it opens with the project dialog, makes the chosen project current and
-    /// opens each job on it from its menu. The dialogs it opens are driven by a timer, as a user
-    /// would answer them.
+    /// opens each job on it from its menu; the project's settings are read. The dialogs it opens
+    /// are driven by a timer, as a user would answer them.
     /// </summary>
     public class MainWindowTests : BoxGuarded
     {
@@ -22,13 +21,16 @@ namespace KX.Tests
         [Fact]
         public void OpensWithTheProjectDialogAndAMenuJobOpensOnTheProject()
         {
-            string xDrive = "/tmp/kx" + Guid.NewGuid().ToString("N").Substring(0, 7) + "/";
-            Directory.CreateDirectory(xDrive + "Main1");
             object[] xReg = Array.ConvertAll(mRegNames, n => Application.UserAppDataRegistry.GetValue(n));
             List<string> xOpened = new List<string>();
             HashSet<Form> xDone = new HashSet<Form>();
+            using (TestProject xPrj = new TestProject("Main1"))
             using (Timer xTimer = new Timer { Interval = 300 })
             {
+                // A setting of its own in the project's settings file, not in memory when the window opens.
+                KXTypes.AddRange(new List<KXType> { new KXType("Only-In-Main1", 7, true) }, true);
+                KXFunctions.xSaveSettings();
+                KXTypes.Clear();
                 xTimer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(p => p is frmPrjSelKX || p is frmLevels).ToList())
@@ -39,7 +41,7 @@ namespace KX.Tests
                         {
                             // The drive picked, the project chosen in the list, Select.
                             ComboBox xCmb = Priv.Get<ComboBox>(f, "CmbDrives");
-                            xCmb.SelectedIndex = xCmb.Items.Add(xDrive);
+                            xCmb.SelectedIndex = xCmb.Items.Add(xPrj.Drive);
                             TreeView TV = Priv.Get<TreeView>(f, "TVSelPrj");
                             TV.SelectedNode = TV.Nodes["Main1"];
                             Priv.Click(f, "btnSelect_Click");
@@ -55,7 +57,7 @@ namespace KX.Tests
                         xMain.Show();
                         Assert.Equal("Main1", CQBVar.PrjName);
                         Assert.Contains("[ Main1 ]", xMain.Text);
-                        Assert.True(Directory.Exists(xDrive + "Main1/Settings"));
+                        Assert.Equal(7, KXTypes.GetIdFromName("Only-In-Main1"));
                         Priv.Click(xMain, "mnuLevels_Click");
                     }
                     Assert.Equal(new[] { "frmPrjSelKX:", "frmLevels:Main1" }, xOpened.Select(p => p.StartsWith("frmPrjSelKX") ? "frmPrjSelKX:" : p));
@@ -65,7 +67,6 @@ namespace KX.Tests
                     for (int i = 0; i < mRegNames.Length; i++)
                         if (xReg[i] == null) Application.UserAppDataRegistry.DeleteValue(mRegNames[i], false);
                         else Application.UserAppDataRegistry.SetValue(mRegNames[i], xReg[i]);
-                    try { Directory.Delete(xDrive, true); } catch (IOException) { }
                 }
             }
         }

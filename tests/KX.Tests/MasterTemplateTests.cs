@@ -6,19 +6,40 @@ using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
 using Xunit;
-using static KX.Tests.ProjectTests;
 
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 13: a master template saved from frmMT's road tab (its clear-all and save steps, the
-    /// confirmation box left out) gives parameters, levels, types, assignments and build
-    /// definitions from which a section builds.
+    /// Job 13: a master template saved by frmMT's own Save buttons (their confirmation answered)
+    /// gives parameters, levels, types, assignments and build definitions from which a section
+    /// builds on the demo ground.
     /// </summary>
-    public class MasterTemplateTests : System.IDisposable
+    public class MasterTemplateTests : BoxGuarded
     {
-        // Other classes expect to start with no chainages.
-        public void Dispose() { KXChainages.Clear(); }
+        readonly List<string> mBoxes = new List<string>();
+        DialogResult mAnswer = DialogResult.Yes;
+
+        protected override void xAnswer(Form f, string xText) { mBoxes.Add(xText); f.DialogResult = mAnswer; }
+
+        public override void Dispose()
+        {
+            KXChainages.Clear(); // other classes expect to start with no chainages
+            base.Dispose();
+        }
+
+        /// <summary>The demo ground read as the project's OGL, at chainages 0 to 100.</summary>
+        static void xOGL(TestProject xPrj)
+        {
+            File.WriteAllLines(xPrj.File("OGL.CSV"), new[] { "CH,OS,RL" }.Concat(DemoData.GetDemoOGL().Select(p => p.CH + "," + p.OS + "," + p.Z)));
+            KXChainages.Clear();
+            Assert.True(KXLevels.ReadFile_V(xPrj.File("OGL.CSV"), 102101, true, true, false));
+        }
+
+        /// <summary>The value of a parameter typed into a template's parameter grid.</summary>
+        static void xSet(Form xFrm, string xGrid, string xName, string xValue)
+        {
+            Priv.Get<DataGridView>(xFrm, xGrid).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == xName).Cells[1].Value = xValue;
+        }
 
         [Fact]
         public void RoadTemplateGivesADefinitionThatBuildsTheSectionOnTheGround()
@@ -26,22 +47,17 @@ namespace KX.Tests
             using (TestProject xPrj = new TestProject())
             using (frmMT xFrm = new frmMT("Roads"))
             {
-                File.WriteAllLines(xPrj.File("OGL.CSV"), new[] { "CH,OS,RL" }.Concat(DemoData.GetDemoOGL().Select(p => p.CH + "," + p.OS + "," + p.Z)));
-                KXChainages.Clear();
-                Assert.True(KXLevels.ReadFile_V(xPrj.File("OGL.CSV"), 102101, true, true, false));
-
-                Get<CheckBox>(xFrm, "CHKRoadsMedian").Checked = false;
-                Get<CheckBox>(xFrm, "CHKRoadsPCC").Checked = false;
-                Get<TextBox>(xFrm, "txtRoadsFixedOuter").Text = "BC,DBM";
-                Get<TextBox>(xFrm, "txtRoadsFullWidth").Text = "GSB";
-                Call(xFrm, "btnRoadsParams_Click", null, EventArgs.Empty);
-                DataGridView DGV = Get<DataGridView>(xFrm, "DGV");
-                DGV.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "FRL").Cells[1].Value = "612";
-                // SaveRoadMT after its confirmation: clear everything, then write the template.
-                Call(xFrm, "xClearAll");
-                KXMTRoadNoMed.Save(DGV, Get<CheckBox>(xFrm, "CHKRoadsPCC"), Get<CheckBox>(xFrm, "CHKRoadsAutoDetect"), Get<CheckBox>(xFrm, "CHKRoadsInnerSh"),
-                    Get<CheckBox>(xFrm, "CHKRoadsAlignment"), Get<TextBox>(xFrm, "txtRoadsFixedOuter"), Get<TextBox>(xFrm, "txtRoadsFixedInner"),
-                    Get<TextBox>(xFrm, "txtRoadsFullWidth"), Get<TextBox>(xFrm, "txtRoadsPCCLayers"));
+                xOGL(xPrj);
+                Priv.Click(xFrm, "frmMT_Load");
+                Priv.Get<CheckBox>(xFrm, "CHKRoadsMedian").Checked = false;
+                Priv.Get<CheckBox>(xFrm, "CHKRoadsPCC").Checked = false;
+                Priv.Get<TextBox>(xFrm, "txtRoadsFixedOuter").Text = "BC,DBM";
+                Priv.Get<TextBox>(xFrm, "txtRoadsFullWidth").Text = "GSB";
+                Priv.Click(xFrm, "btnRoadsParams_Click");
+                xSet(xFrm, "DGV", "FRL", "612");
+                Priv.Click(xFrm, "btnRoadsSave_Click");
+                Assert.Equal(new[] { "All Existing Build Definition Will Be Deleted, Do You Want To Continue ?" }, mBoxes);
+                xOGL(xPrj); // the save deletes the project's sections, the ground with them
 
                 Assert.Equal(612, KXParameters.GetValue("FRL", 0));
                 Assert.Equal(0.04, KXParameters.GetValue("Tk-BC", 0));
@@ -56,14 +72,10 @@ namespace KX.Tests
 
                 KXChainages.CurKM = 50;
                 Assert.True(KXEngine.xBuildSingle(false));
-                KXPoint xCL = xPt("CL-R", xR), xE1 = xPt("E1-R", xR), xE2 = xPt("E2-R", xR), xToe = xPt("Toe-R", xR);
-                Assert.Equal(0, xCL.OS, 1e-6);
-                Assert.Equal(612, xCL.Z, 1e-6);
-                Assert.Equal(3.5, xE1.OS, 1e-6);
-                Assert.Equal(612 - 3.5 * 0.025, xE1.Z, 1e-6);
-                Assert.Equal(5, xE2.OS, 1e-6);
-                Assert.Equal(612 - 3.5 * 0.025 - 1.5 * 0.03, xE2.Z, 1e-6);
-                Assert.Equal(-3.5, xPt("E1-L", xL6).OS, 1e-6);
+                KXPoint xE1 = xPt("E1-R", xR), xE2 = xPt("E2-R", xR), xToe = xPt("Toe-R", xR);
+                // FRL on the centre line; the carriageway 3.5 wide at 2.5%, the shoulder 1.5 at 3%.
+                Assert.Equal(new[] { "0,612", "3.5,611.9125", "5,611.8675", "-3.5,611.9125" },
+                    new[] { xPt("CL-R", xR), xE1, xE2, xPt("E1-L", xL6) }.Select(p => Math.Round(p.OS, 4) + "," + Math.Round(p.Z, 4)));
                 Assert.Equal(xE1.Z - 0.04 - 0.06, xPt("DBM-E1-R", xR).Z, 1e-6);
                 // The fill slope runs down from the shoulder edge until it meets the ground.
                 Assert.True(xToe.OS > 5 && xToe.Z < xE2.Z);
@@ -78,16 +90,18 @@ namespace KX.Tests
             using (TestProject xPrj = new TestProject())
             using (frmMT xFrm = new frmMT("Railways"))
             {
-                File.WriteAllLines(xPrj.File("OGL.CSV"), new[] { "CH,OS,RL" }.Concat(DemoData.GetDemoOGL().Select(p => p.CH + "," + p.OS + "," + p.Z)));
-                KXChainages.Clear();
-                Assert.True(KXLevels.ReadFile_V(xPrj.File("OGL.CSV"), 102101, true, true, false));
-                Call(xFrm, "xRailWaysGetSettings");
-                DataGridView DGV = Get<DataGridView>(xFrm, "DGVRailWaysParam");
-                DGV.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "FL").Cells[1].Value = "612";
-                Get<RadioButton>(xFrm, "rdoRailWaysST").Checked = true;
-                // btnRailWaysSave_Click after its confirmation.
-                Call(xFrm, "xClearAll");
-                KXMTRailWays.Define(DGV, Get<RadioButton>(xFrm, "rdoRailWaysST"));
+                xOGL(xPrj);
+                Priv.Click(xFrm, "frmMT_Load");
+                xSet(xFrm, "DGVRailWaysParam", "FL", "612");
+                Priv.Get<RadioButton>(xFrm, "rdoRailWaysST").Checked = true;
+                // No to the confirmation saves nothing.
+                mAnswer = DialogResult.No;
+                Priv.Click(xFrm, "btnRailWaysSave_Click");
+                Assert.DoesNotContain(KXTypes.GetList(), p => p.Name == "New-Fill-R");
+                mAnswer = DialogResult.Yes;
+                Priv.Click(xFrm, "btnRailWaysSave_Click");
+                Assert.Equal(2, mBoxes.Count);
+                xOGL(xPrj);
 
                 KXChainages.CurKM = 50;
                 Assert.True(KXEngine.xBuildSingle(false));

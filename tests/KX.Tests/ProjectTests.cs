@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
@@ -10,118 +10,104 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 1: projects created, opened and filled with a demo through frmPrjSelKX's own private
-    /// steps (called by reflection; the paths with a confirmation box are left out).
+    /// Job 1: projects created, deleted and filled with a demo through frmPrjSelKX's own buttons,
+    /// on a temporary drive folder; a timer answers the name box as a user would, and the
+    /// message boxes are answered Yes. (Opening a project is the start's test, MainWindowTests.)
     /// </summary>
-    public class ProjectTests : IDisposable
+    public class ProjectTests : BoxGuarded
     {
-        // The dialog cuts 15 characters off each folder path, as "C:\CQ_Projects\" is long.
-        private readonly string mDrive = "/tmp/kx" + Guid.NewGuid().ToString("N").Substring(0, 7) + "/";
-        private readonly frmPrjSelKX mFrm;
         // The dialog remembers its choice in the user's registry; it is put back afterwards.
-        private static readonly string[] mRegNames = { "SelectedProject", "SelectedDrive", "SelPrjSelTab" };
-        private readonly object[] mReg = Array.ConvertAll(mRegNames, n => Application.UserAppDataRegistry.GetValue(n));
+        static readonly string[] mRegNames = { "SelectedProject", "SelectedDrive", "SelPrjSelTab", "DwgSetUpType" };
+        readonly object[] mReg = Array.ConvertAll(mRegNames, n => Application.UserAppDataRegistry.GetValue(n));
+        readonly TestProject mPrj = new TestProject();
+        readonly frmPrjSelKX mFrm = new frmPrjSelKX("");
+        readonly Timer mTimer = new Timer { Interval = 300 };
+        readonly List<string> mSeen = new List<string>();
+        string mName; // typed into the name box; null keeps the suggested name
 
         public ProjectTests()
         {
-            Directory.CreateDirectory(mDrive);
-            mFrm = new frmPrjSelKX("");
-            ComboBox xCmb = Field<ComboBox>("CmbDrives");
-            xCmb.Items.Add(mDrive);
-            xCmb.SelectedIndex = 0;
+            ComboBox xCmb = Priv.Get<ComboBox>(mFrm, "CmbDrives");
+            xCmb.SelectedIndex = xCmb.Items.Add(mPrj.Drive);
+            mTimer.Tick += (s, e) =>
+            {
+                foreach (frmKXInputBox f in Application.OpenForms.OfType<frmKXInputBox>().ToList())
+                {
+                    TextBox txtName = Priv.Get<TextBox>(f, "txtName");
+                    mSeen.Add(txtName.Text);
+                    txtName.Text = mName ?? txtName.Text;
+                    Priv.Click(f, "btnOk_Click");
+                }
+            };
+            mTimer.Start();
         }
 
-        public void Dispose()
+        protected override void xAnswer(Form f, string xText) { mSeen.Add(xText); f.DialogResult = DialogResult.Yes; }
+
+        public override void Dispose()
         {
+            mTimer.Dispose();
             for (int i = 0; i < mRegNames.Length; i++)
                 if (mReg[i] == null) Application.UserAppDataRegistry.DeleteValue(mRegNames[i], false);
                 else Application.UserAppDataRegistry.SetValue(mRegNames[i], mReg[i]);
             mFrm.Dispose();
             KXChainages.Clear();
-            try { Directory.Delete(mDrive, true); } catch (IOException) { }
+            mPrj.Dispose();
+            base.Dispose();
         }
 
-        internal static T Get<T>(object xObj, string xName) { return (T)xObj.GetType().GetField(xName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(xObj); }
-
-        internal static object Call(object xObj, string xName, params object[] xArgs)
+        /// <summary>Create pressed with xSelected selected in the list and xName typed (null: the suggestion kept).</summary>
+        void xCreate(string xSelected, string xName)
         {
-            foreach (MethodInfo m in xObj.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
-                if (m.Name == xName && m.GetParameters().Length == xArgs.Length && (xArgs.Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(xArgs[0]) || xArgs[0] == null))
-                    return m.Invoke(xObj, xArgs);
-            throw new MissingMethodException(xName);
-        }
-
-        private T Field<T>(string xName) { return Get<T>(mFrm, xName); }
-
-        /// <summary>btnCreate_Click after its name box: CreateProject, xClearData, xSelect(.., false), relist.</summary>
-        private void xCreate(string xName)
-        {
-            Call(mFrm, "CreateProject", xName);
-            Call(mFrm, "xClearData");
-            Call(mFrm, "xSelect", mDrive, xName, false);
-            Call(mFrm, "PopProjects", Field<TreeView>("TVSelPrj"), CQBVar.Path.Drive);
+            TreeView TV = Priv.Get<TreeView>(mFrm, "TVSelPrj");
+            TV.SelectedNode = xSelected == null ? null : TV.Nodes[xSelected];
+            mName = xName;
+            Priv.Click(mFrm, "btnCreate_Click");
         }
 
         [Fact]
-        public void CreateMakesTheProjectFoldersListsItAndSuggestsTheNextName()
+        public void CreateSuggestsTheNextNameMakesTheFoldersAndDeleteMovesTheProjectAway()
         {
-            TreeView xTV = Field<TreeView>("TVSelPrj");
-            Assert.Equal("Project-1", Call(mFrm, "GetDefautPrjName", "Project"));
-
-            xCreate("Road07");
-
+            TreeView TV = Priv.Get<TreeView>(mFrm, "TVSelPrj");
+            xCreate(null, "Road07");
             Assert.Equal("Road07", CQBVar.PrjName);
             foreach (string xSub in new[] { "Settings", "CS", "DWGCS", "Reports" })
-                Assert.True(Directory.Exists(mDrive + "Road07/" + xSub), xSub);
-            // Delete moves projects into ReCycleBin, so the folder must be there; it is no project.
-            Assert.True(Directory.Exists(mDrive + "ReCycleBin"));
-            Assert.Equal(new[] { "Road07" }, xNames(xTV));
-            Assert.Equal("Road07", Application.UserAppDataRegistry.GetValue("SelectedProject"));
-            Assert.Equal(mDrive, Application.UserAppDataRegistry.GetValue("SelectedDrive"));
+                Assert.True(Directory.Exists(mPrj.Drive + "Road07/" + xSub), xSub);
+            Assert.Equal(new[] { "Prj1", "Road07" }, TV.Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n));
+            Assert.Equal("Road07", TV.SelectedNode.Name);
+            Assert.Equal(new[] { "Road07", mPrj.Drive }, new[] { "SelectedProject", "SelectedDrive" }.Select(n => Application.UserAppDataRegistry.GetValue(n)));
 
-            // The next name keeps the zero padding and skips names already listed.
-            Assert.Equal("Road08", Call(mFrm, "GetDefautPrjName", "Road07"));
-            xCreate("Road08");
-            Assert.Equal("Road09", Call(mFrm, "GetDefautPrjName", "Road07"));
-            Assert.Equal(new[] { "Road07", "Road08" }, xNames(xTV));
+            // The suggestion follows the selected project, keeps its zero padding and skips names
+            // already listed; dots are taken out of a typed name.
+            xCreate("Road07", null);
+            xCreate("Road07", "Road.07");
+            Assert.Equal(new[] { "Project-1", "Road08", "Road09", "Project Already Exists" }, mSeen);
+            Assert.Equal("Road08", CQBVar.PrjName);
+
+            // Delete moves the project into the drive's ReCycleBin.
+            TV.SelectedNode = TV.Nodes["Road08"];
+            Priv.Click(mFrm, "btnDelete_Click");
+            Assert.Equal("Are You Sure, You Want To Delete The Project ? ", mSeen.Last());
+            Assert.Equal(new[] { "Prj1", "Road07" }, TV.Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n));
+            Assert.StartsWith("Road08", Path.GetFileName(Assert.Single(Directory.GetDirectories(mPrj.Drive + "ReCycleBin"))));
         }
 
         [Fact]
-        public void OpeningAProjectSwitchesPathsAndItsSettingsLoad()
+        public void DemoProjectsLoadIntoTheirOwnFoldersAndDrawingSetUpListsTheirTypes()
         {
-            xCreate("A");
-            KXTypes.AddRange(new List<KXType> { new KXType("Only-In-A", 7, true) }, true);
-            KXFunctions.xSaveSettings();
-            xCreate("B");
-            KXTypes.Clear();
-            KXFunctions.xSaveSettings();
-
-            // Select closes the dialog; the main window then reads the project's settings.
-            Call(mFrm, "xSelect", mDrive, "A", true);
-            KXFunctions.XMLDeserializeKXSettings();
-
-            Assert.Equal("A", CQBVar.PrjName);
-            Assert.Equal(mDrive + "A\\Settings\\", CQBVar.Path.Settings);
-            Assert.Equal(7, KXTypes.GetIdFromName("Only-In-A"));
-        }
-
-        [Fact]
-        public void DemoProjectsLoadFromTheirIndexKeys()
-        {
-            TreeView xTV = Field<TreeView>("TVPublicSettings1");
-            PrjDemo_Index.PopPrjSettingsPublic(xTV);
-            Field<CheckBox>("chkSettingsDeleteData").Checked = true;
-            string xStale = mDrive + "HC-003-BD-Comp-FourLane/stale.txt";
+            TreeView xTV = Priv.Get<TreeView>(mFrm, "TVPublicSettings1");
+            PrjDemo_Index.PopPrjSettingsPublic(xTV); // as the dialog's Load fills it
+            Priv.Get<CheckBox>(mFrm, "chkSettingsDeleteData").Checked = true;
+            string xStale = mPrj.Drive + "HC-003-BD-Comp-FourLane/stale.txt";
             Directory.CreateDirectory(Path.GetDirectoryName(xStale));
             File.WriteAllText(xStale, "x");
 
             xTV.SelectedNode = xTV.Nodes["100"].Nodes["100103"];
-            Call(mFrm, "btnPublicSettings1Select_Click", null, EventArgs.Empty);
-
+            Priv.Click(mFrm, "btnPublicSettings1Select_Click");
             Assert.Equal("HC-003-BD-Comp-FourLane", CQBVar.PrjName);
             Assert.False(File.Exists(xStale));
             foreach (string xFile in new[] { "OGL.CSV", "Sectional Data.csv", "Type Assign.csv" })
-                Assert.True(File.Exists(mDrive + CQBVar.PrjName + "/" + xFile), xFile);
+                Assert.True(File.Exists(mPrj.Drive + CQBVar.PrjName + "/" + xFile), xFile);
             Assert.Equal(11, KXChainages.GetList(false).Count);
             Assert.True(KXParamChValues.GetValue("FRL-L", 50, out double xFRL));
             Assert.Equal(612.5, xFRL);
@@ -130,25 +116,29 @@ namespace KX.Tests
             Assert.True(KXCS.GetPointsForLineNo(102101, out List<KXPoint> xOGL));
             Assert.Equal(13, xOGL.Count);
             // The demo survey is what lets an unregistered copy run the gated jobs.
-            Assert.True((bool)typeof(KXCS).Assembly.GetType("DaldaDex.gAuthentication").GetMethod("DemoOGL", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            Assert.True((bool)Priv.Call("DaldaDex.gAuthentication", "DemoOGL"));
+
+            // The main window reads the chosen project's settings; drawing set-up lists its types.
+            KXFunctions.XMLDeserializeKXSettings();
+            using (frmDwgSetUp1 xFrm = new frmDwgSetUp1("General"))
+            {
+                Priv.Click(xFrm, "frmDwgSetUp_Load");
+                ComboBox xTypes = Priv.Get<ComboBox>(xFrm, "CmbType");
+                Assert.Equal(new[] { "Type-R", "Type-L" }, xTypes.Items.Cast<string>());
+                Assert.NotEqual(-1, xTypes.SelectedIndex);
+            }
 
             // The other keys with a loader, each into its own folder.
             foreach (string xKey in new[] { "100109", "100111", "100128" })
             {
                 xTV.SelectedNode = xTV.Nodes["100"].Nodes[xKey];
-                Call(mFrm, "btnPublicSettings1Select_Click", null, EventArgs.Empty);
+                Priv.Click(mFrm, "btnPublicSettings1Select_Click");
                 Assert.Equal(xTV.SelectedNode.Text, CQBVar.PrjName);
                 Assert.Equal(11, KXChainages.GetList(false).Count);
                 KXCS.Deserialise(0);
                 Assert.True(KXCS.GetPointsForLineNo(102101, out xOGL), xKey);
             }
-        }
-
-        private static List<string> xNames(TreeView xTV)
-        {
-            List<string> xRet = new List<string>();
-            foreach (TreeNode n in xTV.Nodes) xRet.Add(n.Name);
-            return xRet;
+            Assert.Empty(mSeen);
         }
     }
 }
