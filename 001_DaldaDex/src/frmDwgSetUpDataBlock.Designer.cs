@@ -175,6 +175,7 @@ namespace DaldaDex{
             this.DGVDataBlock.Name = "DGVDataBlock";
             this.DGVDataBlock.Size = new System.Drawing.Size(600, 318);
             this.DGVDataBlock.TabIndex = 44;
+            this.DGVDataBlock.ReadOnly = true;
             this.DGVDataBlock.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGVDataBlock_CellDoubleClick);
             // 
             // lblRowHeight

@@ -419,6 +419,8 @@ namespace DaldaDex{
 
         private void xSetDataBlockGrid(){
             try{
+                // The current cell is let go before its columns are cleared, as in frmDwgSetUp.
+                DGVDataBlock.CurrentCell = null;
                 DGVDataBlock.Columns.Clear();
                 // "<=" gives 31 columns and 31 rows, indices 0 to 30. Every index therefore fits
                 // the two-digit "00" keys used in the store.

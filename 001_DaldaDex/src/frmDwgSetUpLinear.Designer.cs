@@ -40,6 +40,7 @@ namespace DaldaDex
             this.MSVDZoomIn = new System.Windows.Forms.ToolStripMenuItem();
             this.MSVDZoomOut = new System.Windows.Forms.ToolStripMenuItem();
             this.btnDelete = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
             this.splitContainer8 = new System.Windows.Forms.SplitContainer();
             this.TVLinPointNo1 = new System.Windows.Forms.TreeView();
             this.lblLinPointNo1 = new System.Windows.Forms.Label();
@@ -155,7 +156,7 @@ namespace DaldaDex
             // btnDelete
             // 
             this.btnDelete.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnDelete.Location = new System.Drawing.Point(116, 112);
+            this.btnDelete.Location = new System.Drawing.Point(16, 182);
             this.btnDelete.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(92, 29);
@@ -163,6 +164,19 @@ namespace DaldaDex
             this.btnDelete.Text = "Delete";
             this.btnDelete.UseVisualStyleBackColor = true;
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnExit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnExit.Location = new System.Drawing.Point(116, 182);
+            this.btnExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(92, 29);
+            this.btnExit.TabIndex = 63;
+            this.btnExit.Text = "Exit";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // splitContainer8
             // 
@@ -286,6 +300,7 @@ namespace DaldaDex
             // 
             // splitContainer10.Panel2
             // 
+            this.splitContainer10.Panel2.Controls.Add(this.btnExit);
             this.splitContainer10.Panel2.Controls.Add(this.btnDelete);
             this.splitContainer10.Panel2.Controls.Add(this.chkLinCondt);
             this.splitContainer10.Panel2.Controls.Add(this.txtLinCondt);
@@ -535,7 +550,7 @@ namespace DaldaDex
             // 
             this.splitContainer3.Panel2.Controls.Add(this.VD);
             this.splitContainer3.Size = new System.Drawing.Size(873, 655);
-            this.splitContainer3.SplitterDistance = 300;
+            this.splitContainer3.SplitterDistance = 335;
             this.splitContainer3.SplitterWidth = 5;
             this.splitContainer3.TabIndex = 0;
             // 
@@ -595,6 +610,7 @@ namespace DaldaDex
         private System.Windows.Forms.ToolStripMenuItem MSVDZoomIn;
         private System.Windows.Forms.ToolStripMenuItem MSVDZoomOut;
         private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Label lblFontLinear;
         private System.Windows.Forms.Button btnLinearUpdate;
         private System.Windows.Forms.Button btnLinearFonts;

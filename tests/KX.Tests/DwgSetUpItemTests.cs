@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
@@ -19,19 +18,15 @@ namespace KX.Tests
     /// </summary>
     public class DwgSetUpItemTests : BoxGuarded
     {
-        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
-        static T xGet<T>(object xObj, string xName) { return (T)xObj.GetType().GetField(xName, cAny).GetValue(xObj); }
-        static void xClick(Form xFrm, string xHandler) { xFrm.GetType().GetMethod(xHandler, cAny).Invoke(xFrm, new object[] { xFrm, EventArgs.Empty }); }
         static void xText(Form xFrm, params string[] xBoxValue)
         {
-            for (int i = 0; i < xBoxValue.Length; i += 2) { xGet<Control>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
+            for (int i = 0; i < xBoxValue.Length; i += 2) { Priv.Get<Control>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
         }
 
         /// <summary>Selects the node of that text (a point, a level) anywhere in the tree.</summary>
         static void xPick(Form xFrm, string xTree, string xText)
         {
-            TreeView TV = xGet<TreeView>(xFrm, xTree);
+            TreeView TV = Priv.Get<TreeView>(xFrm, xTree);
             TV.SelectedNode = xAll(TV.Nodes).First(p => p.Text == xText);
         }
 
@@ -43,7 +38,7 @@ namespace KX.Tests
         /// <summary>The figures of the form's preview.</summary>
         static List<vdFigure> xPreview(Form xFrm)
         {
-            return xGet<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
+            return Priv.Get<vdControls.vdFramedControl>(xFrm, "VD").BaseControl.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
         }
 
         static List<string> xLines(Form xFrm) { return BuildDefinitionTests.xPLines(xPreview(xFrm), "CS-0000000"); }
@@ -87,22 +82,24 @@ namespace KX.Tests
         }
 
         /// <summary>
-        /// Runs a handler that opens a dialog, answering the dialog (found among the open forms by
-        /// its type name) as a user would once it shows.
+        /// A double-click on a data block cell, the data picker (frmKXData) answered once it shows
+        /// with that direct text, as a user would.
         /// </summary>
-        static void xWithDialog(string xDialog, Action<Form> xAnswer, Action xHandler)
+        internal static void xPickText(Form xFrm, int xCol, int xRow, string xValue)
         {
             using (Timer xTimer = new Timer { Interval = 100 })
             {
                 xTimer.Tick += (s, e) =>
                 {
-                    Form xDlg = Application.OpenForms.Cast<Form>().FirstOrDefault(p => p.GetType().Name == xDialog && p.Visible);
+                    Form xDlg = Application.OpenForms.OfType<frmKXData>().FirstOrDefault(p => p.Visible);
                     if (xDlg == null) { return; }
                     xTimer.Stop();
-                    xAnswer(xDlg);
+                    Priv.Get<ListBox>(xDlg, "lstFamily").SelectedItem = "TextDirect";
+                    xText(xDlg, "txtValue", xValue);
+                    Priv.Click(xDlg, "btnSelectExit_Click");
                 };
                 xTimer.Start();
-                xHandler();
+                Priv.Call(xFrm, "DGVDataBlock_CellDoubleClick", Priv.Get<DataGridView>(xFrm, "DGVDataBlock"), new DataGridViewCellEventArgs(xCol, xRow));
             }
         }
 
@@ -114,9 +111,9 @@ namespace KX.Tests
                 Assert.DoesNotContain("3.500", xTexts(f));
                 xPick(f, "TVLinPointNo1", "CL");
                 xPick(f, "TVLinPointNo2", "EP");
-                xGet<RadioButton>(f, "RBLinHorDistance").Checked = true;
+                Priv.Get<RadioButton>(f, "RBLinHorDistance").Checked = true;
                 xText(f, "txtLinSideDist", "2");
-                xClick(f, "btnLinSave_Click");
+                Priv.Click(f, "btnLinSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 101101);
@@ -124,21 +121,24 @@ namespace KX.Tests
                 Assert.Contains("3.500", xTexts(f));
             }, f =>
             {
-                xGet<TreeView>(f, "TV").SelectedNode = xGet<TreeView>(f, "TV").Nodes["101101"];
-                Assert.Equal("2", xGet<TextBox>(f, "txtLinSideDist").Text);
-                Assert.True(xGet<RadioButton>(f, "RBLinHorDistance").Checked);
+                xSelectKey(f, "101101");
+                Assert.Equal("2", Priv.Get<TextBox>(f, "txtLinSideDist").Text);
+                Assert.True(Priv.Get<RadioButton>(f, "RBLinHorDistance").Checked);
+                // The form's own Exit closes it.
+                Priv.Get<Button>(f, "btnExit").PerformClick();
+                Assert.True(f.IsDisposed);
             });
         }
 
         static void xCheck(Form xFrm, string xTree, string xText)
         {
-            TreeView TV = xGet<TreeView>(xFrm, xTree);
+            TreeView TV = Priv.Get<TreeView>(xFrm, xTree);
             xAll(TV.Nodes).First(p => p.Text == xText).Checked = true;
         }
 
         static void xSelectKey(Form xFrm, string xKey)
         {
-            TreeView TV = xGet<TreeView>(xFrm, "TV");
+            TreeView TV = Priv.Get<TreeView>(xFrm, "TV");
             TV.SelectedNode = TV.Nodes.Find(xKey, true)[0];
         }
 
@@ -151,7 +151,7 @@ namespace KX.Tests
                 xCheck(f, "TVHorWidthPointNo1", "CL");
                 xCheck(f, "TVHorWidthPointNo1", "TOE");
                 xText(f, "txtHWNLineNo", "2", "txtHWNMargins", "3");
-                xClick(f, "btnHorWidthNSave_Click");
+                Priv.Click(f, "btnHorWidthNSave_Click");
             }, f =>
             {
                 List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "102101");
@@ -161,8 +161,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "102101");
-                Assert.Equal("3", xGet<TextBox>(f, "txtHWNMargins").Text);
-                Assert.Equal(new[] { "CL", "TOE" }, xAll(xGet<TreeView>(f, "TVHorWidthPointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
+                Assert.Equal("3", Priv.Get<TextBox>(f, "txtHWNMargins").Text);
+                Assert.Equal(new[] { "CL", "TOE" }, xAll(Priv.Get<TreeView>(f, "TVHorWidthPointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
             });
         }
 
@@ -171,11 +171,11 @@ namespace KX.Tests
         {
             xRun("frmDwgSetUpSlope", new object[] { "Slope" }, f =>
             {
-                Assert.Equal("104", xGet<TreeView>(f, "TV").SelectedNode.Name);
+                Assert.Equal("104", Priv.Get<TreeView>(f, "TV").SelectedNode.Name);
                 xPick(f, "TVPerSlopePointNo1", "EP");
                 xPick(f, "TVPerSlopePointNo2", "TOE");
-                xGet<RadioButton>(f, "RBSlope").Checked = true;
-                xClick(f, "btnPSNSave_Click");
+                Priv.Get<RadioButton>(f, "RBSlope").Checked = true;
+                Priv.Click(f, "btnPSNSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 104101);
@@ -184,8 +184,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "104101");
-                Assert.Equal("EP", xGet<TreeView>(f, "TVPerSlopePointNo1").SelectedNode.Text);
-                Assert.True(xGet<RadioButton>(f, "RBSlope").Checked);
+                Assert.Equal("EP", Priv.Get<TreeView>(f, "TVPerSlopePointNo1").SelectedNode.Text);
+                Assert.True(Priv.Get<RadioButton>(f, "RBSlope").Checked);
             });
         }
 
@@ -197,7 +197,7 @@ namespace KX.Tests
                 xPick(f, "TVLeaderPointNo1", "TOE");
                 xPick(f, "TVLeaderText", "RL");
                 xText(f, "txtLPNdx1", "2", "txtLPNdy1", "3");
-                xClick(f, "btnLPNSave_Click");
+                Priv.Click(f, "btnLPNSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 105101);
@@ -206,8 +206,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "105101");
-                Assert.Equal("TOE", xGet<TreeView>(f, "TVLeaderPointNo1").SelectedNode.Text);
-                Assert.Equal("3", xGet<TextBox>(f, "txtLPNdy1").Text);
+                Assert.Equal("TOE", Priv.Get<TreeView>(f, "TVLeaderPointNo1").SelectedNode.Text);
+                Assert.Equal("3", Priv.Get<TextBox>(f, "txtLPNdy1").Text);
             });
         }
 
@@ -217,10 +217,10 @@ namespace KX.Tests
             xRun("frmDwgSetUpVertical", new object[0], f =>
             {
                 xPick(f, "TVVerticalsPointNo1", "TOE");
-                xGet<RadioButton>(f, "RBVerticalAddText").Checked = true;
+                Priv.Get<RadioButton>(f, "RBVerticalAddText").Checked = true;
                 xText(f, "txtVPNAddText", "Toe Line");
-                xGet<RadioButton>(f, "RBVerBotOnly").Checked = true;
-                xClick(f, "btnVerticalNSave_Click");
+                Priv.Get<RadioButton>(f, "RBVerBotOnly").Checked = true;
+                Priv.Click(f, "btnVerticalNSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 107101);
@@ -229,8 +229,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "107101");
-                Assert.Equal("Toe Line", xGet<TextBox>(f, "txtVPNAddText").Text);
-                Assert.True(xGet<RadioButton>(f, "RBVerBotOnly").Checked);
+                Assert.Equal("Toe Line", Priv.Get<TextBox>(f, "txtVPNAddText").Text);
+                Assert.True(Priv.Get<RadioButton>(f, "RBVerBotOnly").Checked);
             });
         }
 
@@ -242,7 +242,7 @@ namespace KX.Tests
                 xPick(f, "TVParamPointNo1", "CL");
                 // As the data dialog (double click on the value) hands back a parameter.
                 xText(f, "lblVarType", "Parameters", "txtParameter", "FRL", "txtParamdy", "1");
-                xClick(f, "btnParamSave_Click");
+                Priv.Click(f, "btnParamSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 108101);
@@ -251,8 +251,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "108101");
-                Assert.Equal("FRL", xGet<TextBox>(f, "txtParameter").Text);
-                Assert.Equal("1", xGet<TextBox>(f, "txtParamdy").Text);
+                Assert.Equal("FRL", Priv.Get<TextBox>(f, "txtParameter").Text);
+                Assert.Equal("1", Priv.Get<TextBox>(f, "txtParamdy").Text);
             });
         }
 
@@ -261,12 +261,12 @@ namespace KX.Tests
         {
             xRun("frmDwgSetUpBTR", new object[0], f =>
             {
-                TreeView TVBTR = xGet<TreeView>(f, "TVBTR");
+                TreeView TVBTR = Priv.Get<TreeView>(f, "TVBTR");
                 TVBTR.SelectedNode = TVBTR.Nodes["12"];
-                xGet<ComboBox>(f, "CmbBTRStyle").Text = "Level-RLs";
+                Priv.Get<ComboBox>(f, "CmbBTRStyle").Text = "Level-RLs";
                 xPick(f, "TVBTRParam1", "OGL");
                 xText(f, "txtBTRRowTitle", "Ground", "txtBTRMargin", "4");
-                xClick(f, "btnAdd_Click");
+                Priv.Click(f, "btnAdd_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 110101);
@@ -275,8 +275,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "12");
-                Assert.Equal("Level-RLs", xGet<ComboBox>(f, "CmbBTRStyle").Text);
-                Assert.Equal("Ground", xGet<TextBox>(f, "txtBTRRowTitle").Text);
+                Assert.Equal("Level-RLs", Priv.Get<ComboBox>(f, "CmbBTRStyle").Text);
+                Assert.Equal("Ground", Priv.Get<TextBox>(f, "txtBTRRowTitle").Text);
             });
         }
 
@@ -286,18 +286,15 @@ namespace KX.Tests
             xRun("frmDwgSetUpDataBlock", new object[0], f =>
             {
                 xText(f, "txtBlockName", "DB1");
-                xClick(f, "txtBlockName_Leave");
+                Priv.Click(f, "txtBlockName_Leave");
                 xText(f, "txtDataBlockdX", "2");
-                DataGridView DGV = xGet<DataGridView>(f, "DGVDataBlock");
-                DGV.CurrentCell = DGV.Rows[0].Cells[1];
-                // The cell's data entered in frmKXData as direct text.
-                xWithDialog("frmKXData", d =>
-                {
-                    xGet<ListBox>(d, "lstFamily").SelectedItem = "TextDirect";
-                    xText(d, "txtValue", "Road Top");
-                    xClick(d, "btnSelectExit_Click");
-                }, () => f.GetType().GetMethod("DGVDataBlock_CellDoubleClick", cAny).Invoke(f, new object[] { DGV, new DataGridViewCellEventArgs(1, 0) }));
-                xClick(f, "btnSaveDataBlock_Click");
+                // A click on the current cell opens no edit box, so its double-click's pick shows.
+                DataGridView DGV = Priv.Get<DataGridView>(f, "DGVDataBlock");
+                DGV.CurrentCell = DGV[1, 0];
+                Assert.False(DGV.BeginEdit(true));
+                xPickText(f, 1, 0, "Road Top");
+                Assert.Equal("Road Top", DGV[1, 0].Value);
+                Priv.Click(f, "btnSaveDataBlock_Click");
             }, f =>
             {
                 List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "DB1");
@@ -308,8 +305,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "111DB1");
-                Assert.Equal("2", xGet<TextBox>(f, "txtDataBlockdX").Text);
-                Assert.Equal("Road Top", xGet<DataGridView>(f, "DGVDataBlock").Rows[0].Cells[1].Value);
+                Assert.Equal("2", Priv.Get<TextBox>(f, "txtDataBlockdX").Text);
+                Assert.Equal("Road Top", Priv.Get<DataGridView>(f, "DGVDataBlock")[1, 0].Value);
             });
         }
 
@@ -320,9 +317,9 @@ namespace KX.Tests
             {
                 xPick(f, "TVASDLevel1", "OGL");
                 xPick(f, "TVASDLevel2", "FRL-R");
-                xGet<ComboBox>(f, "CmbASDStyle").SelectedIndex = 3;
+                Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex = 3;
                 xText(f, "txtASDDX", "1.5");
-                xClick(f, "btnASDSave_Click");
+                Priv.Click(f, "btnASDSave_Click");
             }, f =>
             {
                 List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "OGL_FRL-R" && p.xItem == "ASDBlock");
@@ -335,8 +332,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "112OGL_FRL-R");
-                Assert.Equal("1.5", xGet<TextBox>(f, "txtASDDX").Text);
-                Assert.Equal(3, xGet<ComboBox>(f, "CmbASDStyle").SelectedIndex);
+                Assert.Equal("1.5", Priv.Get<TextBox>(f, "txtASDDX").Text);
+                Assert.Equal(3, Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex);
             });
         }
 
@@ -348,7 +345,7 @@ namespace KX.Tests
                 xText(f, "txtName", "Loop1", "txtASDLoopdY", "2");
                 xCheck(f, "TVASDLoops", "OGL");
                 xCheck(f, "TVASDLoops", "FRL-R");
-                xClick(f, "btnASDLoopSave_Click");
+                Priv.Click(f, "btnASDLoopSave_Click");
             }, f =>
             {
                 List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Loop1" && p.xItem == "ASDLoopBlock");
@@ -360,8 +357,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "Loop1");
-                Assert.Equal("2", xGet<TextBox>(f, "txtASDLoopdY").Text);
-                Assert.Equal(new[] { "OGL", "FRL-R" }, xAll(xGet<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
+                Assert.Equal("2", Priv.Get<TextBox>(f, "txtASDLoopdY").Text);
+                Assert.Equal(new[] { "OGL", "FRL-R" }, xAll(Priv.Get<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
             });
         }
 
@@ -370,9 +367,9 @@ namespace KX.Tests
         {
             xRun("frmDwgSetUpRLChart", new object[0], f =>
             {
-                xGet<ListBox>(f, "lstRLCharts").SelectedItem = "Chart1";
+                Priv.Get<ListBox>(f, "lstRLCharts").SelectedItem = "Chart1";
                 xText(f, "txtRLCWidth", "2.5", "txtRLCdXCorner", "1");
-                xClick(f, "btnRLChartSave_Click");
+                Priv.Click(f, "btnRLChartSave_Click");
             }, f =>
             {
                 List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Chart1" && p.xItem == "RLChart");
@@ -383,8 +380,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "113Chart1");
-                Assert.Equal("2.5", xGet<TextBox>(f, "txtRLCWidth").Text);
-                Assert.Equal("1", xGet<TextBox>(f, "txtRLCdXCorner").Text);
+                Assert.Equal("2.5", Priv.Get<TextBox>(f, "txtRLCWidth").Text);
+                Assert.Equal("1", Priv.Get<TextBox>(f, "txtRLCdXCorner").Text);
             }, () =>
             {
                 // A chart of the OGL at offsets -5, 0 and 5, as frmReports defines one.
@@ -396,15 +393,13 @@ namespace KX.Tests
         [Fact]
         public void Trim()
         {
-            List<string> xBefore = null;
             xRun("frmDwgSetUpTrim", new object[0], f =>
             {
-                xBefore = xLines(f);
                 xPick(f, "TVTrimLevelToTrim", "OGL");
                 xPick(f, "TVTrimCuttingEdge", "FRL-R");
-                xGet<RadioButton>(f, "RBTrimHigh").Checked = true;
-                xGet<CheckBox>(f, "ChkTrimRetainExt").Checked = true;
-                xClick(f, "btnTrimSave_Click");
+                Priv.Get<RadioButton>(f, "RBTrimHigh").Checked = true;
+                Priv.Get<CheckBox>(f, "ChkTrimRetainExt").Checked = true;
+                Priv.Click(f, "btnTrimSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 114101);
@@ -417,8 +412,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "114101");
-                Assert.Equal("OGL", xGet<TreeView>(f, "TVTrimLevelToTrim").SelectedNode.Text);
-                Assert.True(xGet<RadioButton>(f, "RBTrimHigh").Checked);
+                Assert.Equal("OGL", Priv.Get<TreeView>(f, "TVTrimLevelToTrim").SelectedNode.Text);
+                Assert.True(Priv.Get<RadioButton>(f, "RBTrimHigh").Checked);
             });
         }
 
@@ -428,12 +423,12 @@ namespace KX.Tests
             xRun("frmDwgSetUpHatch", new object[0], f =>
             {
                 Assert.Empty(xPreview(f).OfType<vdPolyhatch>());
-                xGet<RadioButton>(f, "RBHatchLR").Checked = true;
+                Priv.Get<RadioButton>(f, "RBHatchLR").Checked = true;
                 xPick(f, "TVHatchLevel1", "OGL");
                 xPick(f, "TVHatchLevel2", "FRL-R");
-                xGet<ListBox>(f, "lstHatchPatterns").SelectedIndex = 0;
+                Priv.Get<ListBox>(f, "lstHatchPatterns").SelectedIndex = 0;
                 xText(f, "txtHatchScale", "2");
-                xClick(f, "btnHatchSave_Click");
+                Priv.Click(f, "btnHatchSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 115101);
@@ -445,8 +440,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "115101");
-                Assert.Equal("2", xGet<TextBox>(f, "txtHatchScale").Text);
-                Assert.Equal("FRL-R", xGet<TreeView>(f, "TVHatchLevel2").SelectedNode.Text);
+                Assert.Equal("2", Priv.Get<TextBox>(f, "txtHatchScale").Text);
+                Assert.Equal("FRL-R", Priv.Get<TreeView>(f, "TVHatchLevel2").SelectedNode.Text);
             });
         }
 
@@ -455,9 +450,9 @@ namespace KX.Tests
         {
             xRun("frmDwgSetUpBlocks", new object[0], f =>
             {
-                xGet<ListBox>(f, "lstBlocks").SelectedItem = "Box.dxf";
+                Priv.Get<ListBox>(f, "lstBlocks").SelectedItem = "Box.dxf";
                 xText(f, "txtBlockdX", "3", "txtBlockXScale", "2");
-                xClick(f, "btnBlockSave_Click");
+                Priv.Click(f, "btnBlockSave_Click");
             }, f =>
             {
                 List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "Box.dxf" && p.xItem == "DwgBlocks");
@@ -468,8 +463,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "116100");
-                Assert.Equal("Box.dxf", xGet<ListBox>(f, "lstBlocks").Text);
-                Assert.Equal("2", xGet<TextBox>(f, "txtBlockXScale").Text);
+                Assert.Equal("Box.dxf", Priv.Get<ListBox>(f, "lstBlocks").Text);
+                Assert.Equal("2", Priv.Get<TextBox>(f, "txtBlockXScale").Text);
             }, () => System.IO.File.WriteAllLines(CQBVar.Path.Drive + "Blocks/Box.dxf", DemoDXF.LoadBoundary()));
         }
 
@@ -481,7 +476,7 @@ namespace KX.Tests
                 xCheck(f, "TVTTRpointNo1", "EP");
                 xCheck(f, "TVTTRpointNo1", "TOE");
                 xText(f, "txtTTRLineNo", "2", "txtTTRText", "Edge");
-                xClick(f, "btnTTRSave_Click");
+                Priv.Click(f, "btnTTRSave_Click");
             }, f =>
             {
                 List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "121101");
@@ -491,8 +486,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "121101");
-                Assert.Equal("Edge", xGet<TextBox>(f, "txtTTRText").Text);
-                Assert.Equal(new[] { "EP", "TOE" }, xAll(xGet<TreeView>(f, "TVTTRpointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
+                Assert.Equal("Edge", Priv.Get<TextBox>(f, "txtTTRText").Text);
+                Assert.Equal(new[] { "EP", "TOE" }, xAll(Priv.Get<TreeView>(f, "TVTTRpointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
             });
         }
 
@@ -504,7 +499,7 @@ namespace KX.Tests
                 xPick(f, "TVCutWidthLv1", "FRL-R");
                 xPick(f, "TVCutWidthLv2", "OGL");
                 xText(f, "txtCutWidthMargin", "1");
-                xClick(f, "btnCutWidthSave_Click");
+                Priv.Click(f, "btnCutWidthSave_Click");
             }, f =>
             {
                 KXDwgDetails xRow = DwgDetails.GetByTypeEntKey(1, 122101);
@@ -514,8 +509,8 @@ namespace KX.Tests
             }, f =>
             {
                 xSelectKey(f, "122101");
-                Assert.Equal("1", xGet<TextBox>(f, "txtCutWidthMargin").Text);
-                Assert.Equal("OGL", xGet<TreeView>(f, "TVCutWidthLv2").SelectedNode.Text);
+                Assert.Equal("1", Priv.Get<TextBox>(f, "txtCutWidthMargin").Text);
+                Assert.Equal("OGL", Priv.Get<TreeView>(f, "TVCutWidthLv2").SelectedNode.Text);
             });
         }
     }

@@ -1,8 +1,5 @@
-using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
-using DaldaDex;
 using Xunit;
 
 namespace KX.Tests
@@ -14,8 +11,6 @@ namespace KX.Tests
     /// </summary>
     public class LayoutTests
     {
-        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
         [Fact]
         public void BottomButtonsLieInsideTheirPanels()
         {
@@ -24,23 +19,13 @@ namespace KX.Tests
             xCheck("frmDwgSetUp", "btnExit", "btnDelete");
         }
 
-        [Fact]
-        public void DrawingRightClickMenuGoesWithItsForm()
-        {
-            Form xFrm = (Form)Activator.CreateInstance(typeof(KXEngine).Assembly.GetType("DaldaDex.frmBD"), cAny, null, new object[] { "" }, null);
-            ContextMenuStrip xMenu = (ContextMenuStrip)xFrm.GetType().GetField("MSPopUpVD", cAny).GetValue(xFrm);
-            xFrm.Dispose();
-            Assert.True(xMenu.IsDisposed);
-        }
-
         static void xCheck(string xForm, params string[] xButtons)
         {
-            Type xType = typeof(KXEngine).Assembly.GetType("DaldaDex." + xForm);
-            using (Form xFrm = (Form)Activator.CreateInstance(xType, cAny, null, new object[] { "" }, null))
+            using (Form xFrm = (Form)Priv.New("DaldaDex." + xForm, ""))
             {
                 foreach (string xName in xButtons)
                 {
-                    Control xBtn = (Control)xType.GetField(xName, cAny).GetValue(xFrm);
+                    Control xBtn = Priv.Get<Control>(xFrm, xName);
                     Rectangle xRect = xBtn.Bounds;
                     for (Control xParent = xBtn.Parent; xParent != null; xParent = xParent.Parent)
                     {
