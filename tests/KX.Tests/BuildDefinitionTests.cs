@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DaldaDex;
 using DrareRel;
@@ -20,8 +19,6 @@ namespace KX.Tests
     /// </summary>
     public class BuildDefinitionTests : BoxGuarded
     {
-        const BindingFlags cAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
         static void xSelect(TreeView TV, string xKey) { TV.SelectedNode = TV.Nodes.Find(xKey, true)[0]; }
         static void xType(Form xFrm, params string[] xBoxValue)
         {
@@ -43,7 +40,7 @@ namespace KX.Tests
             File.WriteAllLines(xCsv, new[] { "CH,OS,RL", "0,-20,99", "0,0,100", "0,20,101" });
             Assert.True(KXLevels.ReadFile_V(xCsv, 102101, true, true, false));
             KXChainages.CurKM = 0;
-            Form xFrm = (Form)Activator.CreateInstance(typeof(KXEngine).Assembly.GetType("DaldaDex.frmBD"), cAny, null, new object[] { "KX-Main" }, null);
+            Form xFrm = (Form)Priv.New("DaldaDex.frmBD", "KX-Main");
             xFrm.Show();
             return xFrm;
         }

@@ -47,7 +47,7 @@ namespace KX.Tests
 
         static Form xShow(string xForm, params object[] xArgs)
         {
-            Form xFrm = (Form)Activator.CreateInstance(typeof(KXEngine).Assembly.GetType("DaldaDex." + xForm), xArgs);
+            Form xFrm = (Form)Priv.New("DaldaDex." + xForm, xArgs);
             xFrm.Show();
             return xFrm;
         }

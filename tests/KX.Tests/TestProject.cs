@@ -78,7 +78,7 @@ namespace KX.Tests
 
         public static object New(string xType, params object[] xArgs)
         {
-            return Activator.CreateInstance(typeof(KXCS).Assembly.GetType(xType, true), cAny, null, xArgs, null);
+            return Activator.CreateInstance(typeof(KXCS).Assembly.GetType(xType, true), cAny & ~BindingFlags.Static, null, xArgs, null);
         }
 
         /// <summary>A method of xObj, or a static one of the type xObj (a Type) or of the type named xObj.</summary>
