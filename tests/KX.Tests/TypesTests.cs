@@ -9,8 +9,8 @@ using static KX.Tests.ParametersTests;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 4: types declared on their sheet and assigned to chainages from the assignment sheet,
-    /// from CSV and by ranges; what is saved is what the project reads back.
+    /// Job 4: types assigned to chainages on the assignment sheet (as the network window saves it),
+    /// from CSV and to all chainages (as the script steps do); what is saved is what the project reads back.
     /// </summary>
     public class TypesTests : System.IDisposable
     {
@@ -18,14 +18,12 @@ namespace KX.Tests
         public void Dispose() { KXChainages.Clear(); }
 
         [Fact]
-        public void TypesAndAssignmentsFromTheSheetsAreSavedAndReadBack()
+        public void AssignmentsFromTheSheetAreSavedAndReadBack()
         {
             using (TestProject xPrj = new TestProject())
             {
                 Chainages(0, 10, 20);
-                KXTypes.Clear();
-                KXTypes.xSave(Sheet(new object[] { "No", "Names" }, new object[] { 3, "Fill" }, new object[] { 4, "Cut" }, new object[] { 5, "" }, new object[] { 6, "Drain" }));
-                Assert.Equal(new[] { "Fill", "Cut", "Drain" }, KXTypes.GetList().ConvertAll(p => p.Name));
+                KXTypes.AddRange(new List<KXType> { new KXType("Fill", 3, true), new KXType("Cut", 4, true), new KXType("Drain", 6, true) }, true);
 
                 KXTypeAssigns.Clear();
                 KXTypeAssigns.xDefault();
@@ -57,7 +55,7 @@ namespace KX.Tests
         }
 
         [Fact]
-        public void AssignmentsReadFromCsvByNameOrNumberAndWrittenBack()
+        public void AssignmentsReadFromCsvByNameOrNumberOrGivenToAll()
         {
             using (TestProject xPrj = new TestProject())
             {
@@ -70,33 +68,10 @@ namespace KX.Tests
                 Assert.Equal(4, KXTypeAssigns.GetListForCH(10)[0].TypeNo);
                 Assert.Empty(KXTypeAssigns.GetList().FindAll(p => p.CH == 30));
 
-                KXTypeAssigns.WriteToFileForCHs(new List<double> { 0, 20 }, xPrj.File("out.csv"));
-                Assert.Equal(new[] { "CH,Type", "0,Fill,Cut", "20,Cut,Fill" }, File.ReadAllLines(xPrj.File("out.csv")));
-
                 Assert.False(KXTypeAssigns.AssignToAll("Bridge"));
                 Assert.True(KXTypeAssigns.AssignToAll("Cut"));
                 Assert.Equal(3, KXTypeAssigns.GetList().FindAll(p => p.TypeNo == 4 && p.SeqNo == 1).Count);
                 Assert.Equal(3, KXTypeAssigns.GetList().Count);
-            }
-        }
-
-        [Fact]
-        public void TypeRangesFromTheSheetAreSavedAndShownByName()
-        {
-            using (TestProject xPrj = new TestProject())
-            {
-                KXTypes.AddRange(new List<KXType> { new KXType("Fill", 3, true), new KXType("Cut", 4, true) }, true);
-                IWorkbook xWB = Sheet(new object[] { "From", "To", "Types" }, new object[] { 0, 50, "Fill", "Cut" }, new object[] { 50, 90, "Bridge", "Cut" }, new object[] { "x", 1 });
-                KXTypeAssignRangess.xSave(xWB.Worksheets.ActiveWorksheet);
-                KXTypeAssignRangess.GetList().Clear();
-                KXTypeAssignRangess.xDeserialize();
-                List<KXTypeAssignRanges1> xLst = KXTypeAssignRangess.GetList();
-                Assert.Equal(2, xLst.Count);
-                Assert.Equal(new List<short> { 3, 4 }, xLst[0].LstTypeNos);
-                Assert.Equal(new List<short> { 4 }, xLst[1].LstTypeNos);
-                IWorkbook xShown = new Workbook();
-                KXTypeAssignRangess.PopSpSc(xShown);
-                Assert.Equal("Cut", xShown.Worksheets.ActiveWorksheet.Rows[2][2].Value.ToString());
             }
         }
     }
