@@ -39,18 +39,6 @@ namespace KX.Tests
 
         static string xAddress(TcpListener x) { return ((IPEndPoint)x.LocalEndpoint).Address.ToString(); }
 
-        /// <summary>Runs xRun, then puts the setting xName back as it was (another run may share this HOME).</summary>
-        static void xKeep(string xName, Action xRun)
-        {
-            object xOld = Application.UserAppDataRegistry.GetValue(xName);
-            try { xRun(); }
-            finally
-            {
-                if (xOld == null) Application.UserAppDataRegistry.DeleteValue(xName, false);
-                else Application.UserAppDataRegistry.SetValue(xName, xOld);
-            }
-        }
-
         [Fact]
         public void DongleChecksAndDemoGateRefuse()
         {
@@ -94,7 +82,7 @@ namespace KX.Tests
             Task<bool> xAsked = Task.Run(() => { using (TcpClient c = xServer.AcceptTcpClient()) { return true; } });
             try
             {
-                xKeep("KXAzureServer", () =>
+                using (new KeptSettings("KXAzureServer"))
                 {
                     Application.UserAppDataRegistry.SetValue("KXAzureServer", xAddress(xServer));
                     // frmRegistration's INET mode opens this dialog; its Register button.
@@ -109,7 +97,7 @@ namespace KX.Tests
                         Assert.NotNull(xSeen());
                         Assert.Equal(xBefore, xLbl.Text);
                     }
-                });
+                }
             }
             finally { xServer.Stop(); }
         }
@@ -125,7 +113,7 @@ namespace KX.Tests
             // Waited for 2 s here, not the program's 30 s.
             string xTimeOut = CQBVar.ConnString.TimeOut;
             CQBVar.ConnString.TimeOut = "2";
-            xKeep("KXNetServerIP", () =>
+            using (new KeptSettings("KXNetServerIP"))
             {
                 Application.UserAppDataRegistry.SetValue("KXNetServerIP", xIP);
                 using (frmKXMain xMain = new frmKXMain())
@@ -148,7 +136,7 @@ namespace KX.Tests
                     try { Priv.Click(xMain, "mnuResetPW_Click"); }
                     finally { CQBVar.ConnString.TimeOut = xTimeOut; }
                 }
-            });
+            }
             Assert.Equal(xIP, xShownIP);
             Assert.True(xOldPWShown);
             // The connection to that server is refused, and the form shows why.
@@ -160,7 +148,7 @@ namespace KX.Tests
         {
             List<string> xDialogs = new List<string>(), xSeenBy = new List<string>(), xStored = new List<string>();
             HashSet<Form> xClosed = new HashSet<Form>();
-            xKeep("KXRegistration", () =>
+            using (new KeptSettings("KXRegistration"))
             {
                 using (Timer xTimer = new Timer { Interval = 300 })
                 {
@@ -188,7 +176,7 @@ namespace KX.Tests
                         xStored.Add(Application.UserAppDataRegistry.GetValue("KXRegistration", "Demo").ToString());
                     }
                 }
-            });
+            }
             Assert.EndsWith("No Registration Required", xSeenBy[0]);
             Assert.EndsWith("No Other Registration Is Required", xSeenBy[1]);
             // Without the dongle library no user key is made to send to the office.

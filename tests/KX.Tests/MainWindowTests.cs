@@ -16,14 +16,12 @@ namespace KX.Tests
     /// </summary>
     public class MainWindowTests : BoxGuarded
     {
-        private static readonly string[] mRegNames = { "SelectedProject", "SelectedDrive", "SelPrjSelTab" };
-
         [Fact]
         public void OpensWithTheProjectDialogAndAMenuJobOpensOnTheProject()
         {
-            object[] xReg = Array.ConvertAll(mRegNames, n => Application.UserAppDataRegistry.GetValue(n));
             List<string> xOpened = new List<string>();
             HashSet<Form> xDone = new HashSet<Form>();
+            using (new KeptSettings("SelectedProject", "SelectedDrive", "SelPrjSelTab"))
             using (TestProject xPrj = new TestProject("Main1"))
             using (Timer xTimer = new Timer { Interval = 300 })
             {
@@ -50,24 +48,15 @@ namespace KX.Tests
                     }
                 };
                 xTimer.Start();
-                try
+                using (Form xMain = new frmKXMain())
                 {
-                    using (Form xMain = new frmKXMain())
-                    {
-                        xMain.Show();
-                        Assert.Equal("Main1", CQBVar.PrjName);
-                        Assert.Contains("[ Main1 ]", xMain.Text);
-                        Assert.Equal(7, KXTypes.GetIdFromName("Only-In-Main1"));
-                        Priv.Click(xMain, "mnuLevels_Click");
-                    }
-                    Assert.Equal(new[] { "frmPrjSelKX:", "frmLevels:Main1" }, xOpened.Select(p => p.StartsWith("frmPrjSelKX") ? "frmPrjSelKX:" : p));
+                    xMain.Show();
+                    Assert.Equal("Main1", CQBVar.PrjName);
+                    Assert.Contains("[ Main1 ]", xMain.Text);
+                    Assert.Equal(7, KXTypes.GetIdFromName("Only-In-Main1"));
+                    Priv.Click(xMain, "mnuLevels_Click");
                 }
-                finally
-                {
-                    for (int i = 0; i < mRegNames.Length; i++)
-                        if (xReg[i] == null) Application.UserAppDataRegistry.DeleteValue(mRegNames[i], false);
-                        else Application.UserAppDataRegistry.SetValue(mRegNames[i], xReg[i]);
-                }
+                Assert.Equal(new[] { "frmPrjSelKX:", "frmLevels:Main1" }, xOpened.Select(p => p.StartsWith("frmPrjSelKX") ? "frmPrjSelKX:" : p));
             }
         }
     }

@@ -17,8 +17,7 @@ namespace KX.Tests
     public class ProjectTests : BoxGuarded
     {
         // The dialog remembers its choice in the user's registry; it is put back afterwards.
-        static readonly string[] mRegNames = { "SelectedProject", "SelectedDrive", "SelPrjSelTab", "DwgSetUpType" };
-        readonly object[] mReg = Array.ConvertAll(mRegNames, n => Application.UserAppDataRegistry.GetValue(n));
+        readonly KeptSettings mKept = new KeptSettings("SelectedProject", "SelectedDrive", "SelPrjSelTab", "DwgSetUpType");
         readonly TestProject mPrj = new TestProject();
         readonly frmPrjSelKX mFrm = new frmPrjSelKX("");
         readonly Timer mTimer = new Timer { Interval = 300 };
@@ -47,9 +46,7 @@ namespace KX.Tests
         public override void Dispose()
         {
             mTimer.Dispose();
-            for (int i = 0; i < mRegNames.Length; i++)
-                if (mReg[i] == null) Application.UserAppDataRegistry.DeleteValue(mRegNames[i], false);
-                else Application.UserAppDataRegistry.SetValue(mRegNames[i], mReg[i]);
+            mKept.Dispose();
             mFrm.Dispose();
             KXChainages.Clear();
             mPrj.Dispose();

@@ -38,6 +38,29 @@ namespace KX.Tests
     }
 
     /// <summary>
+    /// Settings (registry values) a test changes, put back as they were when it is disposed:
+    /// another run of the suite may share this HOME.
+    /// </summary>
+    public sealed class KeptSettings : IDisposable
+    {
+        readonly string[] mNames;
+        readonly object[] mValues;
+
+        public KeptSettings(params string[] xNames)
+        {
+            mNames = xNames;
+            mValues = Array.ConvertAll(xNames, n => Application.UserAppDataRegistry.GetValue(n));
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < mNames.Length; i++)
+                if (mValues[i] == null) Application.UserAppDataRegistry.DeleteValue(mNames[i], false);
+                else Application.UserAppDataRegistry.SetValue(mNames[i], mValues[i]);
+        }
+    }
+
+    /// <summary>
     /// A message box would wait for a click and hang the run under Xvfb: while a test runs, any
     /// box the program shows is closed and its text kept, and the test then fails with it.
     /// </summary>
