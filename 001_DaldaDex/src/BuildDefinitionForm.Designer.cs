@@ -465,8 +465,9 @@ namespace DaldaDex
                 KXFunctions.xSaveSettings();
                           
             }
-            catch (Exception)
+            catch (Exception gex)
             {
+                MessageBox.Show(gex.Message);
             }
             finally
             {
