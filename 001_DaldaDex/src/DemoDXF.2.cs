@@ -219,6 +219,7 @@ namespace DaldaDex
                 AddLinetype(lines, "18", "PHANTOM", "Phantom __________________________ ", "2.5", "1.25", "-0.25", "0.25", "-0.25", "0.25", "-0.25");
                 AddLinetype(lines, "19", "PHANTOM2", "Phantom2 ___ _ _ ___ _ _ ___ _ _ ___ _ _", "1.25", "0.625", "-0.125", "0.125", "-0.125", "0.125", "-0.125");
                 AddLinetype(lines, "1A", "PHANTOMX2", "Phantomx2 ____________________ _", "5", "2.5", "-0.5", "0.5", "-0.5", "0.5", "-0.5");
+                AddLinetype(lines, "1B", "Continuous", "Solid line", "0");
                 // BYLAYER and BYBLOCK pass no elements, so group 73 becomes "0" and no 49/74 pairs
                 // follow.
                 AddLinetype(lines, "1C", "BYLAYER", "BYLAYER________________________________________", "0");
