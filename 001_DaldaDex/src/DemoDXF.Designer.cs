@@ -1745,6 +1745,28 @@ namespace DaldaDex
                s.Add("0");
                s.Add("LTYPE");
                s.Add("5");
+               s.Add("1B");
+               s.Add("330");
+               s.Add("480");
+               s.Add("100");
+               s.Add("AcDbSymbolTableRecord");
+               s.Add("100");
+               s.Add("AcDbLinetypeTableRecord");
+               s.Add("2");
+               s.Add("Continuous");
+               s.Add("70");
+               s.Add("0");
+               s.Add("3");
+               s.Add("Solid line");
+               s.Add("72");
+               s.Add("65");
+               s.Add("73");
+               s.Add("0");
+               s.Add("40");
+               s.Add("0");
+               s.Add("0");
+               s.Add("LTYPE");
+               s.Add("5");
                s.Add("1C");
                s.Add("330");
                s.Add("480");
@@ -3891,7 +3913,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+00");
+               s.Add("3E0");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -3915,7 +3937,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+01");
+               s.Add("3E1");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -3939,7 +3961,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+02");
+               s.Add("3E2");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -3963,7 +3985,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+03");
+               s.Add("3E3");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -3987,7 +4009,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+04");
+               s.Add("3E4");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -4011,7 +4033,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+05");
+               s.Add("3E5");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -4035,7 +4057,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+06");
+               s.Add("3E6");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -4059,7 +4081,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+07");
+               s.Add("3E7");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -4083,7 +4105,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+08");
+               s.Add("3E8");
                s.Add("330");
                s.Add("493");
                s.Add("100");
@@ -4107,7 +4129,7 @@ namespace DaldaDex
                s.Add("0");
                s.Add("POINT");
                s.Add("5");
-               s.Add("3.00E+09");
+               s.Add("3E9");
                s.Add("330");
                s.Add("493");
                s.Add("100");
