@@ -330,9 +330,9 @@ namespace DaldaDex
                 oStreamWriter.Write(xSB);
                 oStreamWriter.Close();
             }
-            catch
+            catch (Exception xException)
             {
-
+                MessageBox.Show(xException.Message);
             }
         }
         public static void WriteToFileDoc(string xPath, string xFileName, List<string> xData)
@@ -356,9 +356,9 @@ namespace DaldaDex
                 oStreamWriter.Write(xSB);
                 oStreamWriter.Close();
             }
-            catch
+            catch (Exception xException)
             {
-
+                MessageBox.Show(xException.Message);
             }
         }
 
