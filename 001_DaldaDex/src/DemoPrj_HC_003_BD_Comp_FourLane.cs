@@ -324,7 +324,7 @@ namespace DaldaDex
 				xGRndOG.Add("100,18,609.878");
 				// This writes the ground rows to the CSV file before they are read back, so the
 				// write has to stay ahead of ReadFile_V below.
-				KX_DemoPrj_CodeGen.WriteToFileCSV("OGL", xGRndOG);
+				KX_DemoPrj_CodeGen.WriteToFileCSV(xLevelName + ".CSV", xGRndOG);
 				// Read This OGL
 				KXLevels.ReadFile_V(DrareRel.CQBVar.Path.xProj + "\\" + xLevelName + ".CSV", 102101, true, true, false);
 			}
