@@ -161,7 +161,7 @@ namespace DaldaDex
         {
             try
             {
-                using (System.IO.FileStream fStream = new System.IO.FileStream(xFileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream fStream = new System.IO.FileStream(xFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     if (xExt == ".csv")
                         xWB.LoadDocument(fStream, DevExpress.Spreadsheet.DocumentFormat.Csv);
