@@ -32,6 +32,7 @@ namespace DraroRa
                 Cursor = Cursors.WaitCursor;
 
                 mInsBlk = false;
+                mFitInFrameStopFlag = false;
 
                 if (!FitInFrameProcessSingleValidation())
                 {
@@ -241,8 +242,8 @@ namespace DraroRa
                     xDwgBlk.Block = mDocument1.Blocks.FindName(xBlkName);
                     xDwgBlk.InsertionPoint = xInsPt;
                     xDwgBlk.Rotation = 0.0;
-                    xDwgBlk.Xscale = 0;
-                    xDwgBlk.Yscale = 0;
+                    xDwgBlk.Xscale = 1;
+                    xDwgBlk.Yscale = 1;
                     xDwgBlk.CreateDefaultAttributes();
 
                     mDocument1.Model.Entities.AddItem(xDwgBlk);
@@ -364,6 +365,7 @@ namespace DraroRa
         {
             try
             {
+                mMulInsStopFlag = false;
                 int xNoOfColumns = Convert.ToInt32(txtNoOfColumns.Text);
                 int xNoOfRows = Convert.ToInt32(txtNoOfRows.Text);
                 int xMICount = 0;
@@ -404,6 +406,9 @@ namespace DraroRa
                             // leaves an empty cell and is not retried.
                             if (xMICount < xDwgColl.Count)
                             {
+                                if (xMulInsStop())
+                                    return;
+
                                 string xCurDwg = xDwgColl[xMICount];
 
                                 gPoint xInsPt = new gPoint();
@@ -443,7 +448,7 @@ namespace DraroRa
                         xFileCreated = false;
                     }
 
-                } while (xMICount < xDwgColl.Count);
+                } while (xMICount < xDwgColl.Count && xNoOfRows > 0 && xNoOfColumns > 0);
             }
             catch (Exception x)
             {
