@@ -92,10 +92,12 @@ namespace DraroRa
                             if (!double.TryParse(txtDwgUnits.Text.ToString(), out xDwgUnits))
                             {
                                 txtDwgUnits.Text = "1";
+                                xDwgUnits = 1.0;
                             }
                             if (!double.TryParse(txtPrintUnits.Text.ToString(), out xPrintUnits))
                             {
                                 txtPrintUnits.Text = "1";
+                                xPrintUnits = 1.0;
                             }
                             var xPrintScale = new MiviTro.Professional.vdObjects.PrinterScale(xPrintUnits, xDwgUnits);
                             mDocument1.ActiveLayOut.Printer.PrintScale = xPrintScale;
@@ -116,10 +118,12 @@ namespace DraroRa
                             if (!double.TryParse(txtDwgUnits.Text.ToString(), out xDwgUnits))
                             {
                                 txtDwgUnits.Text = "1";
+                                xDwgUnits = 1.0;
                             }
                             if (!double.TryParse(txtPrintUnits.Text.ToString(), out xPrintUnits))
                             {
                                 txtPrintUnits.Text = "1";
+                                xPrintUnits = 1.0;
                             }
                             var xPrintScale = new MiviTro.Professional.vdObjects.PrinterScale(xPrintUnits, xDwgUnits);
                             mDocument1.ActiveLayOut.Printer.PrintScale = xPrintScale;
