@@ -683,11 +683,13 @@ namespace DraroRa
 
         private void btnProcShowHide_Click(object sender, EventArgs e)
         {
+            mPropertiesStopFlag = false;
             ProcessShowHideAll();
         }
 
         private void btnProcColor_Click(object sender, EventArgs e)
         {
+            mStopFlag = false;
             ProcessColorAll();
         }
 
@@ -700,9 +702,10 @@ namespace DraroRa
         {
             try
             {
-                // This sets only the flag that xColorStop reads. The line-type and show/hide loops
-                // check their own flags.
+                // This sets the flags that xColorStop and xPropertiesStop read. The line-type loop
+                // checks its own flag.
                 mStopFlag = true;
+                mPropertiesStopFlag = true;
                 Application.DoEvents();
             }
             catch (Exception er)
@@ -961,8 +964,8 @@ namespace DraroRa
                     mInsert.Block = mDocument1.Blocks.FindName(mBlkName);
                     mInsert.InsertionPoint = InsPoint;
                     mInsert.Rotation = 0;
-                    mInsert.Xscale = 0.0;
-                    mInsert.Yscale = 0.0;
+                    mInsert.Xscale = 1.0;
+                    mInsert.Yscale = 1.0;
                     mInsert.CreateDefaultAttributes();
                     mDocument1.Model.Entities.AddItem(mInsert);
                 }
