@@ -152,7 +152,7 @@ namespace DaldaDex
                 var xOldName = TV.SelectedNode.Text;
                 var xNewName = txtName.Text.Trim();
                 var xDefValue = txtDefValue.Text.Trim();
-                xUpDate(xOldName, xNewName, xDefValue, true);
+                if (!xUpDate(xOldName, xNewName, xDefValue, true)) return false;
                 PopTV(TV);
                 return true;
             }
@@ -164,6 +164,8 @@ namespace DaldaDex
             {
                 int xInd = mLst.FindIndex(p => p.xName.ToLower() == xOldName.ToLower());
                 if (xInd == -1) return false;
+                int xDup = mLst.FindIndex(p => p.xName.ToLower() == xNewName.ToLower());
+                if (xDup != -1 && xDup != xInd) { MessageBox.Show("Name already in use."); return false; }
                 // Renaming here leaves range values under the old name;
                 // KXANParamsRangeValues.xUpDateByParam carries them across.
                 mLst[xInd].xName = xNewName; mLst[xInd].xValue = xDefValue;
