@@ -11,6 +11,7 @@ namespace DaldaDex
     public class KXANParamsRangeValues
     {
         static List<KXANParamRangeValue> mLst = new List<KXANParamRangeValue>();
+        private static bool mReadOk = false;
         internal static void xSerialize()
         {
             try
@@ -204,15 +205,23 @@ namespace DaldaDex
                 ofd.Filter = "CSV|*.csv";
                 if (ofd.ShowDialog() == DialogResult.Cancel) return;
                 string xFName = ofd.FileName;
-                // Existing ranges go before the file is read. An import that stops partway leaves
-                // only the lines read so far, and they are not saved.
+                // Existing ranges go before the file is read. An import that stops partway puts
+                // the previous list back and tells the user.
+                var xBak = new List<KXANParamRangeValue>(mLst);
                 mLst.RemoveAll(p => p.ParamName == xName);
                 xReadFile1(xFName, xName);
+                if (mReadOk == false)
+                {
+                    mLst.Clear();
+                    mLst.AddRange(xBak);
+                    MessageBox.Show("Import Stopped, Existing Values Kept", "Error");
+                }
             }
             catch (Exception e) { }
         }
         public static void xReadFile1(string xFName, string xName)
         {
+            mReadOk = false;
             try
             {
                 string xData = "";
@@ -230,14 +239,15 @@ namespace DaldaDex
                     if (xData == string.Empty) continue;
                     if (xReadFile2(xData.Split(','), xName, xLineNo) == false)
                     {
-                        // A line that fails a check stops the whole import without saving, and
-                        // with no message.
+                        // A line that fails a check stops the whole import without saving;
+                        // ReadFile then puts the previous list back and tells the user.
                         mSR.Close(); mFS.Close();
                         return;
                     }
                 }
                 mSR.Close(); mFS.Close();
                 xSerialize();
+                mReadOk = true;
             }
             catch (Exception e) { }
         }
