@@ -275,10 +275,13 @@ namespace DaldaDex
                 {
                     return false;
                 }
+                if (txtPoint5.Text == "")
+                {
+                    return false;
+                }
 
-                // Field 4 is rewritten to the level number before field 5 is read. If field 5 is
-                // empty, Substring(0, 1) throws, the method returns false, and fields 4 and 8 have
-                // already been changed.
+                // Field 4 is rewritten to the level number before field 5 is read. An empty
+                // field 5 is rejected above, before any field is changed.
                 mLineNo1 = KXLevels.GetNoByName(txtPoint4.Text);
                 mLineName1 = Convert.ToString(mLineNo1);
                 txtPoint4.Text = mLineName1;
