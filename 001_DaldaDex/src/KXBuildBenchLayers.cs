@@ -151,7 +151,7 @@ namespace DaldaDex
                     }
                     else
                     {
-                        if (!GetIntBetPLineAndLine(mTempExLv, xPoint2, xPoint1, xRPoint))
+                        if (!GetIntBetPLineAndLine(Enumerable.Reverse(mTempExLv).ToList(), xPoint2, xPoint1, xRPoint))
                         {
                             break;
                         }
