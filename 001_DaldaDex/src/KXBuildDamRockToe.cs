@@ -255,8 +255,7 @@ namespace DaldaDex
 
         /// <summary>
         /// The original ground is intersected as a line strip sorted by offset. When no segment
-        /// crosses, this still returns true and leaves the default point, so callers cannot tell a
-        /// miss from a hit.
+        /// crosses, this returns false and leaves the default point.
         /// </summary>
         public static bool GetIntPointWithOGL(List<KXPoint> xOglPoints, KXPoint xPoint1, KXPoint xPoint2, out KXPoint xRetPoint)
         {
@@ -288,7 +287,7 @@ namespace DaldaDex
                         }
                     }
                 }
-                return true;
+                return false;
             }
             catch(Exception e)
             {
@@ -424,9 +423,8 @@ namespace DaldaDex
                     }
                 }
 
-                // Here V6 is parsed directly as a number, while earlier it went through
-                // GetParametervalue.
-                xRetZ = System.Convert.ToDouble(xBuidDef.V6) - xMinZ;
+                // Here V6 is resolved through GetParametervalue, as it is earlier.
+                xRetZ = KXEngine.GetParametervalue(xBuidDef.V6) - xMinZ;
 
                 // When the available height is below the required depth, no toe is built.
                 if (xRetZ < xE)
