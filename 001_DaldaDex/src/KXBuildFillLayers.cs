@@ -366,12 +366,12 @@ namespace DaldaDex
                     }
                     else if (GetIntBet4Points(mTop_L, mTop_R, mIn_T, mIn_B_Ex, out ipO))//----Inner Int pt
                     {
-                        if (mSide == "Right" && ipO.OS > mOut_B.OS)
+                        if (mSide == "Right" && ipO.OS > mIn_B.OS)
                         {
                             mInt_I = new KXPoint(ipO);
                             mInt_I.PtNo = op + "-I-T";
                         }
-                        else if (mSide == "Left" && ipO.OS < mOut_B.OS)
+                        else if (mSide == "Left" && ipO.OS < mIn_B.OS)
                         {
                             mInt_I = new KXPoint(ipO);
                             mInt_I.PtNo = op + "-I-T";
