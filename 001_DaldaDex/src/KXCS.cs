@@ -135,9 +135,8 @@ public class KXCS
 
         try
         {
-            // The old file is deleted before writing. If serialising then fails, the section has
-            // no saved file, and the next load falls back to the .CQD file.
-            if (System.IO.File.Exists(xFilePath)) System.IO.File.Delete(xFilePath);
+            // XMLSerialize writes a temporary file first and replaces the old file only once it
+            // is written, so a failed write leaves the old saved file in place.
             try
             {
                 DaldaDex.KXFunctions.XMLSerialize(CS, xFilePath);
