@@ -65,11 +65,10 @@ namespace DaldaDex
                 int k = 100;
                 foreach (string s in dir)
                 {
-                    // Substring(22) drops a fixed 22 characters from the front of the full path
-                    // returned by the directory listing. The node text is whatever remains, so it
-                    // depends on how long CQBVar.Path.Drive plus "Blocks\" is. A path shorter than
-                    // 22 characters throws, and the catch below then ends the whole listing.
-                    string s2 = s.Substring(22);
+                    // The Blocks folder path and its separator are dropped from the front of the
+                    // full path returned by the directory listing. The node text is whatever
+                    // remains.
+                    string s2 = s.Substring(xPathNm.Length).TrimStart('\\', '/');
                     string sn = s2.Replace(".", "");
                     // Removing every dot and comparing lengths lets through only names with at
                     // most one dot. "a.dxf" goes from 5 to 4 characters and passes (4 >= 4).
@@ -81,7 +80,7 @@ namespace DaldaDex
                 // is case-insensitive because of ToLower.
                 foreach (string s in Directory.EnumerateFiles(xPathNm, "*.*", SearchOption.AllDirectories).Where(p => (p.ToLower().EndsWith(".bmp") || p.ToLower().EndsWith(".jpg"))))
                 {
-                    string s2 = s.Substring(22);
+                    string s2 = s.Substring(xPathNm.Length).TrimStart('\\', '/');
                     k++;
                     xNode.Nodes.Add("901" + Convert.ToString(k), s2);
                 }
@@ -338,7 +337,7 @@ namespace DaldaDex
                         txtCompDef7.Text = xBD.V8;
                         txtCompDef8.Text = xBD.V9;
                         txtCompDef9.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V10));
-                        txtCompDef10.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V11));
+                        txtCompDef10.Text = string.IsNullOrWhiteSpace(xBD.V11) ? "" : KXLevels.GetNameByNo(Convert.ToInt32(xBD.V11));
                         break;
                     case 101112:
                         txtCompDef1.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V2));
@@ -844,8 +843,8 @@ namespace DaldaDex
                     case 621104:
                     case 621111:
                         txtCompDef1.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V2));
-                        // Box 2 is skipped for these progress-level types and keeps its earlier
-                        // text; V3 is not read.
+                        // Box 2 shows V3 as stored for these progress-level types.
+                        txtCompDef2.Text = xBD.V3;
                         txtCompDef3.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V4));
                         txtCompDef4.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V5));
                         txtCompDef5.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBD.V6));
