@@ -165,12 +165,12 @@ namespace DaldaDex
 
                 // A value of "1" turns on the centre line and the datum marker. Any other text,
                 // including an empty value, leaves them off.
-                if (aItemDwgDetail.V8 == "1")
+                if (aItemDwgDetail?.V8 == "1")
                 {
                     xDrawCL();
                 }
 
-                if (aItemDwgDetail.V9 == "1")
+                if (aItemDwgDetail?.V9 == "1")
                 {
                     DrawDatum(aFont);
                 }
@@ -473,7 +473,7 @@ namespace DaldaDex
                 }
                 //Get unique offsets
                 aUniqueOS = aLevelOS.Distinct().ToList();
-                aUniqueOS.AddRange(aOffSetOS.Distinct().ToList());
+                aUniqueOS.AddRange(aOffSetOS.Except(aUniqueOS).ToList());
                 aUniqueOS.Sort();
 
                 xThreeColTables.Add(new KX3ColTable(0, 0, "", "Levels \\ OS"));

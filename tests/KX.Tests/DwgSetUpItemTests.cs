@@ -376,7 +376,7 @@ namespace KX.Tests
                 Assert.Equal("2.5", xRows.Find(p => p.V2 == "Width").V3);
                 // The OGL's levels at its own offsets and the chart's.
                 Assert.Equal(new[] { "Levels \\ OS", "-20.000", "-5.000" }, xTexts(f).Take(3));
-                Assert.Equal(new[] { "OGL", "99.000", "99.750" }, xTexts(f).Skip(7).Take(3));
+                Assert.Equal(new[] { "OGL", "99.000", "99.750" }, xTexts(f).Skip(6).Take(3));
             }, f =>
             {
                 xSelectKey(f, "113Chart1");
