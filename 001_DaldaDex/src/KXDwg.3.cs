@@ -118,9 +118,8 @@ namespace DaldaDex
                 {
                     List<KXPoint> SelLevel1 = KXCS.CS.mPoints.FindAll(p => p.LvNo.ToString() == xDD[i].V3.Remove(0, 4));
                     List<KXPoint> SelLevel2 = KXCS.CS.mPoints.FindAll(p => p.LvNo.ToString() == xDD[i].V4.Remove(0, 4));
-                    // This is a return, not a continue: one empty level stops every later detail
-                    // as well, and the method still reports success.
-                    if (SelLevel1.Count == 0 || SelLevel2.Count == 0) return true;
+                    // A detail with an empty level is skipped; later details are still drawn.
+                    if (SelLevel1.Count == 0 || SelLevel2.Count == 0) continue;
 
                     mMinY = OrgMinY;
                     double HCut = 0, HFill = 0;
