@@ -313,10 +313,10 @@ namespace DaldaDex
                 double aFontSize = 0.2;
                 if (myFont != null) { aFontSize = myFont.Size; aColor = myFont.Color; aFontSlope = myFont.Oritentation; }
                 double OSHeight = Convert.ToDouble(xDwgDetail.V4);
-                double Phi = 0;
+                double Phi = -Math.PI / 2;
                 // Phi is taken from the scaled drawing geometry (dx·mHS over dy·mVS), so the
                 // extension lines stand perpendicular to the dimension line as drawn. When both
-                // levels are equal, Phi stays 0 and the offset is purely horizontal.
+                // levels are equal, Phi stays -π/2 and the offset is purely vertical.
                 if (P1.y != P2.y)
                 {
                     Phi = Math.Atan((P1.x - P2.x) * mHS / ((P1.y - P2.y) * mVS));
@@ -570,7 +570,7 @@ namespace DaldaDex
                 double dY = 0;
                 for (int i = 0; i < xB.Length; i++)
                 {
-                    oP3.y = oP3.y - dY;
+                    oP3.y = oP3.y - dY / mVS;
                     xDrawText2(xB[i], oP3, myFont, myFont.Color, mHS, mVS);
                     dY = myFont.Size * 1.2;
                 }
@@ -629,7 +629,7 @@ namespace DaldaDex
                 double dY = 0;
                 for (int i = 0; i < xA.Length; i++)
                 {
-                    ip.y = ip.y - dY;
+                    ip.y = ip.y - dY / mVS;
                     xDrawText2(xA[i], ip, myFont, myFont.Color, mHS, mVS);
                     dY = myFont.Size * 1.2;
                 }
@@ -662,7 +662,7 @@ namespace DaldaDex
                 // Unlike the other items, these lines are drawn in world coordinates with a scale
                 // of 1: x is multiplied by mHS here, while mMinY and mMaxY are already world
                 // values. The text anchor starts at the bottom of the section.
-                gPoint oP1 = new gPoint(xP.OS, mMinY);
+                gPoint oP1 = new gPoint(xP.OS * mHS, mMinY);
                 string LW = "SOLID";
                 // A "0" in V10 or V12 keeps the default. Note that LW receives the line type and
                 // LT the line weight, matching the argument order of xDrawLine.
@@ -760,12 +760,12 @@ namespace DaldaDex
                 double Sign = 1;
                 // Sign makes the result independent of point order, since a left-to-right rise
                 // always prints as positive. Points less than 0.0001 apart in offset give no
-                // label. For example, Z 10→9.8 over an offset of 0→4 gives Sign·(10−9.8)/(0−4)·100
+                // label. For example, Z 10→9.8 over an offset of 0→4 gives Sign·(9.8−10)/|4−0|·100
                 // = −5, shown as -5%.
                 if (P1.OS > P2.OS) { Sign = -1; }
 
                 if (Math.Abs(P1.OS - P2.OS) < 0.0001) { return false; }
-                string aText = Convert.ToString(Math.Round(Sign * (P1.Z - P2.Z) / (P1.OS - P2.OS) * 100, 3));
+                string aText = Convert.ToString(Math.Round(Sign * (P2.Z - P1.Z) / Math.Abs(P2.OS - P1.OS) * 100, 3));
                 gPoint am = new gPoint((P1.OS + P2.OS) / 2, (P1.Z + P2.Z) / 2, 0);
 
                 // When V10 is "1", the label is raised by one font height and an arrow is drawn at
