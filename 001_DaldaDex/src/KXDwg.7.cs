@@ -75,12 +75,12 @@ namespace DaldaDex
 
                 if (ASD[0].H1 < 0)
                 {
-                    xPI.x = PI.x + 5 * CellW + CellW / 2;
+                    xPI.x = PI.x + 4 * CellW + CellW / 2;
                     xDrawText2("0", xPI, xFont, xColor, 1, 1);
                 }
                 else
                 {
-                    xPI.x = PI.x + 5 * CellW + CellW / 2;
+                    xPI.x = PI.x + 4 * CellW + CellW / 2;
                     xDrawText2(Convert.ToString(ASD[0].H1), xPI, xFont, xColor, 1, 1);
                 }
 
@@ -238,7 +238,7 @@ namespace DaldaDex
                         else if (xItemDwgDetails1[i].V2 == "FontID")
                         {
                             mFont = gFonts.GetByName(xItemDwgDetails1[i].V3);
-                            mFontColor = mFont.Color;
+                            if (mFont != null) { mFontColor = mFont.Color; }
                         }
                         else if (xItemDwgDetails1[i].V2 == "ShowGrid")
                         {
@@ -788,9 +788,9 @@ namespace DaldaDex
         {
             try
             {
-                // This assumes xName ends with a four-character extension, the same rule used when
-                // the block was loaded.
-                string tstr = xBlock.xName.Substring(0, xBlock.xName.Length - 4);
+                // A .dxf extension is removed from xName, matching the name used when the block
+                // was loaded.
+                string tstr = xBlock.xName.ToLower().EndsWith(".dxf") ? xBlock.xName.Substring(0, xBlock.xName.Length - 4) : xBlock.xName;
                 if (mDocument.Blocks.FindName(tstr) == null)
                 {
                     return false;
