@@ -552,7 +552,7 @@ namespace DaldaDex {
                 if (xLevel2.Count == 0) { return false; }
 
                 if (xLevel1.Count == 1) {
-                    if (!GetPointOnLevelForOS(xLevel2, out TP)) { return false; }
+                    if (!GetPointOnLevelForOS(xLevel2, xLevel1[0].OS, out TP)) { return false; }
                     Area.RL11 = xLevel1[0].Z; Area.RL21 = TP.Z;
                     Area.RL12 = xLevel1[0].Z; Area.RL22 = TP.Z;
                     Area.OS1 = xLevel1[0].OS; Area.OS2 = xLevel1[0].OS;
@@ -565,7 +565,7 @@ namespace DaldaDex {
                     return true;
                 }
                 else if (xLevel2.Count == 1) {
-                    if (!GetPointOnLevelForOS(xLevel1, out TP)) { return false; }
+                    if (!GetPointOnLevelForOS(xLevel1, xLevel2[0].OS, out TP)) { return false; }
                     Area.RL11 = xLevel2[0].Z; Area.RL21 = TP.Z;
                     Area.RL12 = xLevel2[0].Z; Area.RL22 = TP.Z;
                     Area.OS1 = xLevel2[0].OS; Area.OS2 = xLevel2[0].OS;
@@ -638,8 +638,9 @@ namespace DaldaDex {
         /// enclose it. The result is rounded to 4 places. Points with equal offsets take the later
         /// point's Z.
         /// </summary>
-        private static bool GetPointOnLevelForOS(List<KXPoint> xPoints, out KXPoint RetPoint) {
+        private static bool GetPointOnLevelForOS(List<KXPoint> xPoints, double xOS, out KXPoint RetPoint) {
             RetPoint = new KXPoint();
+            RetPoint.OS = xOS;
             try {
                 if (xPoints.Count == 0) { return false; }
                 if (xPoints.Count == 1) {
