@@ -156,18 +156,6 @@ namespace DaldaDex
                     vdXProp1.Name = "DwgType";
                     vdXProp1.PropValue = "CS";
                     mDocument.ActiveLayOut.XProperties.AddItem(vdXProp1);
-
-                    vdXProperty vdXProp2 = new vdXProperty();
-                    vdXProp2.Name = "HorScale";
-                    // These scale values are what DrawPtNames reads back later. They are written
-                    // before the scales are recomputed for this chainage.
-                    vdXProp2.PropValue = Convert.ToString(mHS);
-                    mDocument.ActiveLayOut.XProperties.AddItem(vdXProp2);
-
-                    vdXProperty vdXProp3 = new vdXProperty();
-                    vdXProp3.Name = "VerScale";
-                    vdXProp3.PropValue = Convert.ToString(mVS);
-                    mDocument.ActiveLayOut.XProperties.AddItem(vdXProp3);
                 }
 
                 mCh = xCH;
@@ -194,6 +182,20 @@ namespace DaldaDex
                     // drawing.
                     if (mVS > 1) mVS = 1;
                     if (mHS > 1) mHS = 1;
+                }
+                if (!xSingleDwgMultiCS)
+                {
+                    vdXProperty vdXProp2 = new vdXProperty();
+                    vdXProp2.Name = "HorScale";
+                    // These scale values are what DrawPtNames reads back later. They are written
+                    // once the scales are worked out for this chainage.
+                    vdXProp2.PropValue = Convert.ToString(mHS);
+                    mDocument.ActiveLayOut.XProperties.AddItem(vdXProp2);
+
+                    vdXProperty vdXProp3 = new vdXProperty();
+                    vdXProp3.Name = "VerScale";
+                    vdXProp3.PropValue = Convert.ToString(mVS);
+                    mDocument.ActiveLayOut.XProperties.AddItem(vdXProp3);
                 }
 
                 // With no levels the method returns false before any layer is created or file is
