@@ -240,8 +240,9 @@ namespace DaldaDex
         {
             try
             {
-                // Unlike the other external calls, this one does not set mCH from xCH, so the
-                // condition and the trim use the chainage left by an earlier call.
+                // Like the other external calls, this one sets mCH from xCH, so the condition
+                // and the trim use the chainage of this call.
+                mCH = xCH;
                 if (xCondName.Trim() != "") { if (!EvaluateCondition(xCondName)) { return true; } }
                 if (!LevelTrimToeSingle(LevelToBeTrimed, TrimStyle, ToeLevel, EdgDist))
                 {
@@ -361,7 +362,11 @@ namespace DaldaDex
                     }
                     // The mixed part covers only the span where both lines have strips. Whatever
                     // either line has beyond that span is added by the extension step.
-                    LevelMixSingleAddExtention(LineNo, BaseLNo, NewLineNo, HighLow, lTarPnts, xExtend);
+                    if (!LevelMixSingleAddExtention(LineNo, BaseLNo, NewLineNo, HighLow, lTarPnts, xExtend))
+                    {
+                        KXCS.CS.mPoints.AddRange(lTarPnts);
+                        KXCS.SortLR(NewLineNo);
+                    }
                 }
                 else
                 {
@@ -518,14 +523,14 @@ namespace DaldaDex
 
                 List<KXPoint> GetPartLevel1 = new List<KXPoint>();
                 List<KXPoint> GetPartLevel2 = new List<KXPoint>();
-                // When AppendBase is "No", only the two slope meeting points are added. They are
-                // added even when the search failed, in which case they hold whatever the search
-                // returned.
+                // When AppendBase is "No", only the two slope meeting points are added. Each is
+                // added only when its search succeeded.
                 if (AppendBase == "No")
                 {
                     p2cut.CH = mCH; p2cut.PktFlag = 1; p2cut.LvNo = LvNoNew; p2cut.Status = true; p2cut.Code = ""; p2cut.PtNo = "0";
                     p1cut.CH = mCH; p1cut.PktFlag = 1; p1cut.LvNo = LvNoNew; p1cut.Status = true; p1cut.Code = ""; p1cut.PtNo = "0";
-                    KXCS.CS.mPoints.Add(p2cut); KXCS.CS.mPoints.Add(p1cut);
+                    if (ResFill) { KXCS.CS.mPoints.Add(p2cut); }
+                    if (ResCut) { KXCS.CS.mPoints.Add(p1cut); }
                 }
                 else
                 {
