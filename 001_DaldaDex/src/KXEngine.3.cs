@@ -585,7 +585,7 @@ namespace DaldaDex
                 {
                     return false;
                 }
-                xPoints.OrderBy(p => p.OS);
+                xPoints = xPoints.OrderBy(p => p.OS).ToList();
                 // An OS below the first point or beyond the last returns false instead of
                 // extrapolating.
                 if (RetPoint.OS < xPoints[0].OS) { return false; }
@@ -795,8 +795,8 @@ namespace DaldaDex
                 double X, Y;
                 double xm1 = 1;
                 double xm2 = 1;
-                double.TryParse(BD.V6, out xm1);
-                double.TryParse(BD.V7, out xm2);
+                if (!double.TryParse(BD.V6, out xm1)) { xm1 = 1; }
+                if (!double.TryParse(BD.V7, out xm2)) { xm2 = 1; }
                 X = GetParametervalue(BD.V4) * xm1;
                 Y = GetParametervalue(BD.V5) * xm2;
                 // Any existing point with the same name is deleted first, so a rebuild replaces
@@ -820,8 +820,8 @@ namespace DaldaDex
                 KXPoint Pt;
                 double xm1 = 1;
                 double xm2 = 1;
-                double.TryParse(BD.V6, out xm1);
-                double.TryParse(BD.V7, out xm2);
+                if (!double.TryParse(BD.V6, out xm1)) { xm1 = 1; }
+                if (!double.TryParse(BD.V7, out xm2)) { xm2 = 1; }
                 if (KXCS.GetPointFromName(BD.V3, BD.xType, out Pt) == false) { return false; }
                 // Coordinates are rounded to 4 decimals. For a reference at OS 3.5 with dx 2 and
                 // multiplier 1, X is 5.5.
@@ -845,8 +845,8 @@ namespace DaldaDex
                 KXPoint Pt;
                 double xm1 = 1;
                 double xm2 = 1;
-                double.TryParse(BD.V6, out xm1);
-                double.TryParse(BD.V7, out xm2);
+                if (!double.TryParse(BD.V6, out xm1)) { xm1 = 1; }
+                if (!double.TryParse(BD.V7, out xm2)) { xm2 = 1; }
                 if (KXCS.GetPointFromName(BD.V3, BD.xType, out Pt) == false) { return false; }
                 X = Math.Round(Pt.OS + (GetParametervalue(BD.V4) * xm1), 4);
                 Y = Math.Round(GetParametervalue(BD.V5) * xm2, 4);
