@@ -13,10 +13,10 @@ public static partial class KXEngine
             DrareRel.KXPoint xPO;
             double v1arg1 = 1;
             double v3arg1 = 1;
-            // When parsing fails, TryParse sets the factor to 0 rather than keeping the initial 1,
-            // so a non-numeric factor turns the scaled parameter into 0.
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            // When parsing fails, the factor is set back to its initial 1,
+            // so a blank or non-numeric factor leaves the parameter unscaled.
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             Boolean xEXE;
             xEXE = DaldaDex.KXCS.GetPointFromName(BD.V3, BD.xType, out xPO);
             if (xEXE == false)
@@ -48,8 +48,8 @@ public static partial class KXEngine
             double tmpSlope;
             double v1arg1 = 1;
             double v3arg1 = 1;
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             Boolean xEXE;
             xEXE = DaldaDex.KXCS.GetPointFromName(BD.V3, BD.xType, out xPO);
             if (xEXE == false)
@@ -99,8 +99,8 @@ public static partial class KXEngine
             double tmpZ;
             double v1arg1 = 1;
             double v3arg1 = 1;
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             DrareRel.KXPoint xPO;
             double tmpSlope, v1arg2;
             Boolean xEXE;
@@ -154,8 +154,8 @@ public static partial class KXEngine
             double tmpSlope, tmpDlt;
             double v1arg1 = 1;
             double v3arg1 = 1;
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             Boolean xEXE;
             xEXE = DaldaDex.KXCS.GetPointFromName(BD.V3, BD.xType, out xPO);
             if (xEXE == false)
@@ -213,8 +213,8 @@ public static partial class KXEngine
             DrareRel.KXPoint xPO;
             double tmpSlope, tmpDlt;
             double v1arg1 = 1, v3arg1 = 1;
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             Boolean xEXE;
             xEXE = DaldaDex.KXCS.GetPointFromName(BD.V3, BD.xType, out xPO);
             if (xEXE == false)
@@ -318,8 +318,8 @@ public static partial class KXEngine
             double tmpSlope, xOS;
             double v1arg1 = 1;
             double v3arg1 = 1;
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             Boolean xEXE;
             xEXE = DaldaDex.KXCS.GetPointFromName(BD.V3, BD.xType, out xPO);
             if (xEXE == false)
@@ -358,8 +358,8 @@ public static partial class KXEngine
             DrareRel.KXPoint xPO;
             double tmpSlope, resOS, resZ;
             double v1arg1 = 1, v3arg1 = 1;
-            double.TryParse(BD.V6, out v1arg1);
-            double.TryParse(BD.V7, out v3arg1);
+            if (!double.TryParse(BD.V6, out v1arg1)) v1arg1 = 1;
+            if (!double.TryParse(BD.V7, out v3arg1)) v3arg1 = 1;
             Boolean xEXE;
             xEXE = DaldaDex.KXCS.GetPointFromName(BD.V3, BD.xType, out xPO);
             if (xEXE == false)
