@@ -195,9 +195,9 @@ namespace DaldaDex
                     if (Math.Abs(fromPoint.OS - toPoint.OS) < 0.0000001) Val = 999;
                     else Val = (toPoint.Z - fromPoint.Z) / (toPoint.OS - fromPoint.OS);
                 }
-                // If V8 does not parse, TryParse sets xMulti to 0, so the stored value becomes 0
-                // instead of staying unscaled.
-                double xMulti = 1; double.TryParse(BD.V8, out xMulti);
+                // If V8 does not parse, xMulti is set back to 1, so the stored value stays
+                // unscaled.
+                double xMulti = 1; if (!double.TryParse(BD.V8, out xMulti)) xMulti = 1;
                 Val = Math.Round(Val * xMulti, 4);
                 KXParamChValues.Add(mCH, BD.V7, Val, false, true);
                 return true;
