@@ -105,8 +105,8 @@ namespace DaldaDex
         }
         /// <summary>
         /// Collects CondName and every condition it refers to through an "Existing" operand into
-        /// mReqdConds, using a breadth-first queue. There is no visited set, so a condition that is
-        /// reached along two paths is added twice.
+        /// mReqdConds, using a breadth-first queue. A condition already collected is not added or
+        /// followed again.
         /// </summary>
         private static Boolean GetReqdConditions(String CondName)
         {
@@ -125,7 +125,7 @@ namespace DaldaDex
                     // being added.
                     KXCondition1 cond = KXCondition1s.GetByName(xTempCondition1s[0].CondName);
                     xTempCondition1s.RemoveAt(0);
-                    if (cond!=null)
+                    if (cond!=null && !mReqdConds.Exists(p => p.CondName == cond.CondName))
                     {
                         mReqdConds.Add(new KXCondition1(cond.xV22, cond.xV21, cond.xV12, cond.xV11, cond.xOperator, cond.xStatus2, cond.xVar2, cond.xStyle2, cond.xStatus1, cond.xVar1, cond.xStyle1, cond.CondName, cond.SeqNo));
                         if (cond.xStyle1 == "Existing")
@@ -863,10 +863,9 @@ namespace DaldaDex
                 }
                 else
                 {
-                    // Atan only yields angles in the range -90 to 90 degrees, so the step
-                    // direction depends on the sign of the slope and not on which side V6 lies.
-                    // When X2 < X1, "In" moves away from V6.
-                    double theta = Math.Atan((Y2 - Y1) / (X2 - X1));
+                    // Atan2 keeps the quadrant, so the step runs along the direction from V6
+                    // to V3.
+                    double theta = Math.Atan2(Y2 - Y1, X2 - X1);
                     if (xType == "In")
                     {
                         X = X2 - R * Math.Cos(theta);
@@ -954,18 +953,19 @@ namespace DaldaDex
                 {
                     // The value here is a slope, not an angle. The vertical step is R and the
                     // horizontal step is R divided by the slope, so the ray follows the direction
-                    // of the line from V6 to V3. For example, with slope 2 and R 4, the probe lies
-                    // 2 across and 4 up from V3.
+                    // of the line from V6 to V3. For example, with slope 2, R 4 and V3 above V6,
+                    // the probe lies 2 across and 4 up from V3.
                     double theta = (Y2 - Y1) / (X2 - X1);
+                    double dir = Math.Sign(Y2 - Y1);
                     if (xType == "In")
                     {
-                        X = X2 - R / theta;
-                        Y = Y2 - R;
+                        X = X2 - dir * R / theta;
+                        Y = Y2 - dir * R;
                     }
                     else
                     {
-                        X = X2 + R / theta;
-                        Y = Y2 + R;
+                        X = X2 + dir * R / theta;
+                        Y = Y2 + dir * R;
                     }
                 }
                 List<KXPoint> LinePoints = new List<KXPoint>();
