@@ -32,7 +32,10 @@ namespace DaldaDex
                 mCH = KXChainages.CurKM;
                 KXParameters.mCH = mCH;
                 KXCS.Deserialise(mCH);
-                xBuild();
+                if (!xBuild())
+                {
+                    return false;
+                }
                 KXCS.Searilize();
                 if (xSerParam == true)
 					{
