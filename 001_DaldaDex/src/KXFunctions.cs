@@ -76,9 +76,11 @@ namespace DaldaDex
             try
             {
                 if (xLevel == null) return false;
-                var sortedList = xLevel.OrderBy(p => p.OS);
+                var sortedList = xLevel.OrderBy(p => p.OS).ToList();
+                xLevel = sortedList;
                 int i = 0;
                 if (xLevel[0].OS > xOS) return false;
+                if (xLevel[0].OS == xOS) { RetPoint.Z = xLevel[0].Z; return true; }
                 while (xLevel[i].OS < RetPoint.OS)
                 {
                     i++;
@@ -365,7 +367,7 @@ namespace DaldaDex
         {
             try
             {
-                string xSettingf = CQBVar.Path.Drive + CQBVar.PrjName + @"\KXSettings-" + CQBVar.PrjName + ".XML";
+                string xSettingf = CQBVar.Path.Settings + "KXSettings-" + CQBVar.PrjName + ".XML";
                 if (!File.Exists(xSettingf)) return;
                 string sBackUpPath = CQBVar.Path.Settings + "BackUp";
                 if (!Directory.Exists(sBackUpPath)) System.IO.Directory.CreateDirectory(sBackUpPath);
@@ -1503,14 +1505,20 @@ namespace DaldaDex
         {
             try
             {
+                string xTmpFile = xFileNameWithPath + ".tmp";
+                if (System.IO.File.Exists(xTmpFile)) System.IO.File.Delete(xTmpFile);
+                using (FileStream fs = new FileStream(xTmpFile, FileMode.CreateNew, FileAccess.Write))
+                {
+                    XmlSerializer serializer = new XmlSerializer(xObject.GetType());
+                    serializer.Serialize(fs, xObject);
+                    fs.Close();
+                }
                 if (System.IO.File.Exists(xFileNameWithPath)) System.IO.File.Delete(xFileNameWithPath);
-                FileStream fs = new FileStream(xFileNameWithPath, FileMode.CreateNew, FileAccess.Write);
-                XmlSerializer serializer = new XmlSerializer(xObject.GetType());
-                serializer.Serialize(fs, xObject);
-                fs.Close();
+                System.IO.File.Move(xTmpFile, xFileNameWithPath);
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
         public static List<T> XMLDeSerializeList<T>(string xShortFileName)
@@ -1642,7 +1650,7 @@ namespace DaldaDex
 
             try
             {
-                return XMLDeSerializeList<T>(GetFilePath(xShortFileName));
+                return XMLDeSerializeList<T>(xShortFileName);
             }
             catch
             {
@@ -1657,7 +1665,7 @@ namespace DaldaDex
             {
                 if (CQBVar.Misc.ErrorLog.Count == 0) return;
                 string sn = CQBVar.Path.ErrorLog + "ErrorLog" + DateTime.Now.ToString("yyyyMMddHHmmssff") + ".XML"; ;
-                XMLSerializeList<string>(CQBVar.Misc.ErrorLog, sn);
+                XMLSerialize(CQBVar.Misc.ErrorLog, sn);
                 CQBVar.Misc.ErrorLog.Clear();
             }
             catch
