@@ -2,6 +2,7 @@ using DrareRel;
 using DaldaDex.Properties;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
@@ -42,8 +43,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Exact, case-sensitive name match. When the name is not found, it returns the fixed value
-        /// 101101 rather than 0. ReadFile_MulLevV compares the result with 0, so an unknown name
-        /// there is not skipped by that test.
+        /// 101101 rather than 0. ReadFile_MulLevV uses GetLevelNo instead, which returns 0 for an
+        /// unknown name.
         /// </summary>
         public static int GetNoByName(string xName)
         {
@@ -422,11 +423,18 @@ namespace DaldaDex
                 {
                     mLst.Add(new KXLevel("", "", xColorIndex, "Inner-Right", 109, 10008, false, true));
                 }
-                // No default group 110 or 112 is created here. The inner and outer split in Add
-                // still files "-O-R" under 110 and "-O-L" under 112.
+                // The inner and outer split in Add files "-O-R" under 110 and "-O-L" under 112.
+                if (mLst.Exists(p => p.xNo == 110) == false)
+                {
+                    mLst.Add(new KXLevel("", "", xColorIndex, "Outer-Right", 110, 10009, false, true));
+                }
                 if (mLst.Exists(p => p.xNo == 111) == false)
                 {
                     mLst.Add(new KXLevel("", "", xColorIndex, "Inner-Left", 111, 10010, false, true));
+                }
+                if (mLst.Exists(p => p.xNo == 112) == false)
+                {
+                    mLst.Add(new KXLevel("", "", xColorIndex, "Outer-Left", 112, 10011, false, true));
                 }
             }
             catch
@@ -1456,11 +1464,11 @@ namespace DaldaDex
 
                         for (int j = 0; j < xList.Count; j++)
                         {
-                            xSw.Write(Convert.ToString(xList[j].CH));
+                            xSw.Write(Convert.ToString(xList[j].CH, CultureInfo.InvariantCulture));
                             xSw.Write(',');
-                            xSw.Write(Convert.ToString(xList[j].OS));
+                            xSw.Write(Convert.ToString(xList[j].OS, CultureInfo.InvariantCulture));
                             xSw.Write(',');
-                            xSw.Write(Convert.ToString(xList[j].Z));
+                            xSw.Write(Convert.ToString(xList[j].Z, CultureInfo.InvariantCulture));
                             xSw.Write(',');
                             xSw.Write(xSw.NewLine);
                         }
@@ -1499,7 +1507,7 @@ namespace DaldaDex
                 {
                     string xLine = srPeek.ReadLine().ToString();
                     string[] xVals = xLine.Split(',');
-                    if (xVals.Length >= 3 && double.TryParse(xVals[0], out xCh) && double.TryParse(xVals[1], out xOS) && double.TryParse(xVals[2], out xRL))
+                    if (xVals.Length >= 3 && double.TryParse(xVals[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xCh) && double.TryParse(xVals[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xOS) && double.TryParse(xVals[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xRL))
                     {
                         xLPts.Add(new KXPoint(LevelNo, 0, true, ++xSeqNo, "0", "0", xOS, xCh, xRL, xOS, xCh));
                         if (xVals.Length > 3 && KXParameters.Exists(xVals[3]) == true)
@@ -1594,7 +1602,7 @@ namespace DaldaDex
                 xVs = srPeek.ReadLine().ToString().Split(',');
                 for (int i = 2; i < xVs.Length; i++)
                 {
-                    int xLevelNo = GetNoByName(xVs[i]);
+                    int xLevelNo = GetLevelNo(xVs[i]);
                     if (xLevelNo == 0)
                     {
                         continue;
