@@ -26,7 +26,7 @@ namespace DaldaDex
                     // Sequence number handed out when no tables exist yet.
                     return "100001";
                 }
-                return (mLst.FindAll(delegate (KXLookUpDef p) { return p.xID.Length == 3; }).Select((KXLookUpDef p) => p.xSeqNo).Max()+1).ToString();
+                return (mLst.FindAll(delegate (KXLookUpDef p) { return p.xID.Length == 3; }).Select((KXLookUpDef p) => Convert.ToInt64(p.xSeqNo)).Max()+1).ToString();
             }
             catch (Exception)
             {
