@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -245,14 +246,14 @@ namespace DaldaDex
                 for (int i = 0; i < xChainages.Count; i++)
                 {
                     double xCH = xChainages[i];
-                    xSW.Write(Convert.ToString(xCH));
+                    xSW.Write(Convert.ToString(xCH, CultureInfo.InvariantCulture));
                     xSW.Write(',');
                     for (int j = 0; j < xVariables.Count; j++)
                     {
                         var xParamChValue = mLst.Find(p => p.ParamName == xVariables[j].ParaName && p.CH == xCH);
                         if (xParamChValue != null)
                         {
-                            xSW.Write(Convert.ToString(xParamChValue.ParamValue));
+                            xSW.Write(Convert.ToString(xParamChValue.ParamValue, CultureInfo.InvariantCulture));
                             xSW.Write(',');
                         }
                         else
@@ -293,14 +294,14 @@ namespace DaldaDex
                 for (int i = 0; i < xChainages.Count; i++)
                 {
                     double xCH = xChainages[i];
-                    xSW.Write(Convert.ToString(xCH));
+                    xSW.Write(Convert.ToString(xCH, CultureInfo.InvariantCulture));
                     xSW.Write(',');
                     for (int j = 0; j < xVariables.Count; j++)
                     {
                         var xParamChValue = mLst.Find(p => p.ParamName == xVariables[j].ParaName && p.CH == xCH);
                         if (xParamChValue != null)
                         {
-                            xSW.Write(Convert.ToString(xParamChValue.ParamValue));
+                            xSW.Write(Convert.ToString(xParamChValue.ParamValue, CultureInfo.InvariantCulture));
                             xSW.Write(',');
                         }
                         else
@@ -310,7 +311,7 @@ namespace DaldaDex
                             var xValue = 0.0;
                             if (KXParamRangeValues.GetValue(xVariables[j].ParaName, xCH, out xValue))
                             {
-                                xSW.Write(Convert.ToString(xValue));
+                                xSW.Write(Convert.ToString(xValue, CultureInfo.InvariantCulture));
                                 xSW.Write(',');
                             }
                             else
@@ -351,8 +352,8 @@ namespace DaldaDex
             try
             {
                 string xText = "";
-                FileStream xFStreamL = new FileStream(xFNames, FileMode.Open, FileAccess.Read);
-                StreamReader xStreamL = new StreamReader(xFStreamL);
+                using FileStream xFStreamL = new FileStream(xFNames, FileMode.Open, FileAccess.Read);
+                using StreamReader xStreamL = new StreamReader(xFStreamL);
                 xText = xStreamL.ReadLine().ToString().Trim();
 
                 //Write Names
@@ -402,7 +403,7 @@ namespace DaldaDex
                 double xChainage = 0;
                 // Lines whose chainage is not a number, lies outside xCHFrom..xCHTo, or is not a
                 // known chainage are skipped without an error.
-                if (!double.TryParse(xData[0], out xChainage)) return true;
+                if (!double.TryParse(xData[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xChainage)) return true;
                 if (xChainage < xCHFrom || xCHTo < xChainage) return true;
                 if (!KXChainages.Exists(xChainage)) return true;
                 // For every column in the file, the stored values at this chainage are removed
@@ -413,7 +414,7 @@ namespace DaldaDex
                     double xValue = 0;
                     // A line with fewer fields than there are names throws here, and the user is
                     // then asked whether to go on.
-                    if (!double.TryParse(xData[i + 1], out xValue)) continue;
+                    if (!double.TryParse(xData[i + 1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xValue)) continue;
                     var xEntity = new KXParamChValue(xValue, mNames[i], xChainage);
                     mLst.Add(xEntity);
                 }
@@ -579,6 +580,7 @@ namespace DaldaDex
                     if (!double.TryParse(xWS.Rows[xBotI][0].Value.ToString(), out M2)) continue;
                     if (!double.TryParse(xWS.Rows[xTopI][k].Value.ToString(), out N1)) continue;
                     if (!double.TryParse(xWS.Rows[xBotI][k].Value.ToString(), out N2)) continue;
+                    if (M1 == M2) continue;
 
                     // The anchor rows are recomputed too and come out unchanged; blank chainage
                     // rows inside the range are skipped.
