@@ -3,6 +3,7 @@ using DevExpress.Spreadsheet;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -184,8 +185,8 @@ namespace DaldaDex
                 string FileName = CQBVar.Path.Drive + CQBVar.PrjName + "\\VRangeData-" + xTemp.ParaName + ".csv";
                 if (File.Exists(FileName))
                     File.Delete(FileName);
-                // The file is written with the platform's default number format, which may use a
-                // comma as the decimal separator and so clash with the comma delimiter.
+                // The file is written with the invariant number format, so the decimal separator
+                // is always a point and never clashes with the comma delimiter.
                 StreamWriter stream = new StreamWriter(FileName);
                 List<KXParamRangeValue> xLst = mLst.FindAll(p => p.ParamName == xTemp.ParaName);
                 // FindAll never returns null, so a parameter with no ranges still produces a
@@ -196,7 +197,7 @@ namespace DaldaDex
                 stream.Write(stream.NewLine);
                 for (int i = 0; i < xLst.Count; i++)
                 {
-                    string xStrin = Convert.ToString(xLst[i].ChFrom) + "," + Convert.ToString(xLst[i].ChTo) + "," + Convert.ToString(xLst[i].ValFrom) + "," + Convert.ToString(xLst[i].ValTo);
+                    string xStrin = Convert.ToString(xLst[i].ChFrom, CultureInfo.InvariantCulture) + "," + Convert.ToString(xLst[i].ChTo, CultureInfo.InvariantCulture) + "," + Convert.ToString(xLst[i].ValFrom, CultureInfo.InvariantCulture) + "," + Convert.ToString(xLst[i].ValTo, CultureInfo.InvariantCulture);
                     stream.Write(xStrin);
                     stream.Write(stream.NewLine);
                 }
@@ -261,12 +262,12 @@ namespace DaldaDex
                         // The TryParse calls only check that each field is numeric; xCd is thrown
                         // away and the values are converted again below. The header line fails
                         // this check and is skipped.
-                        if (xStrArray.Length > 3 && double.TryParse(xStrArray[0], out xCd) && double.TryParse(xStrArray[1], out xCd) && double.TryParse(xStrArray[2], out xCd) && double.TryParse(xStrArray[3], out xCd))
+                        if (xStrArray.Length > 3 && double.TryParse(xStrArray[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xCd) && double.TryParse(xStrArray[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xCd) && double.TryParse(xStrArray[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xCd) && double.TryParse(xStrArray[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xCd))
                         {
                             // Same reversed argument order as in Save. The file's columns 0 to 3
                             // are CH From, CH To, Val From, Val To; columns past the fourth are
                             // ignored.
-                            KXParamRangeValue xTemp = new KXParamRangeValue(Convert.ToDouble(xStrArray[3]), Convert.ToDouble(xStrArray[2]), Convert.ToDouble(xStrArray[1]), Convert.ToDouble(xStrArray[0]), xParanName);
+                            KXParamRangeValue xTemp = new KXParamRangeValue(Convert.ToDouble(xStrArray[3], CultureInfo.InvariantCulture), Convert.ToDouble(xStrArray[2], CultureInfo.InvariantCulture), Convert.ToDouble(xStrArray[1], CultureInfo.InvariantCulture), Convert.ToDouble(xStrArray[0], CultureInfo.InvariantCulture), xParanName);
                             mLst.Add(xTemp);
                         }
                     }
