@@ -1,6 +1,7 @@
 using DrareRel;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -229,15 +230,15 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Convert.ToInt16 overflows for any value above 32767, which covers every six-digit child
-        /// key. The catch then returns false, so only group numbers can be found by string.
+        /// Converts the text to an integer key, so both group numbers and six-digit child keys can
+        /// be found by string. Text that is not a number returns false.
         /// </summary>
         public static Boolean GetByID(string xID, out KXParameter xRet)
         {
             xRet = new KXParameter();
             try
             {
-                return KXParameters.GetByID(Convert.ToInt16(xID), out xRet);
+                return KXParameters.GetByID(Convert.ToInt32(xID), out xRet);
             }
             catch (Exception)
             {
@@ -480,8 +481,8 @@ namespace DaldaDex
 
         /// <summary>
         /// Adds a variable under a named group and creates the group first if it is missing. Known
-        /// built-in names keep their fixed numbers; any other name falls back to 101/10001, so it
-        /// can collide with group X. A name that already exists, in any group, is silently ignored.
+        /// built-in names keep their fixed numbers; any other name gets the next free group number
+        /// and SeqNo. A name that already exists, in any group, is silently ignored.
         /// </summary>
         public static void AddNew(string xVariName, string ParentGroup, double xValue, string xParamType)
         {
@@ -491,8 +492,8 @@ namespace DaldaDex
 
                 if (mLst.Find(p => p.ParaName.ToLower() == ParentGroup.ToLower()) == null)
                 {
-                    int xGrpNo = 101;
-                    int xSeqSn = 10001;
+                    int xGrpNo = GetNewEntKey(0);
+                    int xSeqSn = GetNewSeqNo();
                     if (ParentGroup == "X")
                     {
                         xGrpNo = 101;
@@ -547,6 +548,11 @@ namespace DaldaDex
                     {
                         xGrpNo = 111;
                         xSeqSn = 10011;
+                    }
+                    else if (ParentGroup == "Ver")
+                    {
+                        xGrpNo = 112;
+                        xSeqSn = 10012;
                     }
                     else if (ParentGroup == "Calc")
                     {
@@ -620,9 +626,9 @@ namespace DaldaDex
             {
                 var xItmOver = mLst.Find(p => p.ParaName == xParameters[0]);
                 if (xItmOver == null) return;
-                if (double.TryParse(xParameters[1], out double xVal))
+                if (double.TryParse(xParameters[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double xVal))
                 {
-                    xItmOver.ParaDefaultValue = Convert.ToDouble(xParameters[1]);
+                    xItmOver.ParaDefaultValue = xVal;
                 }
             }
             catch (Exception)
@@ -1097,7 +1103,7 @@ namespace DaldaDex
                         string[] items = InS.Split(',');
                         // check numeric
 
-                        if (items.Length >= 2 && items[0].ToString().Trim() != "" && double.TryParse(items[1], out double xNo))
+                        if (items.Length >= 2 && items[0].ToString().Trim() != "" && double.TryParse(items[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double xNo))
                         {
                             SaveValue(items);
                         }
@@ -1142,7 +1148,7 @@ namespace DaldaDex
                     {
                         xE.Write(Convert.ToString(xParams[j].ParaName));
                         xE.Write(',');
-                        xE.Write(Convert.ToString(xParams[j].ParaDefaultValue));
+                        xE.Write(Convert.ToString(xParams[j].ParaDefaultValue, CultureInfo.InvariantCulture));
                         xE.Write(',');
                         xE.Write(xE.NewLine);
                     }
