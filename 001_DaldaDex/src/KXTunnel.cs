@@ -631,7 +631,7 @@ namespace DaldaDex
             catch { return false; }
         }
         /// <summary>
-        /// With no shared vertex, whichever whole loop has the larger area around the centre is
+        /// With at most one shared vertex, whichever whole loop has the larger area around the centre is
         /// kept for the outer result and the smaller for the inner result. Otherwise each span
         /// between consecutive shared vertices is decided on its own, and the last span wraps from
         /// vertex mVNo back to vertex 1.
@@ -646,7 +646,7 @@ namespace DaldaDex
                 double p2 = 0; //到這裡.
                 double a1 = 0;
                 double a2 = 0;
-                if (mVNo == 0)
+                if (mVNo <= 1)
                 {
                     mLstTempLine3.AddRange(xTransferData(mLstTempLine1, mLstTempLine3));
                     mLstTempLine4.AddRange(xTransferData(mLstTempLine2, mLstTempLine4));
