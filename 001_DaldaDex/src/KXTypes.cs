@@ -242,9 +242,13 @@ namespace DaldaDex
                 for (int xi = 1; xi < xRow; xi++)
                 {
                     var xRow1 = xWB.Worksheets.ActiveWorksheet.Rows[xi];
+                    if (xRow1[0].Value.ToString().Trim() == "" || xRow1[1].Value.ToString().Trim() == "")
+                        continue;
                     for (int xj = xi + 1; xj <= xRow; xj++)
                     {
                         var xRow2 = xWB.Worksheets.ActiveWorksheet.Rows[xj];
+                        if (xRow2[0].Value.ToString().Trim() == "" || xRow2[1].Value.ToString().Trim() == "")
+                            continue;
                         if (xRow1[1].Value.ToString().Trim().ToLower() == xRow2[1].Value.ToString().Trim().ToLower())
                         {
                             MessageBox.Show($"Duplicate Type Names {xRow1[1].Value}");
@@ -300,9 +304,9 @@ namespace DaldaDex
         {
             try
             {
-                mLst.Clear();
                 if (!Validation(xWB))
                     return;
+                mLst.Clear();
                 int xRow = xWB.Worksheets.ActiveWorksheet.GetUsedRange().BottomRowIndex;
                 for (int xi = 1; xi <= xRow; xi++)
                 {
