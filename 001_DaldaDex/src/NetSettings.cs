@@ -40,7 +40,7 @@ namespace DaldaDex
                     }
                     catch (HttpRequestException ex)
                     {
-                        Console.WriteLine($"Request error: {ex.Message}");
+                        MessageBox.Show($"Request error: {ex.Message}");
                     }
                 }
             }
@@ -74,7 +74,7 @@ namespace DaldaDex
                     }
                     catch (HttpRequestException ex)
                     {
-                        Console.WriteLine($"Request error: {ex.Message}");
+                        MessageBox.Show($"Request error: {ex.Message}");
                     }
                 }
 
@@ -124,7 +124,7 @@ namespace DaldaDex
                     }
                     catch (HttpRequestException ex)
                     {
-                        Console.WriteLine($"Request error: {ex.Message}");
+                        MessageBox.Show($"Request error: {ex.Message}");
                     }
                 }
 
