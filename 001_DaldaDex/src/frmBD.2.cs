@@ -812,9 +812,9 @@ namespace DaldaDex
                 if (!(double.TryParse(txtMPLinesRadius.Text, out xVal) || KXParameters.Exists(txtMPLinesRadius.Text)))
                 {
                     MessageBox.Show("InValid Radius");
+                    return;
                 }
-                // The save still runs after the invalid-radius message, because the check only
-                // warns and does not return.
+                // The save only runs once the radius has passed the check.
                 xMPLineSave();
             }
             catch (Exception) { }
