@@ -156,7 +156,7 @@ namespace DaldaDex
             try
             {
                 System.Windows.Forms.ColorDialog xColor = new System.Windows.Forms.ColorDialog();
-                xColor.ShowDialog();
+                if (xColor.ShowDialog() != DialogResult.OK) return;
                 txtHatchColor.BackColor = xColor.Color;
                 // The colour is kept as a 32-bit ARGB value.
                 mColorIndex = xColor.Color.ToArgb();
@@ -337,7 +337,7 @@ namespace DaldaDex
             try
             {
                 System.Windows.Forms.ColorDialog xColor = new System.Windows.Forms.ColorDialog();
-                xColor.ShowDialog();
+                if (xColor.ShowDialog() != DialogResult.OK) return;
                 // The colour is kept as a 32-bit ARGB value.
                 mVerticalColorInd = xColor.Color.ToArgb();
                 txtVerColor.BackColor = xColor.Color;
@@ -406,9 +406,9 @@ namespace DaldaDex
                 // leaves the cell and the store unchanged.
                 if (CQBVar.KX.DataBlockData.Trim() == "") return;
                 if (CQBVar.KX.DataBlockType.Trim() == "") return;
-                // The index is prefixed with "0": row 5 gives "05", row 12 gives "012".
-                xRow = "0" + Convert.ToString(DGVDataBlock.SelectedCells[0].RowIndex);
-                xCol = "0" + Convert.ToString(DGVDataBlock.SelectedCells[0].ColumnIndex);
+                // The index is written with two digits: row 5 gives "05", row 12 gives "12".
+                xRow = DGVDataBlock.SelectedCells[0].RowIndex.ToString("00");
+                xCol = DGVDataBlock.SelectedCells[0].ColumnIndex.ToString("00");
                 // The old record for this cell is deleted first, so the cell keeps a single stored
                 // entry.
                 DwgDetails1.DelByTypeItemV1V2V3V4(mTypeNo, "DataBlock", xBlock, "Data", xRow, xCol);
@@ -650,6 +650,12 @@ namespace DaldaDex
         private void btnTTRUpDate_Click(object sender, EventArgs e)
         {
             if (!CheckNodeSelection()) return;
+            if (!TTRPtNameValidation(true)) return;
+            if (DwgDetails.GetListType(mTypeNo).Exists(p => p.EntKey.ToString().Substring(0, 3) == "121" && p.EntKey.ToString() != TV.SelectedNode.Name && p.V1 == txtTTRLineNo.Text.Trim()))
+            {
+                MessageBox.Show("Line No Already Used");
+                return;
+            }
             // An update deletes the selected entry and saves the form again under a new EntKey,
             // rather than editing the record in place.
             DeleteSelectedNodeByKey();
