@@ -299,10 +299,9 @@ namespace DaldaDex
                 Lst.Items.Add("None");
                 foreach (var xFile in files)
                 {
-                    // The first 22 characters of each entry are dropped, so the listed name is the
-                    // part of the path after that fixed-length prefix; a Blocks folder path of any
-                    // other length yields wrong names.
-                    string xFile1 = xFile.Substring(22);
+                    // The Blocks folder path and its separator are dropped from each entry, so the
+                    // listed name is the part of the path inside the Blocks folder.
+                    string xFile1 = xFile.Substring(xPath.Length + 1);
                     // Keeps only names with at most one dot, since removing the dots may shorten
                     // the name by at most one character.
                     if (xFile1.Replace(".", "").Length >= (xFile1.Length - 1))
@@ -310,11 +309,11 @@ namespace DaldaDex
                 }
 
                 // Unlike the DXF search above, this one walks subfolders too, so bitmap and JPEG
-                // names may carry a subfolder part after the 22-character cut.
+                // names may carry a subfolder part after the Blocks folder cut.
                 var files1 = System.IO.Directory.EnumerateFiles(xPath, "*.*", SearchOption.AllDirectories).Where(p => (p.ToLower().EndsWith(".bmp") || (p.ToLower().EndsWith(".jpg"))));
                 foreach (var xFile in files1)
                 {
-                    string xFile1 = xFile.Substring(22);
+                    string xFile1 = xFile.Substring(xPath.Length + 1);
                     if (xFile1.Replace(".", "").Length >= (xFile1.Length - 1))
                         Lst.Items.Add(xFile1);
                 }
@@ -336,9 +335,9 @@ namespace DaldaDex
 
                 foreach (var xFile in files)
                 {
-                    // Same fixed 22-character cut as in PopBlocks; node text is the file name left
+                    // Same Blocks folder cut as in PopBlocks; node text is the file name left
                     // after the Blocks prefix.
-                    string xFile1 = xFile.Substring(22);
+                    string xFile1 = xFile.Substring(xPath.Length + 1);
                     if (xFile1.Replace(".", "").Length >= (xFile1.Length - 1))
                     {
                         // Keys start at 901101 and go up by one per file, so every child node gets
@@ -351,7 +350,7 @@ namespace DaldaDex
                 var files1 = System.IO.Directory.EnumerateFiles(xPath, "*.*", SearchOption.AllDirectories).Where(p => (p.ToLower().EndsWith(".bmp") || (p.ToLower().EndsWith(".jpg"))));
                 foreach (var xFile in files1)
                 {
-                    string xFile1 = xFile.Substring(22);
+                    string xFile1 = xFile.Substring(xPath.Length + 1);
                     xNo++;
                     xNode.Nodes.Add("901" + Convert.ToString(xNo), xFile1);
                 }
@@ -637,7 +636,10 @@ namespace DaldaDex
                     double xHt = 0;
                     if (!double.TryParse(txtVerFixHt.Text, out xHt))
                         if(!KXANParams.Exists(txtVerFixHt.Text))
-                            rbtVerFixHt.Checked = true;
+                        {
+                            MessageBox.Show("Invalid Height");
+                            return false;
+                        }
                 }
 
                 return true;
@@ -659,12 +661,11 @@ namespace DaldaDex
                 }
 
                 Double xVal;
-                // A plain number is accepted at once and the type label is switched to Number,
-                // skipping the name checks and the default filling below.
+                // A plain number switches the type label to Number, skipping the name checks
+                // but not the default filling below.
                 if (double.TryParse(txtParameter.Text, out xVal))
                 {
                     lblVarType.Text = "Number";
-                    return true;
                 }
 
                 if(lblVarType.Text  == "Area") 
