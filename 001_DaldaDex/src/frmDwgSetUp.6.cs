@@ -652,7 +652,7 @@ public partial class frmDwgSetUp : Form
     #region Block Details
 
     /// <summary>
-    /// Unparsable offsets, scales and angle are all reset to "0".
+    /// Unparsable offsets and angle are reset to "0"; unparsable scales are reset to "1".
     /// </summary>
     private bool BlockValidation()
     {
@@ -676,12 +676,12 @@ public partial class frmDwgSetUp : Form
 
             if (!double.TryParse(txtBlockXScale.Text, out _))
             {
-                txtBlockXScale.Text = "0";
+                txtBlockXScale.Text = "1";
             }
 
             if (!double.TryParse(txtBlockYScale.Text, out _))
             {
-                txtBlockYScale.Text = "0";
+                txtBlockYScale.Text = "1";
             }
 
             if (!double.TryParse(txtBlockRotationAngle.Text, out _))
