@@ -294,11 +294,13 @@ public partial class frmDwgSetUp1 : Form
             // ahead with an empty add-text.
             if (RBVerticalAddParameter.Checked && !KXParameters.Exists(txtVPNAddText.Text))
                 txtVPNAddText.Text = "";
-            // A non-numeric height that is not a known AN parameter is still accepted. Setting
-            // Checked to true again has no effect.
+            // A fixed height must be a number or a known AN parameter.
             if (rbtVerFixHt.Checked && !double.TryParse(txtVerFixHt.Text, out _) &&
                 !KXANParams.Exists(txtVerFixHt.Text))
-                rbtVerFixHt.Checked = true;
+            {
+                MessageBox.Show("Invalid Height");
+                return false;
+            }
             return true;
         }
         catch (Exception exception)
@@ -359,6 +361,7 @@ public partial class frmDwgSetUp1 : Form
             // V11 holds the colour as a decimal ARGB integer string. A non-numeric value throws,
             // and the catch skips the colour.
             int argb = Convert.ToInt32(byTypeEntKey.V11);
+            mVerticalColorInd = argb;
             txtVerColor.BackColor = Color.FromArgb(argb);
         }
         catch (Exception exception)
@@ -433,6 +436,8 @@ public partial class frmDwgSetUp1 : Form
             xobjDetail.V5 = lblVarType.Text;
             xobjDetail.V6 = "-";
             xobjDetail.V7 = txtParamMF.Text;
+            xobjDetail.xID = mCurFontName;
+            PopNodeVariable();
             xDrawCS(false);
             TV.Nodes["108"].Expand();
             TV.SelectedNode = TV.Nodes["108"].Nodes[xEntKey.ToString()];
@@ -496,12 +501,11 @@ public partial class frmDwgSetUp1 : Form
                 MessageBox.Show("Invalid Point");
                 return false;
             }
-            // Any number is accepted at once and forced to type "Number", skipping the name
-            // lookups and the defaults for MF, dx and dy below.
+            // Any number is forced to type "Number", skipping the name lookups but not the
+            // defaults for MF, dx and dy below.
             if (double.TryParse(txtParameter.Text, out _))
             {
                 lblVarType.Text = "Number";
-                return true;
             }
             if (lblVarType.Text == "Area")
             {
