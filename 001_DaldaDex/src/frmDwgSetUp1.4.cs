@@ -169,11 +169,10 @@ namespace DaldaDex
 
                 TVASDLoops.CollapseAll();
 
-                // Reads rows whose item is the empty string. The save handler below writes
-                // "ASDLoopBlock", so a loop block saved here does not necessarily come back
-                // through this lookup.
+                // Reads rows whose item is "ASDLoopBlock", the same item the save handler below
+                // writes, so a loop block saved here comes back through this lookup.
                 var xList = DwgDetails1.GetListType(mTypeNo).FindAll(p =>
-                                p.xType == mTypeNo && p.xItem == "" && p.V1 == xBlockNo);
+                                p.xType == mTypeNo && p.xItem == "ASDLoopBlock" && p.V1 == xBlockNo);
                 for (int I = 0; I < xList.Count; I++)
                 {
                     {
@@ -264,7 +263,7 @@ namespace DaldaDex
             try
             {
                 ColorDialog xCD = new ColorDialog();
-                xCD.ShowDialog();
+                if (xCD.ShowDialog() != DialogResult.OK) return;
                 mVerticalColorInd = xCD.Color.ToArgb();
                 txtVerColor.BackColor=(xCD.Color);
             }
