@@ -33,11 +33,10 @@ public partial class frmDwgSetUp1 : Form
                 return;
             }
 
-            // Stored keys are the row and column indexes with a "0" in front. Row 3, column 12
-            // gives entKey2 "03" and entKey1 "012". Because of this, the width of a key grows with
-            // the index instead of staying fixed.
-            entKey2 = "0" + Convert.ToString(DGVDataBlock.SelectedCells[0].RowIndex);
-            entKey1 = "0"+ Convert.ToString(DGVDataBlock.SelectedCells[0].ColumnIndex);
+            // Stored keys are the row and column indexes written with two digits. Row 3, column
+            // 12 gives entKey2 "03" and entKey1 "12".
+            entKey2 = DGVDataBlock.SelectedCells[0].RowIndex.ToString("00");
+            entKey1 = DGVDataBlock.SelectedCells[0].ColumnIndex.ToString("00");
             // This deletes any earlier "Data" record for this cell before the new one is added, so
             // each cell keeps at most one record. xDBSave runs the same delete again.
             DwgDetails1.DelByTypeItemV1V2V3V4(mTypeNo, "DataBlock", dbno, "Data", entKey2, entKey1);
@@ -854,7 +853,7 @@ public partial class frmDwgSetUp1 : Form
 
     private void btnTTRUpDate_Click(object sender, EventArgs e)
     {
-        if (CheckNodeSelection())
+        if (CheckNodeSelection() && TTRPtNameValidation(true))
         {
             // An update deletes the selected entry and saves it again. Validation is called with
             // false, so the entry's own line number must already be gone or the "already used"
