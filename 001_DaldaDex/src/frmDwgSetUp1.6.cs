@@ -312,8 +312,8 @@ namespace DaldaDex
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtBlockYScale.Text, "YScale", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), false);
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtBlockRotationAngle.Text, "RotationAngle", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), false);
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), true);
-                // The Condition row stores the current font name, not txtBlockCondt.Text.
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "Condition", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), true);
+                // The Condition row stores the condition chosen in txtBlockCondt.
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtBlockCondt.Text, "Condition", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), true);
                 PopNodeDwgBlock();
                 TV.Nodes["116"].Expand();
                 // PopNodeDwgBlock names nodes "116" plus a running number starting at 100, not
@@ -360,10 +360,9 @@ namespace DaldaDex
                 Lst.Items.Add("None");
                 foreach (string enumerateFileSystemEntry in fileSystemEntries)
                 {
-                    // The fixed 22-character cut assumes the Blocks folder path is exactly that
-                    // long. The remainder is shown as the item name, including any subfolder for
-                    // images.
-                    string name = enumerateFileSystemEntry.Substring(22);
+                    // The Blocks folder path and its separator are cut off. The remainder is shown
+                    // as the item name, including any subfolder for images.
+                    string name = enumerateFileSystemEntry.Substring(str.Length + 1);
                     // The check keeps only names with at most one dot, so files like "a.b.dxf" are
                     // skipped.
                     if (name.Replace(".", "").Length >= name.Length - 1)
@@ -373,7 +372,7 @@ namespace DaldaDex
                 // subfolders, and the extension test ignores case.
                 foreach (string path in ((IEnumerable<string>)Directory.EnumerateFiles(str, "*.*", SearchOption.AllDirectories)).Where<string>((Func<string, bool>)(p => p.ToLower().EndsWith(".bmp") || p.ToLower().EndsWith(".jpg"))))
                 {
-                    string name = path.Substring(22);
+                    string name = path.Substring(str.Length + 1);
                     if (name.Replace(".", "").Length >= name.Length - 1)
                         Lst.Items.Add(name);
                 }
@@ -473,12 +472,11 @@ namespace DaldaDex
                     this.txtBlockdX.Text = "0";
                 if (!double.TryParse(this.txtBlockdY.Text, out double _))
                     this.txtBlockdY.Text = "0";
-                // A zero scale is used as the fallback here, unlike the RL chart fields, which
-                // fall back to 1.
+                // Scales fall back to 1, as the RL chart fields do.
                 if (!double.TryParse(this.txtBlockXScale.Text, out double _))
-                    this.txtBlockXScale.Text = "0";
+                    this.txtBlockXScale.Text = "1";
                 if (!double.TryParse(this.txtBlockYScale.Text, out double _))
-                    this.txtBlockYScale.Text = "0";
+                    this.txtBlockYScale.Text = "1";
                 if (!double.TryParse(this.txtBlockRotationAngle.Text, out double _))
                     this.txtBlockRotationAngle.Text = "0";
                 return true;
@@ -737,7 +735,7 @@ namespace DaldaDex
                 {
                     // This tracks the largest existing child key of this parent. The next key is
                     // one above it, so a save adds a new row rather than replacing one.
-                    if (Convert.ToString(kxDwgDetailsList[index].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey) && entKey < kxDwgDetailsList[index].EntKey)
+                    if (Convert.ToString(kxDwgDetailsList[index].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) && entKey < kxDwgDetailsList[index].EntKey)
                         entKey = kxDwgDetailsList[index].EntKey;
                 }
                 int num = entKey + 1;
