@@ -447,6 +447,10 @@ namespace DaldaDex
                     return;
                 }
                 string xName = TVBTR.SelectedNode.Name;
+                if (TVBTR.SelectedNode.Level == 1)
+                {
+                    xName = TVBTR.SelectedNode.Parent.Name;
+                }
                 xName = xName.Substring(0, 2);
                 if (xName == "") return;
                 int xEntKey = this.GetChildEntKey(1101);
@@ -1092,7 +1096,7 @@ namespace DaldaDex
                 {
                     // Keys that share only the first three digits, such as 1102xx, are skipped
                     // here, so each parent keeps its own sequence.
-                    if ((Convert.ToString(xDetails[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey)) &&
+                    if (Convert.ToString(xDetails[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) &&
                         (xValue < xDetails[i].EntKey))
                     {
                         xValue = xDetails[i].EntKey;
