@@ -247,11 +247,18 @@ namespace DaldaDex
             {
                 if (!CheckNodeSelection()) return;
 
-                // The old entry is removed before validation so its own line number does not count
-                // as a duplicate.
-                DeleteSelectedNodeByKey();
+                // The old entry is left out of the duplicate check so its own line number does not
+                // count, and it is removed only once validation passes.
+                if (!HorWidthPtNameValidation(true)) return;
 
-                if (!HorWidthPtNameValidation(false)) return;
+                string OldKey = TV.SelectedNode.Name;
+                if (DwgDetails.GetListType(mTypeNo).Exists(p => p.EntKey.ToString() != OldKey && p.EntKey.ToString().Substring(0, 3) == "102" && p.V1 == txtHWNLineNo.Text.Trim()))
+                {
+                    MessageBox.Show("Line No Already Used");
+                    return;
+                }
+
+                DeleteSelectedNodeByKey();
 
                 string hWnLineNo = txtHWNLineNo.Text;
 
@@ -461,9 +468,9 @@ namespace DaldaDex
                 // Entries belonging to this form are those whose key starts with 102.
                 List<KXDwgDetails> lstHorWidth = DwgDetails.GetListType(mTypeNo).
                                     FindAll(p => p.EntKey.ToString().Substring(0, 3) == "102");
-                // Sorts by line number parsed as Int16, so V1 must hold a whole number in that
-                // range for the list to build.
-                lstHorWidth = lstHorWidth.OrderBy(p => Convert.ToInt16(p.V1)).ToList();
+                // Sorts by line number parsed as Double, so V1 must hold a number for the list to
+                // build.
+                lstHorWidth = lstHorWidth.OrderBy(p => Convert.ToDouble(p.V1)).ToList();
 
                 for (int i = 0; i < lstHorWidth.Count; i++)
                 {
@@ -486,18 +493,17 @@ namespace DaldaDex
 
                 string Folder = CQBVar.Path.Drive + "Blocks";
 
-                string[] DxfFiles = System.IO.Directory.GetFileSystemEntries(Folder, "*.dxf");
-
                 // "None" is added first, so index 0 is always the fallback block for validation
                 // and reload. It has text but no key.
                 TV.Nodes.Add("None");
 
+                string[] DxfFiles = System.IO.Directory.GetFileSystemEntries(Folder, "*.dxf");
+
                 foreach (string DxfFile in DxfFiles)
                 {
-                    // This drops the first 22 characters of the full path. Node names are bare
-                    // file names only while Folder plus its separator is exactly 22 characters
-                    // long.
-                    string fileName = DxfFile.Substring(22);
+                    // This drops Folder and its separator from the full path, leaving the name
+                    // relative to Folder.
+                    string fileName = DxfFile.Substring(Folder.Length + 1);
 
                     // Only names with at most one dot are kept. "arrow.dxf" passes, but
                     // "arrow.v2.dxf" loses two characters and is skipped.
@@ -514,7 +520,7 @@ namespace DaldaDex
 
                 foreach (string f in files)
                 {
-                    string fileName = f.Substring(22);
+                    string fileName = f.Substring(Folder.Length + 1);
                     if (fileName.Replace(".", "").Length >= fileName.Length - 1)
                     {
                         TV.Nodes.Add(fileName, fileName);
@@ -768,7 +774,7 @@ namespace DaldaDex
                 {
                     for (int i = 0; i < xEntDwgDetails.Count; i++)
                     {
-                        if (Convert.ToString(xEntDwgDetails[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey)
+                        if (Convert.ToString(xEntDwgDetails[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal)
                               && (ChildEntKey < xEntDwgDetails[i].EntKey))
                         {
                             ChildEntKey = xEntDwgDetails[i].EntKey;
