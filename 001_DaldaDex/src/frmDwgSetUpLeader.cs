@@ -421,15 +421,15 @@ namespace DaldaDex
             {
                 TV.Nodes.Clear();
                 var xSource = CQBVar.Path.Drive + "Blocks";
-                var xFiles = System.IO.Directory.GetFileSystemEntries(xSource, "*.dxf");
                 // "None" must stay at index 0. LeaderNameValidation defaults to index 0, and the
                 // "-" case uses index 1.
                 TV.Nodes.Add("None", "None");
+                var xFiles = System.IO.Directory.GetFileSystemEntries(xSource, "*.dxf");
                 foreach (var xFile in xFiles)
                 {
-                    // The first 22 characters of each path are dropped. The rest becomes both the
+                    // The Blocks folder path and its separator are dropped. The rest becomes both the
                     // node key and the node text, which V11 stores and RePopLeaderPtName looks up.
-                    var xFileName = xFile.Substring(22);
+                    var xFileName = xFile.Substring(xSource.Length + 1);
                     // Keeps names with at most one dot. "arrow.dxf" is listed and "arrow.v2.dxf"
                     // is not.
                     if (xFileName.Replace(".", "").Length >= xFileName.Length - 1)
@@ -445,7 +445,7 @@ namespace DaldaDex
                 }
                 foreach (var xFile in xH)
                 {
-                    var xFileName = xFile.Substring(22);
+                    var xFileName = xFile.Substring(xSource.Length + 1);
                     if (xFileName.Replace(".", "").Length >= xFileName.Length - 1)
                         TV.Nodes.Add(xFileName, xFileName);
                 }
@@ -544,7 +544,7 @@ namespace DaldaDex
                 if (dd1.V3.Split(':').Length > 1)
                 {
                     txtLeaderValue.Text = dd1.V3;
-                    TVLeaderText.Text = "Data";
+                    TVLeaderText.SelectedNode = TVLeaderText.Nodes["Data"];
                 }
                 else
                 {
@@ -620,7 +620,7 @@ namespace DaldaDex
                 if (xDwgDetailSub1 == null) return xLinEntKey++;
                 for (var i0 = 0; i0 <= xDwgDetailSub1.Count - 1; i0++)
                 {
-                    if (Convert.ToString(xDwgDetailSub1[i0].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey) & xLinEntKey < xDwgDetailSub1[i0].EntKey) xLinEntKey = xDwgDetailSub1[i0].EntKey;
+                    if (Convert.ToString(xDwgDetailSub1[i0].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) & xLinEntKey < xDwgDetailSub1[i0].EntKey) xLinEntKey = xDwgDetailSub1[i0].EntKey;
                 }
                 xLinEntKey = xLinEntKey + 1;
                 return xLinEntKey;
