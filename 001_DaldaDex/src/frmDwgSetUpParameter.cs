@@ -461,7 +461,6 @@ namespace DaldaDex
                 if (double.TryParse(txtParameter.Text, out xResult))
                 {
                     lblVarType.Text = "Number";
-                    return true;
                 }
                 else
                 {
@@ -739,7 +738,7 @@ namespace DaldaDex
 
                 for (int i = 0; i < xList.Count; i++)
                 {
-                    if (Convert.ToString(xList[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey))
+                    if (Convert.ToString(xList[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal))
                     {
                         if (NewKeyNo < xList[i].EntKey)
                         {
