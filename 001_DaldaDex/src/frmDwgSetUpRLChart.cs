@@ -320,8 +320,8 @@ namespace DaldaDex
             try
             {
                 if (TV.SelectedNode == null) return;
-                // A root node deletes every RLChart row for the type, not just this chart.
-                if (TV.SelectedNode.Level == 0)
+                // A root node with child nodes deletes every RLChart row for the type, not just one chart.
+                if (TV.SelectedNode.Level == 0 && TV.SelectedNode.Nodes.Count > 0)
                 {
                     DwgDetails1.DelByTypeItem(mTypeNo, "RLChart");
                     return;
