@@ -316,6 +316,12 @@ namespace DaldaDex
         private void btnTTRUpDate_Click(object sender, EventArgs e)
         {
             if (!CheckNodeSelection()) { return; }
+            if (!TTRPtNameValidation(true)) { return; }
+            if (DwgDetails.GetListType(mTypeNo).Exists(p => p.EntKey.ToString().Substring(0, 3) == "121" && p.EntKey.ToString() != TV.SelectedNode.Name && p.V1 == txtTTRLineNo.Text.Trim()))
+            {
+                MessageBox.Show("Line No Already Used");
+                return;
+            }
 
             // Deleting first matters because Save always validates with UpdateFlag false, so the
             // entry's own line number would otherwise be reported as already used. The rewritten
@@ -647,7 +653,7 @@ namespace DaldaDex
 
                 for (int i = 0; i < _lstDwgDetails.Count; i++)
                 {
-                    if (Convert.ToString(_lstDwgDetails[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey))
+                    if (Convert.ToString(_lstDwgDetails[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal))
                     {
                         if (EntKey < _lstDwgDetails[i].EntKey) { EntKey = _lstDwgDetails[i].EntKey; }
                     }
