@@ -537,8 +537,8 @@ public class frmDwgSetUpVertical : Form
 	{
 		try
 		{
-			// Only the point is a hard failure. An unknown parameter name is blanked, and the
-			// entry is then stored with "-" as its text.
+			// The point and a fixed height are hard failures. An unknown parameter name is
+			// blanked, and the entry is then stored with "-" as its text.
 			if (TVVerticalsPointNo1.SelectedNode == null || !IsPoint(TVVerticalsPointNo1.SelectedNode.Text))
 			{
 				MessageBox.Show("Invalid Point");
@@ -550,7 +550,8 @@ public class frmDwgSetUpVertical : Form
 			}
 			if (rbtVerFixHt.Checked && !double.TryParse(txtVerFixHt.Text, out var _) && !KXANParams.Exists(txtVerFixHt.Text))
 			{
-				rbtVerFixHt.Checked = true;
+				MessageBox.Show("Invalid Height");
+				return false;
 			}
 			return true;
 		}
@@ -626,9 +627,10 @@ public class frmDwgSetUpVertical : Form
 			cmbLineType.Text = byTypeEntKey.V10;
 			cmbLineWeight.Text = byTypeEntKey.V12;
 			xSelectPointFromTreeView(TVVerticalsPointNo1, byTypeEntKey.V1);
-			// V11 is an ARGB int. Only the swatch changes here. mVerticalColorInd keeps the last
-			// colour picked, and that is what Save and Update write.
+			// V11 is an ARGB int. The swatch and mVerticalColorInd both take it, and
+			// mVerticalColorInd is what Save and Update write.
 			int argb = Convert.ToInt32(byTypeEntKey.V11);
+			mVerticalColorInd = argb;
 			txtVerColor.BackColor = Color.FromArgb(argb);
 		}
 		catch (Exception)
@@ -765,7 +767,7 @@ public class frmDwgSetUpVertical : Form
 			{
 				// The first three digits only narrow the list. This four-digit test keeps siblings
 				// of ParentEntKey and skips other 107x families.
-				if (Convert.ToString(list[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey) && num < list[i].EntKey)
+				if (Convert.ToString(list[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) && num < list[i].EntKey)
 				{
 					num = list[i].EntKey;
 				}
@@ -966,7 +968,10 @@ public class frmDwgSetUpVertical : Form
 		try
 		{
 			ColorDialog colorDialog = new ColorDialog();
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 			mVerticalColorInd = colorDialog.Color.ToArgb();
 			txtVerColor.BackColor = colorDialog.Color;
 		}
