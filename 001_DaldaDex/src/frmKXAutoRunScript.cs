@@ -3443,7 +3443,7 @@ namespace DaldaDex
                     mV2 = "Line" + KXLevels.GetNoByName(txtAutoKXDS2.Text);
                     mV3 = txtAutoKXDS3.Text;
                 }
-                if (xName == "Level-Del-OddCH")
+                if (xName == "Level-Del-Odd CH")
                 {
                     if (!double.TryParse(txtAutoKXDS2.Text, out xTDbl) || (txtAutoKXDS2.Text == ""))
                     {
@@ -3572,7 +3572,7 @@ namespace DaldaDex
                     mV5 = txtAutoKXDS5.Text;
 
                 }
-                if (xName == "Level-Interpolate-OSToOS")
+                if (xName == "Level-Interpolate-OS To OS")
                 {
                     if (txtAutoKXDS2.Text == "")
                     {
@@ -3580,7 +3580,7 @@ namespace DaldaDex
                     }
                     mV2 = txtAutoKXDS2.Text;
                 }
-                if (xName == "Level-Interpolate-FixedOS-ForUnequalOS")
+                if (xName == "Level-Interpolate-Fixed OS-For UnEqual OS")
                 {
                     if (txtAutoKXDS2.Text == "")
                     {
@@ -3599,7 +3599,7 @@ namespace DaldaDex
                     }
                     mV3 = txtAutoKXDS3.Text;
                 }
-                if (xName == "Level-Interpolate-FixedOS")
+                if (xName == "Level-Interpolate-Fixed OS")
                 {
                     if (txtAutoKXDS2.Text == "")
                     {
