@@ -417,6 +417,7 @@ namespace DaldaDex
 					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
 					cellRange2[0].Value = list[i].From;
 					cellRange2[1].Value = list[i].To;
+					cellRange2[2].Value = string.Join(",", list[i].LstTypeNos);
 				}
 			}
 			catch
