@@ -110,8 +110,9 @@ public class frmKXFont : Form
                 Application.UserAppDataRegistry.SetValue("FontPrefix", txtPrefix.Text);
                 Application.UserAppDataRegistry.SetValue("FontSuffix", txtSuffix.Text);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "CalQuan");
             }
         }
 
