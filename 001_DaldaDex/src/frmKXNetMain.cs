@@ -41,6 +41,10 @@ namespace DaldaDex
         /// </summary>
         private List<KXPoint> mLstSurveyData = new List<KXPoint>();
         /// <summary>
+        /// Survey, design and type-assign file paths whose contents those sheets currently hold.
+        /// </summary>
+        private string mSurveyLoadedPath = "", mDesLoadedPath = "", mTypeAssignLoadedPath = "";
+        /// <summary>
         /// Filled by CheckLic; mValDate and mLicType make up the window title.
         /// </summary>
         private string mValDate = "", mLicID = "", mLicType = "";
@@ -368,26 +372,39 @@ namespace DaldaDex
                 }
                 else if (TC.SelectedTab == tabSurveyData)
                 {
-                    // A saved workbook takes precedence; the empty sheets are built only when no
+                    // A saved workbook takes precedence and is loaded once per project, so edits in
+                    // the sheets survive tab switches; the empty sheets are built only when no
                     // file exists for this project.
                     if (File.Exists(GNetVar.Path.SurveyData))
-                        SpShSurveyData.LoadDocument(GNetVar.Path.SurveyData);
+                    {
+                        if (mSurveyLoadedPath != GNetVar.Path.SurveyData)
+                            SpShSurveyData.LoadDocument(GNetVar.Path.SurveyData);
+                    }
                     else
                         LoadSurveySheets();
+                    mSurveyLoadedPath = GNetVar.Path.SurveyData;
                 }
                 else if (TC.SelectedTab == tabDesignData)
                 {
                     if (File.Exists(GNetVar.Path.DesData))
-                        SpShDesData.LoadDocument(GNetVar.Path.DesData);
+                    {
+                        if (mDesLoadedPath != GNetVar.Path.DesData)
+                            SpShDesData.LoadDocument(GNetVar.Path.DesData);
+                    }
                     else
                         LoadDesDataSheets();
+                    mDesLoadedPath = GNetVar.Path.DesData;
                 }
                 else if (TC.SelectedTab == tabTypeAssign)
                 {
                     if (File.Exists(GNetVar.Path.TypeAssign))
-                        SpShTypeAssign.LoadDocument(GNetVar.Path.TypeAssign);
+                    {
+                        if (mTypeAssignLoadedPath != GNetVar.Path.TypeAssign)
+                            SpShTypeAssign.LoadDocument(GNetVar.Path.TypeAssign);
+                    }
                     else
                         PopTypeAssign();
+                    mTypeAssignLoadedPath = GNetVar.Path.TypeAssign;
                 }
                 else if (TC.SelectedTab == tabDrawings)
                 {
