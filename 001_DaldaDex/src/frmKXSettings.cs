@@ -68,8 +68,10 @@ namespace DaldaDex
                 PopPrjSettings(TVMulSettings);
                 Cursor = Cursors.Default;
             }
-            catch
+            catch (Exception ex)
             {
+                Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
         }
 
