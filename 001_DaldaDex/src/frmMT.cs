@@ -275,6 +275,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -466,6 +467,7 @@ namespace DaldaDex
             }
             catch (Exception eX)
             {
+                MessageBox.Show(eX.Message);
             }
 
             Cursor = Cursors.Default;
@@ -554,6 +556,7 @@ namespace DaldaDex
             }
             catch (Exception eX)
             {
+                MessageBox.Show(eX.Message);
             }
         }
 
@@ -601,6 +604,7 @@ namespace DaldaDex
             }
             catch (Exception eX)
             {
+                MessageBox.Show(eX.Message);
             }
         }
 
@@ -630,6 +634,7 @@ namespace DaldaDex
             }
             catch (Exception eX)
             {
+                MessageBox.Show(eX.Message);
             }
         }
 
