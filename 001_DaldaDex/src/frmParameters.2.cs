@@ -249,8 +249,9 @@ namespace DaldaDex
             {
                 KXLookUpDefs.Save(lstLookUpTableParam, txtLookUpTableMasterVarible, lstLookUpTableSelV);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -324,8 +325,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -475,8 +477,9 @@ namespace DaldaDex
                     return;
                 }
 
+                var lrStrNameTemp = TVANParam.SelectedNode.Name;
                 KXANParams.xDelete(TVANParam);
-                KXANParamsRangeValues.xDeleteByParam(TVANParam.SelectedNode.Name);
+                KXANParamsRangeValues.xDeleteByParam(lrStrNameTemp);
 
             }
             catch
@@ -499,8 +502,9 @@ namespace DaldaDex
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -801,11 +805,11 @@ namespace DaldaDex
 
                 for (i = xStartIndexIn; i < xStringPtLst.Count - 1; i++)
                 {
-                    // Both comparisons are strict, so a chainage equal to a point's own chainage
-                    // matches no segment and falls through to false. Example: points (100, 10) and
+                    // Both comparisons are inclusive, so a chainage equal to a point's own chainage
+                    // returns that point's Z. Example: points (100, 10) and
                     // (200, 20) with xCH = 150 give 10 + 50 * 10 / 100 = 15.
-                    if (xStringPtLst[i].Chainage < xCH
-                        && xStringPtLst[i + 1].Chainage > xCH)
+                    if (xStringPtLst[i].Chainage <= xCH
+                        && xStringPtLst[i + 1].Chainage >= xCH)
                     {
                         xStartIndexOut = i;
                         xRetVal = xStringPtLst[i].Z +
