@@ -330,6 +330,7 @@ public partial class frmParameters : Form
     {
         try
         {
+            SpShCH.CloseCellEditor(CellEditorEnterValueMode.Default);
             KXParamChValues.FillBlanks(SpShCH.Document);
         }
         catch (Exception) { }
@@ -368,6 +369,7 @@ public partial class frmParameters : Form
     {
         try
         {
+            SpShCH.CloseCellEditor(CellEditorEnterValueMode.Default);
             KXParamChValues.SaveVData(SpShCH.Document);
         }
         catch (Exception)
