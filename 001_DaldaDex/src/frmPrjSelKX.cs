@@ -378,6 +378,8 @@ namespace DaldaDex
             {
                 string err = ex.Message;
                 Cursor = Cursors.Default;
+                SetButtons(true);
+                MessageBox.Show(err);
             }
         }
         /// <summary>
