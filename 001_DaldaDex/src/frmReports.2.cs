@@ -1242,8 +1242,9 @@ namespace DaldaDex
                 // pressed.
                 KXRepDeductions.xSave(DGVDeduction);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
