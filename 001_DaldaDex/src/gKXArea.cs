@@ -147,8 +147,7 @@ namespace DaldaDex
                 xLevel1 = (xLevel1.OrderBy(p => p.SeqNo)).ToList();
                 xLevel2 = (xLevel2.OrderBy(p => p.SeqNo)).ToList();
 
-                // Ch is never advanced, so each point is compared only with the first point's
-                // offset, not with its neighbour.
+                // Ch is advanced, so each point is compared with its neighbour's offset.
                 double Ch = xLevel1[0].OS;
                 for (int i = 1; i < xLevel1.Count; i++)
                 {
@@ -156,6 +155,7 @@ namespace DaldaDex
                     {
                         return false;
                     }
+                    Ch = xLevel1[i].OS;
                 }
 
                 Ch = xLevel2[0].OS;
@@ -165,6 +165,7 @@ namespace DaldaDex
                     {
                         return false;
                     }
+                    Ch = xLevel2[i].OS;
                 }
 
                 // Every segment of level 1 is paired with every segment of level 2; CalculateArea
