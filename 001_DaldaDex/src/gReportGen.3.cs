@@ -25,7 +25,10 @@ namespace DaldaDex
             try
             {
                 List<KXRepArea> RepAreas = new List<KXRepArea>();
-                CalAreas(xAreaId, out RepAreas, xTypes);
+                if (!CalAreas(xAreaId, out RepAreas, xTypes))
+                {
+                    return false;
+                }
                 string V1 = KXAreaDefns.GetById(xAreaId).Tb1;
 
                 ApplyDedToAreasOrLength(ref RepAreas);
@@ -240,7 +243,7 @@ namespace DaldaDex
                 double AreaAtCHFrom = xRepAreas[i - 1].mArea + xDiff * (xRepAreas[i].mArea - xRepAreas[i - 1].mArea) / (xRepAreas[i].mCH - xRepAreas[i - 1].mCH);
 
                 // Steps back one so the search for xCHTo starts at the section just before
-                // xCHFrom. The search for xCHTo uses >= here but > in the cut/fill version.
+                // xCHFrom. The search for xCHTo uses >= here, as in the cut/fill version.
                 i--;
                 for (; i < xRepAreas.Count; i++)
                 {
@@ -312,9 +315,9 @@ namespace DaldaDex
                 i--;
                 for (; i < xRepAreas.Count; i++)
                 {
-                    // Strict >, so when a section sits exactly at xCHTo, it becomes i-1 and the
-                    // one after it brackets.
-                    if (xRepAreas[i].mCH > xCHTo)
+                    // Uses >=, so when a section sits exactly at xCHTo, it becomes i and is
+                    // found and zeroed below.
+                    if (xRepAreas[i].mCH >= xCHTo)
                     {
                         break;
                     }
@@ -361,7 +364,10 @@ namespace DaldaDex
             try
             {
                 List<KXRepArea> RepAreas = new List<KXRepArea>();
-                CalLoopAreas(xV1, out RepAreas, xTypes);
+                if (!CalLoopAreas(xV1, out RepAreas, xTypes))
+                {
+                    return false;
+                }
                 ApplyDedToAreasOrLength(ref RepAreas);
                 RepAreas = RepAreas.OrderBy(p => p.mCH).ToList();
                 mRowNo = 0;
