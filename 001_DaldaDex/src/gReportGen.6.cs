@@ -195,9 +195,8 @@ namespace DaldaDex
             try
             {
                 List<KXRepArea> lstRepAreas = new List<KXRepArea>();
-                // This returns false for any failure, and its result is not checked here, so a
-                // failure leaves the list empty and the indexing below throws into the catch.
-                CalLength(xID3, out lstRepAreas, xTypes);
+                // This returns false for any failure, and the report is then not written.
+                if (!CalLength(xID3, out lstRepAreas, xTypes)) { return false; }
 
                 string columnName = KXLengthDefs.GetByID(xID3).Tb1;
                 ApplyDedToAreasOrLength(ref lstRepAreas);
