@@ -221,15 +221,18 @@ namespace DaldaDex
 
                 // CalSecAreas fills xRepAreas in report-chainage order. The sort at the next step
                 // then fixes the order that the volume intervals rely on.
-                CalSecAreas(xV1, xV2, ref xRepAreas, xTypes);
+                if (!CalSecAreas(xV1, xV2, ref xRepAreas, xTypes))
+                {
+                    return false;
+                }
 
                 ApplyDedToCutFillAreas(ref xRepAreas);
 
                 xRepAreas = xRepAreas.OrderBy(p => p.mCH).ToList();
                 mRowNo = 0;
                 double CutVol = 0, totcut = 0, totfill = 0, FillVol = 0, CutArea = 0, FillArea = 0, PrevCutArea = 0, PrevFillArea = 0;
-                // xRepAreas[0] throws when no areas were built, for example when CalSecAreas found
-                // no chainages. The catch below then returns false with the sheet already cleared.
+                // xRepAreas is not empty here, because CalSecAreas returns false when it finds no
+                // chainages. Any other exception is caught below and returns false with the sheet already cleared.
                 double xPrevCH = xRepAreas[0].mCH;
 
                 WS.Columns[0].Width = 200;
@@ -284,14 +287,14 @@ namespace DaldaDex
                     CutVol = Math.Round(((xPrevCH - xxPrev) * (CutArea + PrevCutArea)) / 2, 3);
                     FillVol = Math.Round(((xPrevCH - xxPrev) * (FillArea + PrevFillArea)) / 2, 3);
                     // The running totals are rounded to 4 places at each step. The displayed
-                    // totals are therefore sums of rounded volumes, not of the raw ones.
-                    totcut = Math.Round(totcut + CutVol, 4);
-                    totfill = Math.Round(totfill + FillVol, 4);
+                    // totals are therefore sums of rounded volumes, not of the raw ones. A span
+                    // ending at a zero mMF (a deducted range) adds nothing.
+                    totcut = Math.Round(totcut + CutVol * xRepAreas[p].mMF, 4);
+                    totfill = Math.Round(totfill + FillVol * xRepAreas[p].mMF, 4);
                     R[0].Value = Math.Round(xPrevCH, 3);
                     R[1].Value = Math.Round(CutArea, 3);
                     R[2].Value = Math.Round(FillArea, 3);
-                    // A zero mMF hides the average and volume columns for this row. The volumes
-                    // are still added to the totals above, so TotCut and TotFill keep growing.
+                    // A zero mMF hides the average and volume columns for this row.
                     if (xRepAreas[p].mMF == 0)
                     {
                         R[3].Value = "-";
