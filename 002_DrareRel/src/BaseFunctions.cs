@@ -13,7 +13,7 @@ namespace DrareRel
         {
             if (!File.Exists(xFileNameWithPath))
                 return null;
-            FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.ReadWrite);
+            FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.Read);
             try
             {
                 return (new BinaryFormatter()).Deserialize(MyFileStream);
@@ -32,16 +32,18 @@ namespace DrareRel
         {
             try
             {
+                XmlSerializer myFormatter = new XmlSerializer(xObject.GetType());
+                MemoryStream xBuffer = new MemoryStream();
+                myFormatter.Serialize(xBuffer, xObject);
                 if (File.Exists(xFileNameWithPath))
                     File.Delete(xFileNameWithPath);
                 FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.CreateNew, FileAccess.Write);
-                XmlSerializer myFormatter = new XmlSerializer(xObject.GetType());
-                myFormatter.Serialize(MyFileStream, xObject);
+                xBuffer.WriteTo(MyFileStream);
                 MyFileStream.Close();
             }
             catch (Exception e)
             {
-
+                throw;
             }
         }
         public static void xDeserializeAllData1(KXSettings xSettingsImpExp)
@@ -54,7 +56,7 @@ namespace DrareRel
 
                 if (!File.Exists(xFileNameWithPath))
                     return new List<double>();
-                FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.ReadWrite);
+                FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.Read);
                 try
                 {
                     return (new BinaryFormatter()).Deserialize(MyFileStream);
@@ -97,14 +99,16 @@ namespace DrareRel
             FileStream MyFileStream = new FileStream(xFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             try
             {
-                MyFileStream.SetLength(0);
                 XmlSerializer myFormatter = new XmlSerializer(xLst.GetType());
-                myFormatter.Serialize(MyFileStream, xLst);
+                MemoryStream xBuffer = new MemoryStream();
+                myFormatter.Serialize(xBuffer, xLst);
+                MyFileStream.SetLength(0);
+                xBuffer.WriteTo(MyFileStream);
                 return;
             }
             catch (Exception e)
             {
-                return;
+                throw;
             }
             finally
             {
@@ -120,7 +124,7 @@ namespace DrareRel
                 xLst = new List<T>();
                 return xLst;
             }
-            FileStream MyFileStream = new FileStream(xFileName, FileMode.Open, FileAccess.ReadWrite);
+            FileStream MyFileStream = new FileStream(xFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             try
             {
                 XmlSerializer myFormatter = new XmlSerializer(xLst.GetType());
