@@ -15,7 +15,7 @@ namespace DaldaDex
             {
                 var xKXCS = new gcKXCS();
                 if (!File.Exists(CSFileName)) { return xKXCS; }
-                var xFile = new FileStream(CSFileName, FileMode.Open, FileAccess.ReadWrite);
+                var xFile = new FileStream(CSFileName, FileMode.Open, FileAccess.Read);
                 try
                 {
                     IFormatter xFormatter = new BinaryFormatter();
@@ -36,7 +36,7 @@ namespace DaldaDex
         public static List<KXANParamRangeValue> xBinDeSerParamRange(string xFileNameWithPath)
         {
             if (!File.Exists(xFileNameWithPath)) { return new List<KXANParamRangeValue>(); }
-            var xFile = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.ReadWrite);
+            var xFile = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.Read);
             try
             {
                 return (List<KXANParamRangeValue>)new BinaryFormatter().Deserialize(xFile);
