@@ -51,6 +51,7 @@ namespace MiviTro.Generics
         {
             if (items == null)
             {
+                _items = new T[_defaultCapacity];
                 return;
             }
             _items = items;
@@ -410,7 +411,8 @@ namespace MiviTro.Generics
             int i = 0;
             foreach (T item in this)
             {
-                mSwapDictionary.Add(item, i);
+                if (item != null && !mSwapDictionary.ContainsKey(item))
+                    mSwapDictionary.Add(item, i);
                 i += 1;
             }
         }
