@@ -167,9 +167,8 @@ internal class ActionFillet : ActionGetSingleEntity
 			}
 			else if (curve1 is vdPolyline)
 			{
-				// A polyline first curve starts as an empty polyline that only takes on the
-				// curve's properties.
-				firstPolyline = new vdPolyline();
+				// A polyline first curve is filleted on a clone of the picked polyline.
+				firstPolyline = curve1.Clone(Document) as vdPolyline;
 				firstPolyline.MatchProperties(curve1, Document);
 			}
 			if (firstPolyline != null && firstPolyline.Fillet(radius, ref curve2, ptOn1, ptOn2, out arc))
@@ -418,6 +417,10 @@ internal class ActionOffset : ActionGetPoint
 			// The offset curves are recomputed only when the cursor changes side; otherwise the
 			// cached curves are redrawn.
 			curves = mOffsetFigure.getOffsetCurve(mOffsetDistance);
+		}
+		if (curves == null)
+		{
+			return;
 		}
 		this.Render.PushHighLightFilter(vdRender.HighLightFilter.On);
 		foreach (vdCurve curve in curves)
