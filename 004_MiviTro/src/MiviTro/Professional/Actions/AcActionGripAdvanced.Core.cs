@@ -51,16 +51,18 @@ namespace MiviTro.Professional.Actions
             // same grip set is found again rather than duplicated.
             string gripname = "VDGRIPSET_" + mLayout.Handle.ToStringValue() + (mViewPort != null ? "VIEWPORT" : "");
             gripset = mLayout.Document.Selections.FindName(gripname);
-            // Handlers are attached only when the selection is created here; a selection found by
-            // name is used as it is.
+            // Handlers are attached whether the selection is created here or found by name; the
+            // layout handlers are detached first so they are attached only once.
             if (gripset == null)
             {
                 gripset = mLayout.Document.Selections.Add(gripname);
-                gripset.OnAfterAddItem += new AfterAddItemEventHandler(mLayout.gripset_OnAfterAddItem);
-                gripset.OnUserChanged += new UserChangedEventHandler(mLayout.gripset_OnUserChanged);
-                gripset.OnAddItem += new AddItemEventHandler(gripset_OnAddItem);
-                gripset.OnRemoveItem += new RemoveItemEventHandler(gripset_OnRemoveItem);
             }
+            gripset.OnAfterAddItem -= new AfterAddItemEventHandler(mLayout.gripset_OnAfterAddItem);
+            gripset.OnUserChanged -= new UserChangedEventHandler(mLayout.gripset_OnUserChanged);
+            gripset.OnAfterAddItem += new AfterAddItemEventHandler(mLayout.gripset_OnAfterAddItem);
+            gripset.OnUserChanged += new UserChangedEventHandler(mLayout.gripset_OnUserChanged);
+            gripset.OnAddItem += new AddItemEventHandler(gripset_OnAddItem);
+            gripset.OnRemoveItem += new RemoveItemEventHandler(gripset_OnRemoveItem);
 
             return gripset;
         }
