@@ -88,6 +88,10 @@ namespace MiviTro.Professional.Dialogs
                 }
             }
 
+            // Ends drawing that was started here so the overlay is finished and shown.
+            if (!wasStart && render.Started)
+                render.EndDraw();
+
             // Puts the render back in its earlier screen mode even when no handler ran.
             render.SetScreenMode(res);
         }
