@@ -125,9 +125,9 @@ namespace MiviTro.Professional.Dialogs
             string linewCaption = "";
             if (d >= 0)
             {
-                // Unlike the list entries, this caption is not divided by 100, so the original
-                // shows the raw hundredths value followed by " mm".
-                linewCaption = d.ToString() + " mm";
+                // Like the list entries, the hundredths value is divided by 100 and shown in mm.
+                d /= 100;
+                linewCaption = d.ToString("0.00") + MiviTro.Serialize.GlobalizedDictionary.Dictionary[" mm"];
             }
             else
             {
