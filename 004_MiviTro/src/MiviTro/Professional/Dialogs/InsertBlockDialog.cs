@@ -125,8 +125,8 @@ namespace MiviTro.Professional.Dialogs
             }		    
 		    blockwid = imgblock.Width;
 		    blockhei = imgblock.Height;
-		    // LoadValues runs before LoadDialog, so LoadDialog then forces checkInsPT back to
-		    // checked for non-xref blocks. This overrides any insertion point that was passed in.
+		    // LoadValues runs before LoadDialog, and LoadDialog keeps checkInsPT in line with any
+		    // insertion point that was passed in.
 		    LoadValues();
 	    }
 
@@ -184,9 +184,9 @@ namespace MiviTro.Professional.Dialogs
 		    {
 			    this.checkRotation.Checked = false;
 			    double angle = (double)rotationAngle;
-                // The angle is shown with the length formatter, but on OK it is read back with the
-                // document's angle converter.
-                this.textBox4.Text = MiviTro.Geometry.LUnits.DefaultTypeConverter.FormatLength(angle);
+                // The angle is shown with the same angle converter that reads it back on OK.
+                MiviTro.Geometry.AUnits aunits = (mDocument != null) ? mDocument.aunits : MiviTro.Geometry.AUnits.DefaultTypeConverter;
+                this.textBox4.Text = aunits.FormatAngle(angle);
 		    }
 		    else
 			    this.checkRotation.Checked = true;
@@ -199,7 +199,7 @@ namespace MiviTro.Professional.Dialogs
 		    {
 			    Fill_ExistingBlockList();
 			    this.chkSelect.Checked = false;
-			    this.checkInsPT.Checked = true;
+			    this.checkInsPT.Checked = !(insertionPoint is double[]);
 		    }
 		    else
 		    {
