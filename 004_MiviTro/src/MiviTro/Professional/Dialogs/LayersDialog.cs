@@ -1616,7 +1616,8 @@ namespace MiviTro.Professional.Dialogs
 									// A clone is edited so that the layer keeps its colour until
 									// the marked rows are assigned.
 									vdColor newcolor = pLayer.PenColor.Clone() as vdColor;
-									MiviTro.Professional.Dialogs.VdrawDialogs.ShowDialog(new frmColor(newcolor), mDocument, this);
+									if (MiviTro.Professional.Dialogs.VdrawDialogs.ShowDialog(new frmColor(newcolor), mDocument, this) != DialogResult.OK)
+										break;
 									foreach (ListViewItem r in lstLayers.Items)
 										if (r.ToolTipText.Equals("ON"))
 										{
@@ -1649,7 +1650,10 @@ namespace MiviTro.Professional.Dialogs
 								{
 									// The value chosen in the dialog is applied to every marked
 									// row.
-									VdConstLineWeight newLineWeight = GetLineWeightDialog.Show(mDocument, this, pLayer.LineWeight, false).finalSelected;
+									var formLw = GetLineWeightDialog.Show(mDocument, this, pLayer.LineWeight, false);
+									if (formLw.DialogResult != DialogResult.OK)
+										break;
+									VdConstLineWeight newLineWeight = formLw.finalSelected;
 									foreach (ListViewItem r in lstLayers.Items)
 										if (r.ToolTipText.Equals("ON"))
 										{
@@ -1805,8 +1809,7 @@ namespace MiviTro.Professional.Dialogs
 			bool found = false;
 			try
 			{
-				// The name is escaped, not the pattern, before matching.
-				layerName = System.Text.RegularExpressions.Regex.Escape(layerName);
+				// The name is matched as it is; only the pattern carries regular expression syntax.
 				found = System.Text.RegularExpressions.Regex.IsMatch(layerName, filter, System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 			}
 			catch
