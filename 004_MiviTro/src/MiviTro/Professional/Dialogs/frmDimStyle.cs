@@ -377,6 +377,7 @@ public class frmDimStyle : System.Windows.Forms.Form
 			return;
 		}
 
+		mDocument.OnAfterModifyObject -= mDocument_OnAfterModifyObject;
 		mDocument.UndoHistory.PushEnable(true);
 		// Closes the undo group opened in Load. This has to run before Undo so that the single
 		// undo step rolls back every style change made while the dialog was open.
