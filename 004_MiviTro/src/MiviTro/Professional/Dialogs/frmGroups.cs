@@ -151,7 +151,12 @@ namespace MiviTro.Professional.Dialogs
 					mg.Deleted = false;
 					mg.Description = this.textDescription.Text;
 					mg.Selectable = this.checkSelectable.Checked;
+					// The revived group goes on to the entity pick, as a new group does.
+					this.mSelectedGroup = mg;
+					this.DialogResult = DialogResult.Ignore;
+					this.Close();
 					RefreshList();
+					return;
 				}
 				else
 				{
@@ -160,8 +165,8 @@ namespace MiviTro.Professional.Dialogs
 				}
 			}
 
-			// Reached both for a brand-new name and after reviving a deleted group of the same
-			// name, so the revive path also goes on to add a second group with that name.
+			// Reached only for a brand-new name; the revive path returns above, so no second
+			// group with that name is added.
 			System.String description = this.textDescription.Text;
 			System.Boolean selectable = this.checkSelectable.Checked;
 
@@ -222,14 +227,14 @@ namespace MiviTro.Professional.Dialogs
 			if (mg != null)
 			{//A member exist.Have i deleted  it??
 				// Renaming onto a deleted group's name swaps them: the edited group is marked
-				// Deleted and the old one revived, and the new properties go to the group that is
-				// now hidden.
+				// Deleted and the old one revived, and the new properties go to the revived
+				// group.
 				if (mg.Deleted)
 				{
 					g.Deleted = true;
 					mg.Deleted = false;
-					g.Description = this.textDescription.Text;
-					g.Selectable = this.checkSelectable.Checked;
+					mg.Description = this.textDescription.Text;
+					mg.Selectable = this.checkSelectable.Checked;
 					RefreshList();
 				}
 				else
@@ -241,7 +246,15 @@ namespace MiviTro.Professional.Dialogs
 			else
 			{
 				//old not deleted we have to change
-				g.Name = this.textName.Text;
+				try
+				{
+					g.Name = this.textName.Text;
+				}
+				catch
+				{
+                    MessageBox.Show("Invalid group name.");
+					return;
+				}
 				g.Description = this.textDescription.Text;
 				g.Selectable = this.checkSelectable.Checked;
 				RefreshList();
@@ -431,9 +444,10 @@ namespace MiviTro.Professional.Dialogs
 							this.listGroups.RedrawItems(0, this.listGroups.Items.Count - 1, false);
 
 							// Setting the check box raises checkSelectable_CheckedChanged, which
-							// writes the value to whichever row is selected, not necessarily the
-							// row that was clicked.
-							this.checkSelectable.Checked = g.Selectable;
+							// writes the value to whichever row is selected, so it is only set
+							// when the clicked row is the selected one.
+							if (item.Selected)
+								this.checkSelectable.Checked = g.Selectable;
 						}
 						return;
 					}
