@@ -895,7 +895,10 @@ namespace MiviTro.Professional.Dialogs
                     }
                 }
             }
-            this.lstElements.RedrawItems(0, this.lstElements.Items.Count - 1, false);
+            if (this.lstElements.Items.Count > 0)
+            {
+                this.lstElements.RedrawItems(0, this.lstElements.Items.Count - 1, false);
+            }
         }
 		/// <summary>
 		/// Shows an element in the editor, or with null clears and disables the element controls.
