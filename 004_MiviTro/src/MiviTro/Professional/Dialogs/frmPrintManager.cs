@@ -561,8 +561,8 @@ namespace MiviTro.Professional.Dialogs
 				// In inch mode the drawing units box shows the denominator times 25.4, the same
 				// conversion InchesTommSingle applies in PrinterToForm.
 				this.textDunits.Text=LUnits.DefaultTypeConverter.FormatDecimalPrecision(mprinter.PrintScale.Denumerator*25.4, 6, LUnits.LZeroSuppression.DecimalTrailing);
-				this.textPaperW.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width/100);
-				this.textBoxPaperH.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height/100);
+				this.textPaperW.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width/100.0);
+				this.textBoxPaperH.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height/100.0);
 			}
 			FormToPrinter();
 			PrintPreview();
@@ -777,8 +777,8 @@ namespace MiviTro.Professional.Dialogs
 			}
 			else
 			{
-				textPaperW.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width/100);
-				textBoxPaperH.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height/100);
+				textPaperW.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width/100.0);
+				textBoxPaperH.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height/100.0);
 			}
 		}
 		private void comboPapers_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1128,14 +1128,14 @@ namespace MiviTro.Professional.Dialogs
 			{
 				this.labScale.Text = MiviTro.Serialize.GlobalizedDictionary.Dictionary["inches"];
 				this.labelPapers.Text= MiviTro.Serialize.GlobalizedDictionary.Dictionary["inches"];
-				this.textMarTop.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top/100);
-				this.textMarBottom.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom/100);
-				this.textMarLeft.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left/100);
-				this.textMarRight.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right/100);
+				this.textMarTop.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top/100.0);
+				this.textMarBottom.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom/100.0);
+				this.textMarLeft.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left/100.0);
+				this.textMarRight.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right/100.0);
 				this.textPunits.Text = LUnits.DefaultTypeConverter.FormatDecimalPrecision(mprinter.PrintScale.Numerator, 6, LUnits.LZeroSuppression.DecimalTrailing);
 				this.textDunits.Text =this.InchesTommSingle(LUnits.DefaultTypeConverter.FormatDecimalPrecision(mprinter.PrintScale.Denumerator, 6, LUnits.LZeroSuppression.DecimalTrailing));
-				this.textPaperW.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width/100);
-				this.textBoxPaperH.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height/100);
+				this.textPaperW.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width/100.0);
+				this.textBoxPaperH.Text=LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height/100.0);
 				this.radioinches.Checked =true;
 			}
 			// Change events are re-enabled before the remaining controls are set; those handlers
@@ -1209,7 +1209,7 @@ namespace MiviTro.Professional.Dialogs
 				if (mplot==Plot.inches)
 				{
 					if (widthMM>mFormMaximumPaperSize.Width) 
-						this.textPaperW.Text=( mFormMaximumPaperSize.Width/100).ToString();
+						this.textPaperW.Text=( mFormMaximumPaperSize.Width/100.0).ToString();
 				}
 				else
 				{
@@ -1239,7 +1239,7 @@ namespace MiviTro.Professional.Dialogs
 				if (mplot==Plot.inches)
 				{
 					if (heightMM>mFormMaximumPaperSize.Height) 
-						this.textBoxPaperH.Text=( mFormMaximumPaperSize.Height/100).ToString();
+						this.textBoxPaperH.Text=( mFormMaximumPaperSize.Height/100.0).ToString();
 				}
 				else
 				{
