@@ -238,7 +238,7 @@ namespace MiviTro.Professional.Dialogs
 
 		private void lstResults_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
 		{
-			if ( !(e.Item.Tag is vdFigure) )
+			if ( !(e.Item.Tag is LstItem) )
 				return; // ignore
 
 			Rectangle rect = new Rectangle(e.Bounds.Left, e.Bounds.Top , e.Bounds.Width, e.Bounds.Height);
