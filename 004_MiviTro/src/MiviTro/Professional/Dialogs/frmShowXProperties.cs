@@ -408,11 +408,11 @@ namespace MiviTro.Professional.Dialogs
                             typ = "REAL";
                             break;
                         case VdConstXPropType.XD_DIST:
-                            val = luc.FormatLength((double)prop.PropValue);
+                            val = luc.FormatLength(Convert.ToDouble(prop.PropValue));
                             typ = "DIST";
                             break;
                         case VdConstXPropType.XD_SCALE:
-                            val = luc.FormatLength((double)prop.PropValue);
+                            val = luc.FormatLength(Convert.ToDouble(prop.PropValue));
                             typ = "SCALE";
                             break;
                         case VdConstXPropType.XD_INT:
