@@ -461,7 +461,7 @@ namespace MiviTro.Professional.Dialogs
 
             if (str == GlobalizedDictionary.Dictionary["*Current*"])
             {
-                matrix = mDocument.Model.World2ViewMatrix;
+                return mDocument.Model.World2ViewMatrix;
             }
             else
                 if (str == GlobalizedDictionary.Dictionary["*User*"])
