@@ -301,6 +301,7 @@ namespace MiviTro.Professional.Dialogs
 			render.graphics=null;
 			render.MemoryBitmap=null;
 			e.Graphics.DrawImageUnscaled(bmp,e.Bounds.Location);
+			bmp.Dispose();
 
 		}
 
