@@ -232,15 +232,15 @@ namespace MiviTro.Professional.PropertyList
             document.Prompt(null);
             if (p1 == null)
                 return value;
-            // The origin is moved into user coordinates so it can serve as the reference for the
-            // second pick.
-            p1 = document.World2UserMatrix.Transform(p1);
+            // The origin is already in user coordinates, so it serves directly as the reference for
+            // the second pick.
             document.Prompt("Target position:");
             gPoint p2 = document.ActionUtility.getUserRefPoint(p1) as gPoint;
             document.Prompt(null);
             if (p2 == null)
                 return value;
-            // The target is moved back to world coordinates before the vector is built.
+            // Both points are moved back to world coordinates before the vector is built.
+            p1 = document.User2WorldMatrix.Transform(p1);
             p2 = document.User2WorldMatrix.Transform(p2);
             return new Vector(p1, p2);
         }
