@@ -1216,7 +1216,8 @@ namespace MiviTro.Professional.vdCollections
             mList.RemoveAll();
             foreach (vdBlock item in notmoveditems)
             {
-                InternalAddItem(item, false);
+                DictAdd(item);
+                mList.AddItem(item);
             }
         }
     }
