@@ -1378,7 +1378,10 @@ PermissionSet(SecurityAction.Assert, Name="FullTrust")]
                     ico.Dispose();
                 }
                 else
-                    returnimage = Image.FromStream(data);
+                {
+                    using (Image tmp = Image.FromStream(data))
+                        returnimage = new Bitmap(tmp);
+                }
                 data.Dispose();
                 
             }
