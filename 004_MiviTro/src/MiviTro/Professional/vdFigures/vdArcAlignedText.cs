@@ -790,6 +790,8 @@ namespace MiviTro.Professional.vdFigures
                 return null;
             // CalculateTexts works in object coordinates, so each letter is moved into world space
             // here. Style must not be null, since CalculateTexts reads it directly.
+            if (Style == null)
+                return null;
             vdEntities entities = this.CalculateTexts(true);
             foreach (vdFigure fig in entities)
                 fig.Transformby(ECSMatrix);
@@ -1089,29 +1091,30 @@ namespace MiviTro.Professional.vdFigures
         }
         private char getChar(int i)
         {
-            // This maps a loop index to a character of TextString. When not clockwise, Center
-            // walks the string backwards because its angle decreases from the far end. When
-            // clockwise, the roles swap: Center reads forward and the other orientations read
+            // This maps a loop index to a character of the display string. When not clockwise,
+            // Right walks the string backwards because its angle increases from the start. When
+            // clockwise, the roles swap: Right reads forward and the other orientations read
             // backwards.
+            string s = GetDisplayString();
             if (!IsClockWise)
             {
-                if (Orientation == OrientationEnum.Center)
-                    return TextString[TextString.Length - 1 - i];
+                if (Orientation == OrientationEnum.Right)
+                    return s[s.Length - 1 - i];
                 else
-                    return TextString[i];
+                    return s[i];
             }
             else
             {
-                if (Orientation == OrientationEnum.Center)
-                    return TextString[i];
+                if (Orientation == OrientationEnum.Right)
+                    return s[i];
                 else
-                    return TextString[TextString.Length - 1 - i];
+                    return s[s.Length - 1 - i];
             }
         }
         private double GetHalfCharLength(int i)
         {
             if (i < 0) return 0.0;
-            if (i > TextString.Length - 1) return 0.0;
+            if (i > GetDisplayString().Length - 1) return 0.0;
             // The character goes through getChar, so the index follows the same reversed or
             // forward order that the letter loop uses.
             string s = getChar(i).ToString();
@@ -1138,7 +1141,7 @@ namespace MiviTro.Professional.vdFigures
             // Total text width: the base text box of the string with spaces removed, scaled from
             // font units by Height / Ascent and stretched by WidthFactor. Spaces add no width here
             // even though they still take a slot in the letter loop below.
-            double totallen = Style.GrTextStyle.GetBaseTextBox(TextString.Replace(" ", ""), new grTextStyleExtra()).Width * ((Height / Style.GrTextStyle.Ascent)) * WidthFactor;
+            double totallen = Style.GrTextStyle.GetBaseTextBox(str.Replace(" ", ""), new grTextStyleExtra()).Width * ((Height / Style.GrTextStyle.Ascent)) * WidthFactor;
 
             double charspace = 0.0;
             double spacefromLeft = 0.0;
@@ -1174,7 +1177,7 @@ namespace MiviTro.Professional.vdFigures
                     break;
                 case OrientationEnum.Center:
                     halfcharlen = GetHalfCharLength(0);
-                    lasthalfcharlength = GetHalfCharLength(TextString.Length - 1);
+                    lasthalfcharlength = GetHalfCharLength(count - 1);
                     spacefromRight = mRightOffset / mRadius;
                     spacefromLeft = mLeftOffset / mRadius;
                     totalstart = StartAngle + spacefromRight;
@@ -1198,7 +1201,7 @@ namespace MiviTro.Professional.vdFigures
 
                 default:
                     halfcharlen = GetHalfCharLength(0);
-                    lasthalfcharlength = GetHalfCharLength(TextString.Length - 1);
+                    lasthalfcharlength = GetHalfCharLength(count - 1);
                     // FitToArc pulls both ends in by half the first and last character widths, so
                     // the outer letters, which are centred on their angles, stay inside the
                     // offsets.
@@ -1434,11 +1437,11 @@ namespace MiviTro.Professional.vdFigures
             base.Serialize(serializer);
             serializer.Serialize(mTextString, "TextString");
             serializer.Serialize(mStyle, "Style");
-            serializer.Serialize((object)Height, "Height");
+            serializer.Serialize((object)mHeight, "Height");
             // Values equal to their defaults are not written. DeSerialize leaves the matching
             // fields at their initialized values.
-            if (WidthFactor != 0.0)
-                serializer.Serialize((object)WidthFactor, "WidthFactor");
+            if (mWidthFactor != 0.0)
+                serializer.Serialize((object)mWidthFactor, "WidthFactor");
             if (Thickness != 0.0)
                 serializer.Serialize((object)mThickness, "Thickness");
             if (!ExtrusionVector.Is001())
@@ -1556,9 +1559,9 @@ namespace MiviTro.Professional.vdFigures
             get { return mReferenceObj; }
             set
             {
-                // Only an arc is accepted, so null is rejected too. Clearing the reference, as the
-                // Deleted handler does, therefore leaves it unchanged.
-                if (!(value is vdArc))
+                // Only an arc or null is accepted. Null clears the reference, as the Deleted
+                // handler does.
+                if (value != null && !(value is vdArc))
                     return;
                 Disconnect();
                 AddHistory("ReferenceObj", value);
@@ -1604,9 +1607,9 @@ namespace MiviTro.Professional.vdFigures
             vdArc arc = sender as vdArc;
             if (arc == null)
                 return;
-            // When the arc's radius, centre or extrusion changes, the geometry is copied from the
-            // arc. Angle-only changes are not followed.
-            if (propertyname == "Radius" || propertyname == "Center" || propertyname == "ExtrusionVector")
+            // When the arc's radius, centre, angles or extrusion change, the geometry is copied
+            // from the arc.
+            if (propertyname == "Radius" || propertyname == "Center" || propertyname == "ExtrusionVector" || propertyname == "StartAngle" || propertyname == "EndAngle")
             {
                 if (arc != null)
                 {
