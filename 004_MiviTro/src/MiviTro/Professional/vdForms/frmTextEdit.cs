@@ -57,8 +57,9 @@ namespace MiviTro.Professional.vdForms
             // typed text.
             mEditor.SelectionColor = Color.Red;
             // Replaces the selection's styles with underline only, dropping bold or italic. This
-            // can fail when the selection mixes fonts.
-            mEditor.SelectionFont = new Font(mEditor.SelectionFont, FontStyle.Underline);
+            // is skipped when the selection mixes fonts.
+            if (mEditor.SelectionFont != null)
+                mEditor.SelectionFont = new Font(mEditor.SelectionFont, FontStyle.Underline);
             // Focus goes back to the editor so the selection stays active for typing.
             mEditor.Focus(); 
         }
