@@ -342,17 +342,20 @@ namespace MiviTro.Professional.vdObjects
                 // Parsed with the library's number format rather than the current culture.
                 mLineWeight = double.Parse(substr[6], MiviTro.Serialize.Activator.GetNumberFormat());
             }
+            // A description holding commas spans several fields; the last two fields are always
+            // fill style and line type.
+            int extra = Math.Max(0, substr.Length - 10);
             if (substr.Length > 7)
             {
-                mDescription = substr[7];
+                mDescription = string.Join(",", substr, 7, extra + 1);
             }
             if (substr.Length > 8)
             {
-                mFillStyle = (PSFillStyleFlag)int.Parse(substr[8]);
+                mFillStyle = (PSFillStyleFlag)int.Parse(substr[8 + extra]);
             }
             if (substr.Length > 9)
             {
-                mLineType = (PSLineTypeFlag)int.Parse(substr[9]);
+                mLineType = (PSLineTypeFlag)int.Parse(substr[9 + extra]);
             }
 
         }
