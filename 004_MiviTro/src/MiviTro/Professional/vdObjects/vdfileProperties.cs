@@ -605,7 +605,7 @@ namespace MiviTro.Professional.vdObjects
         internal bool IsCommandAllowed(string command)
         {
             if ((FilePermissions & FilePermissionsEnum.Edit) == FilePermissionsEnum.Edit)
-                return false;
+                return true;
 
             // Command names are compared exactly and case-sensitively, so "cmdDistance" and
             // "CmdArea" must match this casing.
@@ -797,7 +797,10 @@ namespace MiviTro.Professional.vdObjects
 			
 			MemoryStream ms = new MemoryStream(bytes);
             if (bytes.Length != 0)
-                image = System.Drawing.Image.FromStream(ms,true /*imgCode*/ , true/* config*/ );
+            {
+                using (Image tmp = System.Drawing.Image.FromStream(ms,true /*imgCode*/ , true/* config*/ ))
+                    image = new Bitmap(tmp);
+            }
 			ms.Close();
 			ms.Dispose();
             return image;
@@ -1011,9 +1014,10 @@ namespace MiviTro.Professional.vdObjects
 			mModifiedTime = time.ToFileTime();
 			// Editing time grows by the span between the open time and now, in 100-nanosecond
 			// ticks. For example, a document opened ten minutes before saving adds 6,000,000,000
-			// ticks. mOpenTime is set by Reset and by every DeSerialize call, and this method does
-			// not move it forward.
+			// ticks. mOpenTime is set by Reset, by every DeSerialize call and by this method after
+			// each save.
 			mTotalEditingTime += time.Ticks - DateTime.FromFileTimeUtc(mOpenTime).Ticks;
+			mOpenTime = mModifiedTime;
 		}
 
 		public void Serialize(Serializer serializer)
