@@ -871,6 +871,8 @@ namespace MiviTro.Professional.vdPrimaries
             foreach (vdBaseObject obj in refblocks)
             {
                 vdInsert insert = obj as vdInsert;
+                if (insert == null)
+                    continue;
                 foreach (vdFigure fig in Entities)
                 {
                     if (fig is vdAttribDef)
@@ -880,6 +882,8 @@ namespace MiviTro.Professional.vdPrimaries
                         // is reset to the definition's properties and moved by the insert's
                         // matrix.
                         vdAttrib attrib = insert.Attributes.FindTagName(attdef.TagString);
+                        if (attrib == null)
+                            continue;
 
                         attrib.MatchProperties(attdef, null);
 
