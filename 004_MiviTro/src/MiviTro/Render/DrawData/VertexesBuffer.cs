@@ -33,6 +33,10 @@ namespace MiviTro.Render.DrawData
         {
             // Positions, normals and texcoords take three slots per vertex and colors take four,
             // so vertex 10 writes doubles 30..32 and color bytes 40..43.
+            if (items >= EdgeFlags.Length)
+            {
+                ForceDraw();
+            }
             uint index = items * 3;
             Vertexes[index + 0] = x;
             Vertexes[index + 1] = y;
@@ -56,8 +60,7 @@ namespace MiviTro.Render.DrawData
             Colors[index + 3] = a;
 
 
-            // There is no capacity check; adding past MaxVertexes without a DrawItem in between
-            // overruns the arrays.
+            // A full buffer is flushed at the start of AddVertex, so the arrays are never overrun.
             EdgeFlags[items] = edgeflag;
 
 
@@ -73,9 +76,8 @@ namespace MiviTro.Render.DrawData
         public void DrawItem()
         {
             
-            // Only an exact match resets the count, so callers must call DrawItem after every
-            // vertex or primitive to keep items from stepping past the limit.
-            if (items == MaxVertexes)
+            // Reaching or passing the limit resets the count.
+            if (items >= MaxVertexes || items >= EdgeFlags.Length)
             {
                 ForceDraw();
             }
