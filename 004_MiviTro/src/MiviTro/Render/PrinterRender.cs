@@ -128,6 +128,7 @@ namespace MiviTro.Render
     static void PureDraw(vdDocument document, vdPrint printer, RenderFormats.RenderFormat render,
                         Box PrintableAreaBox)
     {
+        int oldsize = render.GlobalProperties.MaxBmpMemorySize;
         try
         {
             // Output goes through a bitmap when the render is not 2D wireframe, when API printing
@@ -141,7 +142,6 @@ namespace MiviTro.Render
                 wp = (int)(PrintableAreaBox.Width / render.PixelSize);
                 hp = (int)(PrintableAreaBox.Height / render.PixelSize);
 
-                int oldsize = render.GlobalProperties.MaxBmpMemorySize;
                 int MaxBitmapMemory = render.GlobalProperties.MaxBmpMemorySize;
                 // Budgets of 65535 bytes or less are treated as unset and replaced by 64 MiB. Any
                 // budget is then capped at 256 MiB.
@@ -222,6 +222,8 @@ namespace MiviTro.Render
         }
         catch
         {
+            render.GlobalProperties.MaxBmpMemorySize = oldsize;
+            throw;
         }
     }
 
@@ -507,7 +509,17 @@ namespace MiviTro.Render
             render.Palette.SetBkColorFixForground(render.BackGroundColor);
             render.PushPenstyle(render.Palette.Forground, 0.0, null);
             render.PenStyleChanged(null);
-            PureDraw(document, printer, render, PrintableAreaBox);
+            try
+            {
+                PureDraw(document, printer, render, PrintableAreaBox);
+            }
+            catch
+            {
+                // A failed page still gives back the line weight setting and undo recording.
+                render.GlobalProperties.LineWeightDisplay = lweightOld;
+                document.UndoHistory.PopEnable();
+                throw;
+            }
 
             render.PopPenstyle();
             render.PopClipPerigram();
@@ -525,16 +537,16 @@ namespace MiviTro.Render
         }
         finally
         {
-            // EndDraw, the after-draw event and the line weight restore run only after the last
-            // page, or when pages are not counted (CurrentPage is -1). Multi-page output therefore
-            // finishes only once.
+            // EndDraw and the after-draw event run only after the last page, or when pages are
+            // not counted (CurrentPage is -1). Multi-page output therefore finishes only once.
+            // The line weight setting is restored after every page.
             if (render.CurrentPage == -1 ||
                 render.CurrentPage == render.NumPages - 1)
             {
                 document.RaiseOnDrawAfter(render);
-                render.GlobalProperties.LineWeightDisplay = lweightOld;
                 render.EndDraw();
             }
+            render.GlobalProperties.LineWeightDisplay = lweightOld;
             document.UndoHistory.PopEnable();
         }
     }
