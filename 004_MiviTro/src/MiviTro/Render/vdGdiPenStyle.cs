@@ -1094,6 +1094,7 @@ namespace MiviTro.Render
 						mGradientAngle == o.mGradientAngle
 						&& mExtra.Equals(o.mExtra)
 						&& mIndexId == o.mIndexId
+						&& mByBlockType == o.mByBlockType
 						
 						)
 					{
