@@ -126,11 +126,13 @@ namespace MiviTro.Serialize
 								}
 								default:
 								{
-									// OwnFixed: a handler-supplied Guid is applied recursively,
-									// which can raise the event again if it conflicts too.
-									if(!m_args.ObjectGuid.Equals(guid))
+									// OwnFixed: a handler-supplied Guid replaces the stored one
+									// when no other object already holds it.
+									Guid own=m_args.ObjectGuid;
+									if(!own.Equals(guid) && !own.Equals(Guid.Empty) && !mHandleTableGuid_Key.ContainsKey(own))
 									{
-										return this.SetObjectGuid(obj, m_args.ObjectGuid);
+										this.InternalReplaceGuid(obj, own);
+										return own;
 									}
 									else return ex_id;
 								}
@@ -251,6 +253,7 @@ namespace MiviTro.Serialize
 				else
 				{
 					this.mHandleTableGuid_Value[obj]=newguid;
+					this.mHandleTableGuid_Key.Remove(ex_id);
 					this.mHandleTableGuid_Key.Add(newguid,obj);					
 				}
 			}
