@@ -236,10 +236,10 @@ namespace vdIFC
         /// </summary>
         public void RemoveAll()
         {
-            // Clears the table only. Removed storeys keep their owner and mActive is not reset,
-            // although the Active getter rejects it on the next read once its owner no longer
-            // matches.
+            // Clears the table and forgets the active storey, so the next read of Active chooses
+            // or adds one again. Removed storeys keep their owner.
             mitems.Clear();
+            mActive = null;
         }
 	}
 
@@ -452,6 +452,7 @@ namespace vdIFC
         public void RemoveAll()
         {
             mitems.Clear();
+            mActive = null;
         }
         
 
