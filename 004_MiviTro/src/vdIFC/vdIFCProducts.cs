@@ -64,7 +64,12 @@ namespace vdIFC
             if (base.DeSerialize(deserializer, fieldname, value))
                 return true;
             if (mitems.DeSerialize(deserializer, fieldname, value))
+            {
+                vdIFCProduct itm = value as vdIFCProduct;
+                if (itm != null)
+                    mdictionary[itm.Id] = itm;
                 return true;
+            }
             return false;
         }
 
@@ -75,7 +80,12 @@ namespace vdIFC
             res.mitems = new vdArray<vdIFCProduct>();
             
             foreach (vdIFCProduct obj in this.mitems)
-                res.mitems.AddItem(obj.Clone(Document) as vdIFCProduct);
+            {
+                vdIFCProduct cl = obj.Clone(Document) as vdIFCProduct;
+                res.mitems.AddItem(cl);
+                if (cl != null)
+                    res.mdictionary[cl.Id] = cl;
+            }
             return res;
         }
 
@@ -191,7 +201,7 @@ namespace vdIFC
                 item.InternalSetOwner(obj);
             }
             // After clearing ownership in the loop above, detaching removes every item. The Id
-            // dictionary is left as it is.
+            // dictionary is cleared with it.
             if (owner == null)
             {
                 foreach (vdIFCProduct item in this.mitems)
@@ -200,6 +210,7 @@ namespace vdIFC
                         continue;
                     item.InternalSetOwner(null);
                 }
+                mdictionary.Clear();
                 mitems.RemoveAll();
             }
         }
@@ -342,9 +353,8 @@ namespace vdIFC
 
         void IvdClearEraseItems.ClearEraseItems()
         {
-            // Surviving items are collected first and added back through Add, which rebuilds the
-            // dictionary but also sets the owner again and records another Deleted history entry
-            // for each one.
+            // Surviving items are collected first and added back through PureAdd, rebuilding the
+            // dictionary without setting the owner again or recording history.
             vdArray<vdIFCProduct> tmparr = new vdArray<vdIFCProduct>();
             for (int i = 0; i < Count; i++)
             {
@@ -362,7 +372,8 @@ namespace vdIFC
             mdictionary.Clear();
             mitems.RemoveAll();
             foreach (vdIFCProduct obj in tmparr)
-                this.Add(obj);
+                if (PureAdd(obj))
+                    mdictionary.Add(obj.Id, obj);
         }
 
         #endregion
