@@ -109,8 +109,8 @@ namespace vdLineWeightComboBox
         {
             int pos = e.X;
             int index = MainlistBox.SelectedIndex;
-            // Only the upper bound is checked; the index is used as the list's SelectedIndex.
-            if (index > MainlistBox.Items.Count - 1)
+            // Both bounds are checked; the index is used as the list's SelectedIndex.
+            if (index < 0 || index > MainlistBox.Items.Count - 1)
                 return;
 
             VdConstLineWeight LSelLineWeight = (VdConstLineWeight)MainlistBox.Items[index];
