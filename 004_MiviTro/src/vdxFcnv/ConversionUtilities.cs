@@ -524,8 +524,8 @@ namespace vdxFcnv
                 string s = "";
                 bool success = false;
 
-                // Undo and the actions stack are suspended during the import. They are never
-                // popped in this method, so every call leaves one extra push on each stack.
+                // Undo and the actions stack are suspended during the import and restored
+                // afterwards.
                 document.UndoHistory.PushEnable(false);
                 document.FreezeActionsStack.Push(true);
 
@@ -543,6 +543,7 @@ namespace vdxFcnv
                         data.AddItem(System.Text.Encoding.ASCII.GetBytes(line));
                     }
                     while (line != null);
+                    fIn.Close();
 
                     byte[] buffer = AcisDataToProxyRecords(data);
 
@@ -564,6 +565,8 @@ namespace vdxFcnv
                 {
                     s = e1.Message;
                 }
+                document.FreezeActionsStack.Pop();
+                document.UndoHistory.PopEnable();
                 if (!success)
                 {
                     document.RaiseGenericError(String.Format("Error Open {0} ", fileName), s);
@@ -1385,9 +1388,10 @@ namespace vdxFcnv
             vdXProperties dic = new vdXProperties();
             //parce file           
             vdXProperties item = null;
+            TextReader reader = null;
             try
             {
-                TextReader reader = new StreamReader(filename);
+                reader = new StreamReader(filename);
                 string line = reader.ReadLine();
                 while (line != null)
                 {
@@ -1474,6 +1478,11 @@ namespace vdxFcnv
             }
             catch
             {
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
             return dic;
         }
