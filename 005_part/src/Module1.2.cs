@@ -1193,7 +1193,7 @@ internal sealed partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsRawTrueColor(uint* pRGBM)
 	{
-		return GetColorMethod(pRGBM) == OdCmEntityColor.ColorMethod.kByACI;
+		return GetColorMethod(pRGBM) == OdCmEntityColor.ColorMethod.kByColor;
 	}
 
 	internal static unsafe short GetColorIndexFromRaw(uint* pRGBM)
@@ -1214,7 +1214,7 @@ internal sealed partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsTransparencyByAlpha2(OdCmTransparency* transparency)
 	{
-		return GetTransparencyMethod(transparency) == OdCmTransparency.transparencyMethod.kByBlock;
+		return GetTransparencyMethod(transparency) == OdCmTransparency.transparencyMethod.kByAlpha;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
