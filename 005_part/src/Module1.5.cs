@@ -91,9 +91,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe DoubleArray2* MoveAssignStorage(DoubleArray2* target, DoubleArray2* source)
     {
+        FreeDoubleBuffer(GetDoubleBuffer(target));
         *(long*)target = *(long*)source;
         *(Buffer**)source = AcquireDoubleBuffer(EmptyDoubleBuffer());
-        FreeDoubleBuffer(GetDoubleBuffer(source));
         return target;
     }
 
@@ -113,13 +113,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy assignment of the buffer pointer word, followed by a release through the target's
-    /// buffer.
+    /// Copy assignment of the buffer pointer word: the source's buffer gains a reference and the
+    /// target's old buffer is released before the word is copied.
     /// </summary>
     internal static unsafe DoubleArray2* CopyAssignStorage(DoubleArray2* target, DoubleArray2* source)
     {
-        *(long*)target = *(long*)source;
+        AcquireDoubleBuffer(GetDoubleBuffer(source));
         FreeDoubleBuffer(GetDoubleBuffer(target));
+        *(long*)target = *(long*)source;
         return target;
     }
 
