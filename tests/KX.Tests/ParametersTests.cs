@@ -250,13 +250,45 @@ namespace KX.Tests
                 KXANParamsRangeValues.xDeSerialize();
                 Assert.Equal("Clay", xAN("Ground", 5, false));
 
-                // Read File stops at the first row whose chainage is not a known one.
+                // Read File stops at the first row whose chainage is not a known one, keeps the
+                // values the parameter had (here none) and says so.
                 File.WriteAllLines(xPrj.File("an.csv"), new[] { "From,To,Value", "0,0,Sand", "10,20,Silt", "15,20,Peat", "20,20,Loam" });
                 TV.SelectedNode = TV.Nodes["Lining"];
                 mAnswer = xPrj.File("an.csv");
                 Priv.Click(xFrm, "btnANReadFile_Click");
-                Assert.Equal("Silt", xAN("Lining", 20, false));
+                Assert.Equal("Error: Import Stopped, Existing Values Kept", xSeen());
+                Assert.Null(xAN("Lining", 20, false));
                 Assert.False(KXANParamsRangeValues.GetList().Exists(p => p.xVal == "Loam"));
+            }
+        }
+
+        [Fact]
+        public void AnParameterIsNotRenamedToANameInUseAndKeepsItsRanges()
+        {
+            using (TestProject xPrj = new TestProject())
+            using (frmParameters xFrm = xOpen("Alpha Numeric"))
+            {
+                KXANParams.xClear();
+                KXANParamsRangeValues.xClear();
+                Chainages(0, 10);
+                TreeView TV = Priv.Get<TreeView>(xFrm, "TVANParam");
+                TextBox txtName = Priv.Get<TextBox>(xFrm, "txtANName"), txtValue = Priv.Get<TextBox>(xFrm, "txtANValue");
+                foreach (string[] x in new[] { new[] { "Soil", "Rock", "Clay" }, new[] { "Lining", "None", "Steel" } })
+                {
+                    txtName.Text = x[0];
+                    txtValue.Text = x[1];
+                    Priv.Click(xFrm, "btnANSave_Click");
+                    TV.SelectedNode = TV.Nodes[x[0]];
+                    xFill(xSheet(xFrm, "SpShAN"), 1, new object[] { 0, 10, x[2] });
+                    Priv.Click(xFrm, "btnANParamRangeSave_Click");
+                }
+
+                TV.SelectedNode = TV.Nodes["Lining"];
+                txtName.Text = "Soil";
+                Priv.Click(xFrm, "btnANUpdate_Click");
+                Assert.Equal(": Name already in use.", xSeen());
+                Assert.Equal(new[] { "Soil", "Lining" }, TV.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Clay", "Steel" }, new[] { xAN("Soil", 5, false), xAN("Lining", 5, false) });
             }
         }
     }
