@@ -76,6 +76,28 @@ namespace KX.Tests
         }
 
         [Fact]
+        public void PointNamesArePlacedAtTheScalesOfTheSectionJustDrawn()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                xBuiltRoad(xPrj);
+                vdDocument xDoc = xNewDocument();
+                KXChainages.CurKM = 0;
+                // The same section drawn at 1:2 and then at 1:4 in the same document.
+                foreach (double xScale in new[] { 2.0, 4.0 })
+                {
+                    DwgDetails.DelByTypeAndItem(0, "SetUpScale");
+                    DwgDetails.AddSingle(new KXDwgDetails(0, 0, "-", "SetUpScale", xScale.ToString(), xScale.ToString(), "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-"));
+                    Assert.True(KXDwg.DrawCSSingle(xDoc, false, false));
+                    KXPoint xP = KXCS.CS.mPoints.First(p => p.CH == 0 && p.PtNo != "-" && p.OS != 0);
+                    KXDwg.DrawPtNames(xDoc, 0, new List<string> { xP.PtNo });
+                    vdText xT = xDoc.ActiveLayOut.Entities.OfType<vdText>().Last(p => p.TextString == xP.PtNo);
+                    Assert.Equal(new[] { xP.OS / xScale, xP.Z / xScale }, new[] { xT.InsertionPoint.x, xT.InsertionPoint.y }.Select(p => Math.Round(p, 4)));
+                }
+            }
+        }
+
+        [Fact]
         public void RangeInOneDrawingWithSeparateLayersIsWrittenAsOneDxf()
         {
             using (TestProject xPrj = new TestProject())
