@@ -77,5 +77,25 @@ namespace KX.Tests
                 Assert.True(xWS.Rows[5][0].Value.IsEmpty);
             }
         }
+
+        [Fact]
+        public void SectionalAreasCountNothingAcrossADeductionEndingAtTheLastSection()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                xFillProject();
+                KXRepDeductions.AddRange(new List<KXRepDeduction> { new KXRepDeduction(10, 20, true, "bridge") }, true);
+                using ((Form)Priv.New("DaldaDex.ReportData", "Sectional Areas", "OGL", "FRL", "", new List<int>())) { }
+
+                string xFile = Assert.Single(Directory.GetFiles(xPrj.File("Reports"), "Sectional Areas_OGL_FRL_*.xlsx"));
+                Workbook xWB = new Workbook();
+                xWB.LoadDocument(xFile);
+                Worksheet xWS = xWB.Worksheets[0];
+                // Fill areas 10, 20 and 30: the span 0-10 counts, the deducted 10-20 adds nothing.
+                Func<int, string> xLine = r => string.Join(";", Enumerable.Range(0, 9).Select(c => xWS.Rows[r][c].Value.ToString()));
+                Assert.Equal("10;0;20;0;15;0;150;0;150", xLine(2));
+                Assert.Equal("20;0;30;-;-;-;-;0;150", xLine(3));
+            }
+        }
     }
 }
