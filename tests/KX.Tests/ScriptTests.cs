@@ -46,5 +46,29 @@ namespace KX.Tests
                 Assert.Equal(new[] { 99, 99.5 }, xPts.ConvertAll(p => p.Z));
             }
         }
+
+        [Fact]
+        public void FixedOffsetInterpolationStepIsCheckedWhenAdded()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                KXFunctions.XMLDeserializeKXSettings();
+                KXScripts.Add3("Survey");
+                using (Form xFrm = new frmKXAutoRunScript(null))
+                {
+                    Priv.Click(xFrm, "frmKXExportImport_Load");
+                    TreeView xCmds = Priv.Get<TreeView>(xFrm, "TVAutoKXCommands"), xScripts = Priv.Get<TreeView>(xFrm, "TVAutoKXScript");
+                    xCmds.SelectedNode = xCmds.Nodes["101"].Nodes["101115"];
+                    xScripts.SelectedNode = xScripts.Nodes["101"];
+                    // Level and interval: an interval of 0 is stored as 1.
+                    Priv.Get<TextBox>(xFrm, "txtAutoKXDS2").Text = "OGL";
+                    Priv.Get<TextBox>(xFrm, "txtAutoKXDS3").Text = "0";
+                    Priv.Click(xFrm, "btnAutoKXAddScript_Click");
+
+                    KXScript xStep = KXScripts.GetListByID3("101").Find(p => p.xID.Length == 6);
+                    Assert.Equal(new[] { "101115", "OGL", "1" }, new[] { xStep.xCmdID, xStep.V2, xStep.V3 });
+                }
+            }
+        }
     }
 }
