@@ -34,5 +34,24 @@ namespace KX.Tests
             }
             finally { System.IO.File.Delete(xFile); }
         }
+
+        [Fact]
+        public void ArcAlignedTextCenteredReadsLeftToRightWithoutUnderlineCodes()
+        {
+            vdDocument doc = new vdDocument();
+            vdArcAlignedText xArc = new vdArcAlignedText(doc, "%%uABC", 1.0, new gPoint(0, 0), 10.0, 0.0, System.Math.PI);
+            xArc.Orientation = vdArcAlignedText.OrientationEnum.Center;
+            // Above the arc the letters read from left to right.
+            Assert.Equal("ABC", string.Concat(xArc.Explode().Cast<vdText>().OrderBy(p => p.InsertionPoint.x).Select(p => p.TextString)));
+        }
+
+        [Fact]
+        public void PrintStyleDescriptionWithCommaKeepsFillStyleAndLineType()
+        {
+            vdPrintStyle xStyle = new vdPrintStyle();
+            xStyle.FromString("0,0,0,0,100,0,-1,Walls, thick,0,2");
+            Assert.Equal("Walls, thick", xStyle.Description);
+            Assert.Equal(MiviTro.Render.PSLineTypeFlag.Dashed, xStyle.LineType);
+        }
     }
 }
