@@ -394,7 +394,7 @@ namespace DaldaDex
                 // collides with none already used.
                 c.Add("$HANDSEED");
                 c.Add("5");
-                c.Add("4.00E+03");
+                c.Add("4E3");
                 c.Add("9");
                 c.Add("$SURFTAB1");
                 c.Add("70");
@@ -1134,7 +1134,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+00");
+                c.Add("2E0");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1164,7 +1164,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+01");
+                c.Add("2E1");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1194,7 +1194,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+02");
+                c.Add("2E2");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1240,7 +1240,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+03");
+                c.Add("2E3");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1286,7 +1286,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+04");
+                c.Add("2E4");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1324,7 +1324,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+05");
+                c.Add("2E5");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1362,7 +1362,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+06");
+                c.Add("2E6");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1400,7 +1400,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+07");
+                c.Add("2E7");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1438,7 +1438,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+08");
+                c.Add("2E8");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -1468,7 +1468,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LTYPE");
                 c.Add("5");
-                c.Add("2.00E+09");
+                c.Add("2E9");
                 c.Add("330");
                 c.Add("4B1");
                 c.Add("100");
@@ -4055,7 +4055,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+00");
+                c.Add("1E0");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4083,7 +4083,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+01");
+                c.Add("1E1");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4109,7 +4109,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+02");
+                c.Add("1E2");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4138,7 +4138,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+03");
+                c.Add("1E3");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4164,7 +4164,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+04");
+                c.Add("1E4");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4190,7 +4190,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+05");
+                c.Add("1E5");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4216,7 +4216,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+06");
+                c.Add("1E6");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4242,7 +4242,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+07");
+                c.Add("1E7");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4268,7 +4268,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("LINE");
                 c.Add("5");
-                c.Add("1.00E+08");
+                c.Add("1E8");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -4299,7 +4299,7 @@ namespace DaldaDex
                 // Moving a label means changing both points, and 11 is the one that decides.
                 c.Add("TEXT");
                 c.Add("5");
-                c.Add("1.00E+09");
+                c.Add("1E9");
                 c.Add("330");
                 c.Add("4C6");
                 c.Add("100");
@@ -5460,11 +5460,11 @@ namespace DaldaDex
                 c.Add("3");
                 c.Add("MIVITRO_OBJECTS");
                 c.Add("350");
-                c.Add("4.00E+00");
+                c.Add("4E0");
                 c.Add("3");
                 c.Add("DWGPROPS");
                 c.Add("350");
-                c.Add("4.00E+01");
+                c.Add("4E1");
                 c.Add("0");
                 c.Add("DICTIONARY");
                 c.Add("5");
@@ -5576,7 +5576,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("DICTIONARY");
                 c.Add("5");
-                c.Add("4.00E+00");
+                c.Add("4E0");
                 c.Add("102");
                 c.Add("{ACAD_REACTORS");
                 c.Add("330");
@@ -5592,7 +5592,7 @@ namespace DaldaDex
                 c.Add("3");
                 c.Add("SERIALNO");
                 c.Add("350");
-                c.Add("4.00E+02");
+                c.Add("4E2");
                 c.Add("0");
                 c.Add("LAYOUT");
                 c.Add("5");
@@ -6070,15 +6070,15 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("XRECORD");
                 c.Add("5");
-                c.Add("4.00E+02");
+                c.Add("4E2");
                 c.Add("102");
                 c.Add("{ACAD_REACTORS");
                 c.Add("330");
-                c.Add("4.00E+00");
+                c.Add("4E0");
                 c.Add("102");
                 c.Add("}");
                 c.Add("330");
-                c.Add("4.00E+00");
+                c.Add("4E0");
                 c.Add("100");
                 c.Add("AcDbXrecord");
                 c.Add("280");
@@ -6092,7 +6092,7 @@ namespace DaldaDex
                 c.Add("0");
                 c.Add("XRECORD");
                 c.Add("5");
-                c.Add("4.00E+01");
+                c.Add("4E1");
                 c.Add("102");
                 c.Add("{ACAD_REACTORS");
                 c.Add("330");
