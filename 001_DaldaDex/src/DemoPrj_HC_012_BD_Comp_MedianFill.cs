@@ -344,7 +344,7 @@ namespace DaldaDex
                 // from xLevelName with a ".CSV" suffix. The two only meet when the caller passes
                 // "OGL" and WriteToFileCSV adds that suffix in the project folder. Any other level
                 // name reads a different file from the one just written.
-                KX_DemoPrj_CodeGen.WriteToFileCSV("OGL", records);
+                KX_DemoPrj_CodeGen.WriteToFileCSV(xLevelName + ".CSV", records);
                 // The numeric code and the three flags are passed through to ReadFile_V unchanged.
                 // This class gives no meaning to them, so copy them as they stand when adding
                 // another demo level set.
