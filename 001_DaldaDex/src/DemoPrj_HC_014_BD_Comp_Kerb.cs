@@ -342,7 +342,7 @@ namespace DaldaDex
                 // The file written here and the file read on the next line are named separately.
                 // The read only picks up this grid when xLevelName and the written file resolve to
                 // the same path.
-                KX_DemoPrj_CodeGen.WriteToFileCSV("OGL", xData);
+                KX_DemoPrj_CodeGen.WriteToFileCSV(xLevelName + ".CSV", xData);
                 // The read runs only after the write returns. Reordering the two steps would load
                 // whatever file was already on disk.
                 KXLevels.ReadFile_V(CQBVar.Path.xProj + "\\" + xLevelName + ".CSV", 102101, true, true, false);
