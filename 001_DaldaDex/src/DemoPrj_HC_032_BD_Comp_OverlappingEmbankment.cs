@@ -267,7 +267,7 @@ namespace DaldaDex
                 xContentCSV.Add("100,36,609.724");
                 // The file has to be written before the import below runs, because the import
                 // reads it back from disk.
-                KX_DemoPrj_CodeGen.WriteToFileCSV("OGL", xContentCSV);
+                KX_DemoPrj_CodeGen.WriteToFileCSV(xLevelName + ".CSV", xContentCSV);
                 // The path is joined with a backslash and given an upper-case ".CSV" extension.
                 // The numeric and boolean arguments are passed through unchanged.
                 KXLevels.ReadFile_V(CQBVar.Path.xProj + "\\" + xLevelName + ".CSV", 102101, true, true, false);
