@@ -33,7 +33,10 @@ namespace DaldaDex
                 }
 
                 List<KXGrpArea> xLst = KXGrpAreas.GetListByListID(xLstID3);
-                CalGroupAreasAll(xLst, xTypes, out xRepAreas);
+                if (!CalGroupAreasAll(xLst, xTypes, out xRepAreas))
+                {
+                    return false;
+                }
 
                 List<KXRepArea> xFixedRepAreas = new List<KXRepArea>();
 
@@ -138,7 +141,10 @@ namespace DaldaDex
             try
             {
                 List<DrareRel.KXRepArea> xList = new List<DrareRel.KXRepArea>();
-                CalGroupAreas(xID3, out xList, xTypes);
+                if (!CalGroupAreas(xID3, out xList, xTypes))
+                {
+                    return false;
+                }
 
                 string xAreaName = KXGrpAreas.GetByID(xID3).xItemId;
 
@@ -370,7 +376,10 @@ namespace DaldaDex
                 }
 
                 List<KXRepArea> xRepAreas = new List<KXRepArea>();
-                CalAreasAll(xLstAreaDefs, xTypes, out xRepAreas);
+                if (!CalAreasAll(xLstAreaDefs, xTypes, out xRepAreas))
+                {
+                    return false;
+                }
                 List<KXRepArea> xFixedRepAreas = new List<KXRepArea>();
 
                 for (int i = 0; i < xLstAreaDefs.Count; i++)
@@ -476,7 +485,10 @@ namespace DaldaDex
 
                 }
                 List<KXRepArea> xRepAreas = new List<KXRepArea>();
-                CalVolumeAll(xLstAreaDefs, out xRepAreas);
+                if (!CalVolumeAll(xLstAreaDefs, out xRepAreas))
+                {
+                    return false;
+                }
 
                 List<KXRepArea> xFixedRepAreas = new List<KXRepArea>();
 
