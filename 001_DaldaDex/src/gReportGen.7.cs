@@ -44,7 +44,7 @@ namespace DaldaDex
                 for (int i = 0; i < xLayers.Count; i++)
                 {
                     List<KXRepArea> xLst = new List<KXRepArea>();
-                    CalSecAreas(xLayers[i].xNo, i + 1 < xLayers.Count ? xLayers[i + 1].xNo : xGround, ref xLst, xTypes);
+                    if (!CalSecAreas(xLayers[i].xNo, i + 1 < xLayers.Count ? xLayers[i + 1].xNo : xGround, ref xLst, xTypes)) { return false; }
                     xAreas.Add(xLst.OrderBy(p => p.mCH).ToList());
                 }
                 mRowNo = 0;
