@@ -18,6 +18,12 @@ namespace KX.Tests
     /// </summary>
     public class DwgSetUpItemTests : BoxGuarded
     {
+        /// <summary>A delete is confirmed, as a user would; any other box is kept for the end of the test.</summary>
+        protected override void xAnswer(Form f, string xText)
+        {
+            if (xText == "Do You Want To Delete ?") { f.DialogResult = DialogResult.Yes; } else { base.xAnswer(f, xText); }
+        }
+
         static void xText(Form xFrm, params string[] xBoxValue)
         {
             for (int i = 0; i < xBoxValue.Length; i += 2) { Priv.Get<Control>(xFrm, xBoxValue[i]).Text = xBoxValue[i + 1]; }
@@ -391,6 +397,31 @@ namespace KX.Tests
         }
 
         [Fact]
+        public void RLChartDeleteRemovesOnlyTheSelectedChart()
+        {
+            xRun("frmDwgSetUpRLChart", new object[0], f =>
+            {
+                foreach (string xName in new[] { "Chart1", "Chart2" })
+                {
+                    Priv.Get<ListBox>(f, "lstRLCharts").SelectedItem = xName;
+                    Priv.Click(f, "btnRLChartSave_Click");
+                }
+                xSelectKey(f, "113Chart1");
+                Priv.Click(f, "btnDelete_Click");
+            }, f =>
+            {
+                Assert.Equal(new[] { "Chart2" }, DwgDetails1.GetListType(1).FindAll(p => p.xItem == "RLChart").Select(p => p.V1).Distinct());
+            }, f =>
+            {
+                Assert.Equal(new[] { "113Chart2" }, Priv.Get<TreeView>(f, "TV").Nodes.Cast<TreeNode>().Select(p => p.Name));
+            }, () =>
+            {
+                KXRLCharts.Add(new KXRLChart("0", "0", "0", "0", "-5,0,5", "False", "0", "0", "0", "-", "Chart1"));
+                KXRLCharts.Add(new KXRLChart("0", "0", "0", "0", "-5,0,5", "False", "0", "0", "0", "-", "Chart2"));
+            });
+        }
+
+        [Fact]
         public void Trim()
         {
             xRun("frmDwgSetUpTrim", new object[0], f =>
@@ -489,6 +520,51 @@ namespace KX.Tests
                 Assert.Equal("Edge", Priv.Get<TextBox>(f, "txtTTRText").Text);
                 Assert.Equal(new[] { "EP", "TOE" }, xAll(Priv.Get<TreeView>(f, "TVTTRpointNo1").Nodes).Where(p => p.Checked).Select(p => p.Text));
             });
+        }
+
+        [Fact]
+        public void TextToRowUpdateThatFailsValidationKeepsTheEntry()
+        {
+            xRun("frmDwgSetUpTTR", new object[0], f =>
+            {
+                xCheck(f, "TVTTRpointNo1", "EP");
+                xCheck(f, "TVTTRpointNo1", "TOE");
+                xText(f, "txtTTRLineNo", "2", "txtTTRText", "Edge");
+                Priv.Click(f, "btnTTRSave_Click");
+                // Two texts for two points: the update is refused.
+                xSelectKey(f, "121101");
+                xText(f, "txtTTRText", "Edge,Top");
+                Priv.Click(f, "btnTTRUpDate_Click");
+                Assert.Contains("Count of Text", xSeen());
+            }, f =>
+            {
+                List<KXDwgDetails> xRows = DwgDetails.GetListByTypeEntKey(1, "121101");
+                Assert.Equal(new[] { "EP", "TOE" }, xRows.Select(p => p.V2));
+                Assert.All(xRows, p => Assert.Equal("Edge", p.V5));
+            }, f =>
+            {
+                xSelectKey(f, "121101");
+                Assert.Equal("Edge", Priv.Get<TextBox>(f, "txtTTRText").Text);
+            });
+        }
+
+        [Fact]
+        public void LeaderHeadBlockIsListedByFileName()
+        {
+            xRun("frmDwgSetUpLeader", new object[0], f =>
+            {
+                xPick(f, "TVLeaderPointNo1", "TOE");
+                xPick(f, "TVLeaderText", "RL");
+                xPick(f, "TVLeaderHeadBlock", "Box.dxf");
+                Priv.Click(f, "btnLPNSave_Click");
+            }, f =>
+            {
+                Assert.Equal("Box.dxf", DwgDetails.GetByTypeEntKey(1, 105101).V11);
+            }, f =>
+            {
+                xSelectKey(f, "105101");
+                Assert.Equal("Box.dxf", Priv.Get<TreeView>(f, "TVLeaderHeadBlock").SelectedNode.Text);
+            }, () => System.IO.File.WriteAllLines(CQBVar.Path.Drive + "Blocks/Box.dxf", DemoDXF.LoadBoundary()));
         }
 
         [Fact]
