@@ -302,7 +302,7 @@ namespace DaldaDex
                 DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", this.txtBlockYScale.Text, "YScale", this.lstBlocks.Text.Trim(), "DwgBlocks", mTypeNo), false);
                 DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", this.txtBlockRotationAngle.Text, "RotationAngle", this.lstBlocks.Text.Trim(), "DwgBlocks", mTypeNo), false);
                 DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", this.lstBlocks.Text.Trim(), "DwgBlocks", mTypeNo), true);
-                DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "Condition", this.lstBlocks.Text.Trim(), "DwgBlocks", mTypeNo), true);
+                DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", this.txtBlockCondt.Text, "Condition", this.lstBlocks.Text.Trim(), "DwgBlocks", mTypeNo), true);
 
                 // The tree is rebuilt first and then the saved block is selected. Setting
                 // SelectedNode raises AfterSelect, which reloads the fields from the stored rows.
@@ -449,8 +449,8 @@ namespace DaldaDex
                 if (!double.TryParse(this.txtBlockdX.Text, out tVal)) this.txtBlockdX.Text = "0";
                 if (!double.TryParse(this.txtBlockdY.Text, out tVal)) this.txtBlockdY.Text = "0";
 
-                if (!double.TryParse(this.txtBlockXScale.Text, out tVal)) this.txtBlockXScale.Text = "0";
-                if (!double.TryParse(this.txtBlockYScale.Text, out tVal)) this.txtBlockYScale.Text = "0";
+                if (!double.TryParse(this.txtBlockXScale.Text, out tVal)) this.txtBlockXScale.Text = "1";
+                if (!double.TryParse(this.txtBlockYScale.Text, out tVal)) this.txtBlockYScale.Text = "1";
                 if (!double.TryParse(this.txtBlockRotationAngle.Text, out tVal)) this.txtBlockRotationAngle.Text = "0";
 
                 return true;
@@ -591,10 +591,8 @@ namespace DaldaDex
 
                 for (int k = 0; k < LstDwgdets.Count; k++)
                 {
-                    // Only keys whose first four digits equal the whole parent string raise the
-                    // maximum, so the parent is expected to have four digits. A key shorter than
-                    // four digits throws, and the method then returns 0.
-                    if (Convert.ToString(LstDwgdets[k].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey))
+                    // Only keys that start with the whole parent string raise the maximum.
+                    if (Convert.ToString(LstDwgdets[k].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal))
                         if (NextEntKey < LstDwgdets[k].EntKey)
                             NextEntKey = LstDwgdets[k].EntKey;
                 }
