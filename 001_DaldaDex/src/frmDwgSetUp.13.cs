@@ -1292,8 +1292,8 @@ namespace DaldaDex
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtBlockYScale.Text, "YScale", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), false);
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtBlockRotationAngle.Text, "RotationAngle", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), false);
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), true);
-                // The Condition row stores the current font name, not txtBlockCondt.Text.
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "Condition", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), true);
+                // The Condition row stores the condition chosen in txtBlockCondt.
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtBlockCondt.Text, "Condition", lstBlocks.Text.Trim(), "DwgBlocks", (int)mTypeNo), true);
                 PopNodeDwgBlock();
                 TV.Nodes["116"].Expand();
                 // PopNodeDwgBlock names nodes "116" plus a running number starting at 100, not
