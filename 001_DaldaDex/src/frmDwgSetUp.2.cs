@@ -1060,6 +1060,8 @@ namespace DaldaDex
 
                 // Variable Scale
                 dd.V7 = txtParamMF.Text;
+                dd.xID = mCurFontName;
+                PopNodeVariable();
 
                 // Draw on CADGlobal draw rendering
                 xDrawCS(false);
