@@ -218,6 +218,7 @@ public partial class frmDwgSetUp : Form
                 // V11 holds a packed ARGB integer. A non-numeric value throws, so the colour is
                 // not set.
                 int num = Convert.ToInt32(byTypeEntKey.V11);
+                mVerticalColorInd = num;
                 this.txtVerColor.BackColor = Color.FromArgb(num);
             }
             catch (Exception Ex)
@@ -891,10 +892,8 @@ public partial class frmDwgSetUp : Form
                 }
                 for (int i = 0; i < details.Count; i++)
                 {
-                    // The four-character prefix test means the parent key is expected to have four
-                    // digits. Keys shorter than four characters throw in Substring and fall into
-                    // the catch, returning 0.
-                    if ((Convert.ToString(details[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey)) && (num < details[i].EntKey))
+                    // Only keys that start with the whole parent string raise the maximum.
+                    if (Convert.ToString(details[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) && (num < details[i].EntKey))
                     {
                         num = details[i].EntKey;
                     }
