@@ -436,7 +436,8 @@ namespace DaldaDex
 		{
 			try {
 				ColorDialog mCD = new ColorDialog();
-				mCD.ShowDialog();
+				if (mCD.ShowDialog() != DialogResult.OK)
+					return;
 
 				txtHatchColor.BackColor = mCD.Color;
 				// Stored as an ARGB integer, which RePopHatch turns back with Color.FromArgb.
