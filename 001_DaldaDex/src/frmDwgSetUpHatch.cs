@@ -341,9 +341,11 @@ namespace DaldaDex
             try
             {
                 ColorDialog cDialog = new ColorDialog();
-                // Cancel also reaches the next lines and applies the dialog's Color, which is
-                // black unless a colour was picked.
-                cDialog.ShowDialog();
+                // Cancel keeps the current colour.
+                if (cDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 txtHatchColor.BackColor = cDialog.Color;
                 mColorIndex = cDialog.Color.ToArgb();
             }
@@ -920,7 +922,7 @@ namespace DaldaDex
                 {
                     for (int i = 0; i < xChildEntKeys.Count; i++)
                     {
-                        if (Convert.ToString(xChildEntKeys[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey) && xChildKey < xChildEntKeys[i].EntKey)
+                        if (Convert.ToString(xChildEntKeys[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) && xChildKey < xChildEntKeys[i].EntKey)
                         {
                             xChildKey = xChildEntKeys[i].EntKey;
                         }
