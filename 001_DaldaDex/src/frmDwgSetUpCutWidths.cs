@@ -319,8 +319,7 @@ namespace DaldaDex
                 if (xList == null) { return xChildKey++; }
                 for (int i = 0; i < xList.Count; i++)
                 {
-                    string ss = Convert.ToString(xList[i].EntKey).Substring(0, 4);
-                    if (Convert.ToString(ss) == Convert.ToString(ParentEntKey))
+                    if (Convert.ToString(xList[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal))
                     {
                         if (xChildKey < xList[i].EntKey) { xChildKey = xList[i].EntKey; }
                     }
