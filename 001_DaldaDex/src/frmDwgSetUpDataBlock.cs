@@ -558,7 +558,7 @@ namespace DaldaDex{
                 List<KXDwgDetails> tmpDwg = DwgDetails.GetListType(mTypeNo).FindAll(p => p.EntKey.ToString().Substring(0, 3) == ChildKey.Substring(0, 3));
                 if (tmpDwg == null) return iChildKey++;
                 for (int i = 0; i < tmpDwg.Count; i++){
-                    if (Convert.ToString(tmpDwg[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey))
+                    if (Convert.ToString(tmpDwg[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal))
                         if (iChildKey < tmpDwg[i].EntKey)
                             iChildKey = tmpDwg[i].EntKey;
                 }
