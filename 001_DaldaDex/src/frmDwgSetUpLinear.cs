@@ -689,8 +689,7 @@ namespace DaldaDex
 
                 // The three-digit prefix narrows the list first. The four-digit check below then
                 // keeps only children of this exact parent, so keys under 1012 never raise the
-                // counter. A stored key with fewer than four digits makes Substring throw, which
-                // ends in the catch.
+                // counter.
                 LstDwgDetails = DwgDetails.GetListType(mTypeNo).FindAll(p => p.EntKey.ToString().Substring(0, 3) == ChildKey.Substring(0, 3));
 
                 if (LstDwgDetails == null)
@@ -700,7 +699,7 @@ namespace DaldaDex
 
                 for (int i = 0; i < LstDwgDetails.Count; i++)
                 {
-                    if (Convert.ToString(LstDwgDetails[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey))
+                    if (Convert.ToString(LstDwgDetails[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal))
                     {
                         // Only keys above the starting value (parent times 100, here 101100) can
                         // raise it.
