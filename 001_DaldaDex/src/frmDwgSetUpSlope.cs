@@ -935,7 +935,7 @@ namespace DaldaDex
 
                 for (int i = 0; i < xList1.Count; i++)
                 {
-                    if (Convert.ToString(xList1[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey) && xChildKey < xList1[i].EntKey)
+                    if (Convert.ToString(xList1[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) && xChildKey < xList1[i].EntKey)
                     {
                         xChildKey = xList1[i].EntKey;
                     }
