@@ -729,10 +729,9 @@ public class frmDwgSetUpTrim : Form
                 // and with none it is 114101.
                 string ChildKey = Convert.ToString(ParentEntKey) + "00";
                 int ChildKeyInt = Convert.ToInt32(ChildKey);
-                // Only the first three digits narrow this list; the four-digit match below picks
-                // the children. A key shorter than three digits throws in the filter, and a
-                // three-digit key that passes it throws at the four-digit match; either way the
-                // catch returns 0.
+                // Only the first three digits narrow this list; the parent-prefix match below
+                // picks the children. A key shorter than three digits throws in the filter, and
+                // the catch returns 0.
                 List<KXDwgDetails> lstPLine =
                     DwgDetails.GetListType(mTypeNo)
                         .FindAll(p => p.EntKey.ToString().Substring(0, 3) == ChildKey.Substring(0, 3));
@@ -743,7 +742,7 @@ public class frmDwgSetUpTrim : Form
 
                 for (int i = 0; i < lstPLine.Count; i++)
                 {
-                    if (Convert.ToString(lstPLine[i].EntKey).Substring(0, 4) == Convert.ToString(ParentEntKey) &&
+                    if (Convert.ToString(lstPLine[i].EntKey).StartsWith(Convert.ToString(ParentEntKey), StringComparison.Ordinal) &&
                         ChildKeyInt < lstPLine[i].EntKey)
                     {
                         ChildKeyInt = lstPLine[i].EntKey;
