@@ -1,882 +1,793 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using vdControls;
 
 namespace DaldaDex
 {
-
-    public partial class frmDwgSetUp1 : System.Windows.Forms.Form
-    {
-
-        private void InitializeComponentPart2()
-        {
-            splitContainer55.Panel1.Controls.Add(lblASDBlock);
-            splitContainer55.Panel2.Controls.Add(ChkASDShowGrid);
-            splitContainer55.Panel2.Controls.Add(btnASDFont);
-            splitContainer55.Panel2.Controls.Add(lblASDRowHt);
-            splitContainer55.Panel2.Controls.Add(lblFontASD);
-            splitContainer55.Panel2.Controls.Add(txtASDColWidth);
-            splitContainer55.Panel2.Controls.Add(btnASDSave);
-            splitContainer55.Panel2.Controls.Add(txtASDRowHeight);
-            splitContainer55.Panel2.Controls.Add(lblASDColW);
-            splitContainer55.Size = new System.Drawing.Size(325, 362);
-            splitContainer55.SplitterDistance = 143;
-            splitContainer55.SplitterWidth = 5;
-            splitContainer55.TabIndex = 0;
-            // 
-            // label17
-            // 
-            label17.BackColor = Color.Transparent;
-            label17.BorderStyle = BorderStyle.FixedSingle;  
-            label17.Dock = DockStyle.Top;
-            label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            label17.Location = new System.Drawing.Point(0, 0);
-            label17.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            label17.Name = "label17";
-            label17.Size = new System.Drawing.Size(323, 29);
-            label17.TabIndex = 77;
-            label17.Text = "Connection";
-            label17.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // txtASDDX
-            // 
-            txtASDDX.Location = new System.Drawing.Point(180, 53);
-            txtASDDX.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtASDDX.Name = "txtASDDX";
-            txtASDDX.Size = new System.Drawing.Size(116, 23);
-            txtASDDX.TabIndex = 17;
-            txtASDDX.Text = "0";
-            txtASDDX.TextAlign = HorizontalAlignment.Center;
-            // 
-            // txtASDDY
-            // 
-            txtASDDY.Location = new System.Drawing.Point(180, 102);
-            txtASDDY.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtASDDY.Name = "txtASDDY";
-            txtASDDY.Size = new System.Drawing.Size(116, 23);
-            txtASDDY.TabIndex = 19;
-            txtASDDY.Text = "0";
-            txtASDDY.TextAlign = HorizontalAlignment.Center;
-            // 
-            // lblASDDX
-            // 
-            lblASDDX.AutoSize = true;
-            lblASDDX.BackColor = Color.White;
-            lblASDDX.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblASDDX.Location = new System.Drawing.Point(183, 36);
-            lblASDDX.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblASDDX.Name = "lblASDDX";
-            lblASDDX.Size = new System.Drawing.Size(20, 13);
-            lblASDDX.TabIndex = 16;
-            lblASDDX.Text = "dX";
-            lblASDDX.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // CmbASDConnectToCorner
-            // 
-            CmbASDConnectToCorner.DropDownStyle = ComboBoxStyle.DropDownList;
-            CmbASDConnectToCorner.FormattingEnabled = true;
-            CmbASDConnectToCorner.Location = new System.Drawing.Point(26, 102);
-            CmbASDConnectToCorner.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            CmbASDConnectToCorner.Name = "CmbASDConnectToCorner";
-            CmbASDConnectToCorner.Size = new System.Drawing.Size(119, 23);
-            CmbASDConnectToCorner.TabIndex = 60;
-            // 
-            // lblASDDY
-            // 
-            lblASDDY.AutoSize = true;
-            lblASDDY.BackColor = Color.White;
-            lblASDDY.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblASDDY.Location = new System.Drawing.Point(183, 83);
-            lblASDDY.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblASDDY.Name = "lblASDDY";
-            lblASDDY.Size = new System.Drawing.Size(20, 13);
-            lblASDDY.TabIndex = 18;
-            lblASDDY.Text = "dY";
-            lblASDDY.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // lblASDBorder
-            // 
-            lblASDBorder.AutoSize = true;
-            lblASDBorder.BackColor = Color.White;
-            lblASDBorder.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblASDBorder.Location = new System.Drawing.Point(28, 36);
-            lblASDBorder.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblASDBorder.Name = "lblASDBorder";
-            lblASDBorder.Size = new System.Drawing.Size(38, 13);
-            lblASDBorder.TabIndex = 14;
-            lblASDBorder.Text = "Border";
-            lblASDBorder.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // CmbASDConnectToBorder
-            // 
-            CmbASDConnectToBorder.DropDownStyle = ComboBoxStyle.DropDownList;
-            CmbASDConnectToBorder.FormattingEnabled = true;
-            CmbASDConnectToBorder.Location = new System.Drawing.Point(26, 54);
-            CmbASDConnectToBorder.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            CmbASDConnectToBorder.Name = "CmbASDConnectToBorder";
-            CmbASDConnectToBorder.Size = new System.Drawing.Size(119, 23);
-            CmbASDConnectToBorder.TabIndex = 57;
-            // 
-            // lblASDBlock
-            // 
-            lblASDBlock.AutoSize = true;
-            lblASDBlock.BackColor = Color.White;
-            lblASDBlock.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblASDBlock.Location = new System.Drawing.Point(28, 83);
-            lblASDBlock.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblASDBlock.Name = "lblASDBlock";
-            lblASDBlock.Size = new System.Drawing.Size(34, 13);
-            lblASDBlock.TabIndex = 59;
-            lblASDBlock.Text = "Block";
-            lblASDBlock.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // btnASDFont
-            // 
-            btnASDFont.Location = new System.Drawing.Point(26, 152);
-            btnASDFont.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            btnASDFont.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnASDFont.Name = "btnASDFont";
-            btnASDFont.Size = new System.Drawing.Size(92, 29);
-            btnASDFont.TabIndex = 105;
-            btnASDFont.Text = "Font";
-            btnASDFont.UseVisualStyleBackColor = true;
-            btnASDFont.Click += new System.EventHandler(btnASDFont_Click);
-            // 
-            // btnASDSave
-            // 
-            btnASDSave.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            btnASDSave.Location = new System.Drawing.Point(125, 152);
-            btnASDSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnASDSave.Name = "btnASDSave";
-            btnASDSave.Size = new System.Drawing.Size(92, 29);
-            btnASDSave.TabIndex = 26;
-            btnASDSave.Text = "Save";
-            btnASDSave.UseVisualStyleBackColor = true;
-            btnASDSave.Click += new System.EventHandler(btnASDSave_Click);
-            // 
-            // CmbDataBlockConnectToCorner
-            // 
-            CmbDataBlockConnectToCorner.DropDownStyle = ComboBoxStyle.DropDownList;
-            CmbDataBlockConnectToCorner.FormattingEnabled = true;
-            CmbDataBlockConnectToCorner.Location = new System.Drawing.Point(15, 58);
-            CmbDataBlockConnectToCorner.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            CmbDataBlockConnectToCorner.Name = "CmbDataBlockConnectToCorner";
-            CmbDataBlockConnectToCorner.Size = new System.Drawing.Size(101, 23);
-            CmbDataBlockConnectToCorner.TabIndex = 57;
-            // 
-            // lblColWidth
-            // 
-            lblColWidth.AutoSize = true;
-            lblColWidth.BackColor = Color.White;
-            lblColWidth.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblColWidth.Location = new System.Drawing.Point(19, 62);
-            lblColWidth.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblColWidth.Name = "lblColWidth";
-            lblColWidth.Size = new System.Drawing.Size(36, 13);
-            lblColWidth.TabIndex = 22;
-            lblColWidth.Text = "Col W";
-            lblColWidth.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // DGVDataBlock
-            // 
-            DataGridViewCellStyle dataGridViewCellStyle21 = new DataGridViewCellStyle();
-            DataGridViewCellStyle dataGridViewCellStyle22 = new DataGridViewCellStyle();
-            DGVDataBlock.BackgroundColor = Color.White;
-            dataGridViewCellStyle21.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle21.BackColor = SystemColors.Control;
-            dataGridViewCellStyle21.Font = new Font("Segoe UI", 9F);
-            dataGridViewCellStyle21.ForeColor = SystemColors.WindowText;
-            dataGridViewCellStyle21.SelectionBackColor = SystemColors.Highlight;
-            dataGridViewCellStyle21.SelectionForeColor = SystemColors.HighlightText;
-            dataGridViewCellStyle21.WrapMode = DataGridViewTriState.True;
-            DGVDataBlock.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle21;
-            DGVDataBlock.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle22.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle22.BackColor = SystemColors.Window;
-            dataGridViewCellStyle22.Font = new Font("Segoe UI", 9F);
-            dataGridViewCellStyle22.ForeColor = SystemColors.ControlText;
-            dataGridViewCellStyle22.SelectionBackColor = SystemColors.Highlight;
-            dataGridViewCellStyle22.SelectionForeColor = SystemColors.HighlightText;
-            dataGridViewCellStyle22.WrapMode = DataGridViewTriState.False;
-            DGVDataBlock.DefaultCellStyle = dataGridViewCellStyle22;
-            DGVDataBlock.Dock = DockStyle.Fill;
-            DGVDataBlock.Location = new System.Drawing.Point(0, 0);
-            DGVDataBlock.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            DGVDataBlock.Name = "DGVDataBlock";
-            DGVDataBlock.Size = new System.Drawing.Size(660, 360);
-            DGVDataBlock.TabIndex = 44;
-            DGVDataBlock.ReadOnly = true;
-            DGVDataBlock.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(DGVDataBlock_CellDoubleClick);
-            // 
-            // lblRowHeight
-            // 
-            lblRowHeight.AutoSize = true;
-            lblRowHeight.BackColor = Color.White;
-            lblRowHeight.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRowHeight.Location = new System.Drawing.Point(20, 14);
-            lblRowHeight.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRowHeight.Name = "lblRowHeight";
-            lblRowHeight.Size = new System.Drawing.Size(43, 13);
-            lblRowHeight.TabIndex = 20;
-            lblRowHeight.Text = "Row Ht";
-            lblRowHeight.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // txtRLCHeight
-            // 
-            txtRLCHeight.Location = new System.Drawing.Point(20, 148);
-            txtRLCHeight.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtRLCHeight.Name = "txtRLCHeight";
-            txtRLCHeight.Size = new System.Drawing.Size(116, 23);
-            txtRLCHeight.TabIndex = 77;
-            txtRLCHeight.Text = "0.5";
-            // 
-            // txtRLCWidth
-            // 
-            txtRLCWidth.Location = new System.Drawing.Point(20, 95);
-            txtRLCWidth.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtRLCWidth.Name = "txtRLCWidth";
-            txtRLCWidth.Size = new System.Drawing.Size(116, 23);
-            txtRLCWidth.TabIndex = 74;
-            txtRLCWidth.Text = "1.5";
-            // 
-            // lblWidthOfCol1
-            // 
-            lblWidthOfCol1.AutoSize = true;
-            lblWidthOfCol1.BackColor = Color.White;
-            lblWidthOfCol1.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblWidthOfCol1.Location = new System.Drawing.Point(22, 22);
-            lblWidthOfCol1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblWidthOfCol1.Name = "lblWidthOfCol1";
-            lblWidthOfCol1.Size = new System.Drawing.Size(62, 13);
-            lblWidthOfCol1.TabIndex = 66;
-            lblWidthOfCol1.Text = "Col 1 Width";
-            lblWidthOfCol1.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // chkRLCShowGrid
-            // 
-            chkRLCShowGrid.AutoSize = true;
-            chkRLCShowGrid.Location = new System.Drawing.Point(208, 148);
-            chkRLCShowGrid.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            chkRLCShowGrid.Name = "chkRLCShowGrid";
-            chkRLCShowGrid.Size = new System.Drawing.Size(80, 19);
-            chkRLCShowGrid.TabIndex = 78;
-            chkRLCShowGrid.Text = "Show Grid";
-            chkRLCShowGrid.UseVisualStyleBackColor = true;
-            // 
-            // lblRLCHeight
-            // 
-            lblRLCHeight.AutoSize = true;
-            lblRLCHeight.BackColor = Color.White;
-            lblRLCHeight.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLCHeight.Location = new System.Drawing.Point(22, 129);
-            lblRLCHeight.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLCHeight.Name = "lblRLCHeight";
-            lblRLCHeight.Size = new System.Drawing.Size(63, 13);
-            lblRLCHeight.TabIndex = 76;
-            lblRLCHeight.Text = "Row Height";
-            lblRLCHeight.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // txtRLCWidthOfCol1
-            // 
-            txtRLCWidthOfCol1.Location = new System.Drawing.Point(20, 40);
-            txtRLCWidthOfCol1.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtRLCWidthOfCol1.Name = "txtRLCWidthOfCol1";
-            txtRLCWidthOfCol1.Size = new System.Drawing.Size(116, 23);
-            txtRLCWidthOfCol1.TabIndex = 67;
-            txtRLCWidthOfCol1.Text = "1.5";
-            // 
-            // lblRLCWidth
-            // 
-            lblRLCWidth.AutoSize = true;
-            lblRLCWidth.BackColor = Color.White;
-            lblRLCWidth.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLCWidth.Location = new System.Drawing.Point(22, 77);
-            lblRLCWidth.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLCWidth.Name = "lblRLCWidth";
-            lblRLCWidth.Size = new System.Drawing.Size(53, 13);
-            lblRLCWidth.TabIndex = 75;
-            lblRLCWidth.Text = "Col Width";
-            lblRLCWidth.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // lblFontRLChart
-            // 
-            lblFontRLChart.AutoSize = true;
-            lblFontRLChart.Location = new System.Drawing.Point(21, 277);
-            lblFontRLChart.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblFontRLChart.Name = "lblFontRLChart";
-            lblFontRLChart.Size = new System.Drawing.Size(31, 15);
-            lblFontRLChart.TabIndex = 80;
-            lblFontRLChart.Text = "Font";
-            // 
-            // tabRLChart
-            // 
-            tabRLChart.BackColor = Color.Transparent;
-            tabRLChart.BorderStyle = BorderStyle.FixedSingle;
-            tabRLChart.Controls.Add(splitContainer42);
-            tabRLChart.Location = new System.Drawing.Point(4, 24);
-            tabRLChart.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            tabRLChart.Name = "tabRLChart";
-            tabRLChart.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            tabRLChart.Size = new System.Drawing.Size(1043, 370);
-            tabRLChart.TabIndex = 12;
-            tabRLChart.Text = "RL Chart";
-            tabRLChart.UseVisualStyleBackColor = true;
-            // 
-            // splitContainer42
-            // 
-            splitContainer42.BorderStyle = BorderStyle.FixedSingle;
-            splitContainer42.Dock = DockStyle.Fill;
-            splitContainer42.FixedPanel = FixedPanel.Panel1;
-            splitContainer42.IsSplitterFixed = true;
-            splitContainer42.Location = new System.Drawing.Point(4, 3);
-            splitContainer42.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            splitContainer42.Name = "splitContainer42";
-            // 
-            // splitContainer42.Panel1
-            // 
-            splitContainer42.Panel1.Controls.Add(lstRLCharts);
-            splitContainer42.Panel1.Controls.Add(lblRLCharts);
-            // 
-            // splitContainer42.Panel2
-            // 
-            splitContainer42.Panel2.Controls.Add(splitContainer43);
-            splitContainer42.Size = new System.Drawing.Size(1033, 362);
-            splitContainer42.SplitterDistance = 350;
-            splitContainer42.SplitterWidth = 5;
-            splitContainer42.TabIndex = 81;
-            // 
-            // lstRLCharts
-            // 
-            lstRLCharts.Dock = DockStyle.Fill;
-            lstRLCharts.FormattingEnabled = true;
-            lstRLCharts.ItemHeight = 15;
-            lstRLCharts.Location = new System.Drawing.Point(0, 32);
-            lstRLCharts.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            lstRLCharts.Name = "lstRLCharts";
-            lstRLCharts.Size = new System.Drawing.Size(348, 328);
-            lstRLCharts.TabIndex = 59;
-            // 
-            // lblRLCharts
-            // 
-            lblRLCharts.BackColor = Color.White;
-            lblRLCharts.BorderStyle = BorderStyle.FixedSingle;
-            lblRLCharts.Dock = DockStyle.Top;
-            lblRLCharts.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLCharts.Location = new System.Drawing.Point(0, 0);
-            lblRLCharts.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLCharts.Name = "lblRLCharts";
-            lblRLCharts.Size = new System.Drawing.Size(348, 32);
-            lblRLCharts.TabIndex = 57;
-            lblRLCharts.Text = "RL Charts";
-            lblRLCharts.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // splitContainer43
-            // 
-            splitContainer43.BorderStyle = BorderStyle.FixedSingle;
-            splitContainer43.Dock = DockStyle.Fill;
-            splitContainer43.FixedPanel = FixedPanel.Panel1;
-            splitContainer43.Location = new System.Drawing.Point(0, 0);
-            splitContainer43.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            splitContainer43.Name = "splitContainer43";
-            // 
-            // splitContainer43.Panel1
-            // 
-            splitContainer43.Panel1.Controls.Add(splitContainer44);
-            // 
-            // splitContainer43.Panel2
-            // 
-            splitContainer43.Panel2.Controls.Add(btnRLChartFonts);
-            splitContainer43.Panel2.Controls.Add(lblFontRLChart);
-            splitContainer43.Panel2.Controls.Add(btnRLChartSave);
-            splitContainer43.Size = new System.Drawing.Size(678, 362);
-            splitContainer43.SplitterDistance = 350;
-            splitContainer43.SplitterWidth = 5;
-            splitContainer43.TabIndex = 82;
-            // 
-            // splitContainer44
-            // 
-            splitContainer44.BorderStyle = BorderStyle.FixedSingle;
-            splitContainer44.Dock = DockStyle.Fill;
-            splitContainer44.FixedPanel = FixedPanel.Panel1;
-            splitContainer44.IsSplitterFixed = true;
-            splitContainer44.Location = new System.Drawing.Point(0, 0);
-            splitContainer44.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            splitContainer44.Name = "splitContainer44";
-            splitContainer44.Orientation = Orientation.Horizontal;
-            // 
-            // splitContainer44.Panel1
-            // 
-            splitContainer44.Panel1.Controls.Add(label15);
-            splitContainer44.Panel1.Controls.Add(lblRLCdYCorner);
-            splitContainer44.Panel1.Controls.Add(txtRLCdYCorner);
-            splitContainer44.Panel1.Controls.Add(txtRLCdXCorner);
-            splitContainer44.Panel1.Controls.Add(CmbRLCBlockConnection);
-            splitContainer44.Panel1.Controls.Add(lblRLCdXCorner);
-            splitContainer44.Panel1.Controls.Add(lblRLCConnectToCorner);
-            splitContainer44.Panel1.Controls.Add(lblRLBlock);
-            splitContainer44.Panel1.Controls.Add(CmbRLCBorderConnection);
-            // 
-            // splitContainer44.Panel2
-            // 
-            splitContainer44.Panel2.Controls.Add(chkRLCShowGrid);
-            splitContainer44.Panel2.Controls.Add(txtRLCHeight);
-            splitContainer44.Panel2.Controls.Add(lblWidthOfCol1);
-            splitContainer44.Panel2.Controls.Add(txtRLCWidth);
-            splitContainer44.Panel2.Controls.Add(lblRLCHeight);
-            splitContainer44.Panel2.Controls.Add(txtRLCWidthOfCol1);
-            splitContainer44.Panel2.Controls.Add(lblRLCWidth);
-            splitContainer44.Size = new System.Drawing.Size(350, 362);
-            splitContainer44.SplitterDistance = 150;
-            splitContainer44.SplitterWidth = 5;
-            splitContainer44.TabIndex = 0;
-            // 
-            // label15
-            // 
-            label15.BackColor = Color.White;
-            label15.BorderStyle = BorderStyle.FixedSingle;
-            label15.Dock = DockStyle.Top;
-            label15.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            label15.Location = new System.Drawing.Point(0, 0); 
-            label15.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            label15.Name = "label15";
-            label15.Size = new System.Drawing.Size(348, 32);
-            label15.TabIndex = 77;
-            label15.Text = "Connection";
-            label15.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // lblRLCdYCorner
-            // 
-            lblRLCdYCorner.AutoSize = true;
-            lblRLCdYCorner.BackColor = Color.White;
-            lblRLCdYCorner.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLCdYCorner.Location = new System.Drawing.Point(188, 96);
-            lblRLCdYCorner.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLCdYCorner.Name = "lblRLCdYCorner";
-            lblRLCdYCorner.Size = new System.Drawing.Size(20, 13);
-            lblRLCdYCorner.TabIndex = 62;
-            lblRLCdYCorner.Text = "dY";
-            lblRLCdYCorner.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // txtRLCdYCorner
-            // 
-            txtRLCdYCorner.Location = new System.Drawing.Point(186, 113);
-            txtRLCdYCorner.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtRLCdYCorner.Name = "txtRLCdYCorner";
-            txtRLCdYCorner.Size = new System.Drawing.Size(116, 23);
-            txtRLCdYCorner.TabIndex = 63;
-            txtRLCdYCorner.Text = "0";
-            // 
-            // txtRLCdXCorner
-            // 
-            txtRLCdXCorner.Location = new System.Drawing.Point(20, 114);
-            txtRLCdXCorner.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtRLCdXCorner.Name = "txtRLCdXCorner";
-            txtRLCdXCorner.Size = new System.Drawing.Size(116, 23);
-            txtRLCdXCorner.TabIndex = 61;
-            txtRLCdXCorner.Text = "0";
-            // 
-            // CmbRLCBlockConnection
-            // 
-            CmbRLCBlockConnection.DropDownStyle = ComboBoxStyle.DropDownList;
-            CmbRLCBlockConnection.FormattingEnabled = true;
-            CmbRLCBlockConnection.Items.AddRange(new object[] { "LeftBottom", "LeftTop", "RightBottom", "RightTop" });
-            CmbRLCBlockConnection.Location = new System.Drawing.Point(186, 58);
-            CmbRLCBlockConnection.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            CmbRLCBlockConnection.Name = "CmbRLCBlockConnection";
-            CmbRLCBlockConnection.Size = new System.Drawing.Size(116, 23);
-            CmbRLCBlockConnection.TabIndex = 76;
-            // 
-            // lblRLCdXCorner
-            // 
-            lblRLCdXCorner.AutoSize = true;
-            lblRLCdXCorner.BackColor = Color.White;
-            lblRLCdXCorner.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLCdXCorner.Location = new System.Drawing.Point(22, 96);
-            lblRLCdXCorner.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLCdXCorner.Name = "lblRLCdXCorner";
-            lblRLCdXCorner.Size = new System.Drawing.Size(20, 13);
-            lblRLCdXCorner.TabIndex = 60;
-            lblRLCdXCorner.Text = "dX";
-            lblRLCdXCorner.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // lblRLCConnectToCorner
-            // 
-            lblRLCConnectToCorner.AutoSize = true;
-            lblRLCConnectToCorner.BackColor = Color.White;
-            lblRLCConnectToCorner.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLCConnectToCorner.Location = new System.Drawing.Point(22, 40);
-            lblRLCConnectToCorner.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLCConnectToCorner.Name = "lblRLCConnectToCorner";
-            lblRLCConnectToCorner.Size = new System.Drawing.Size(38, 13);
-            lblRLCConnectToCorner.TabIndex = 58;
-            lblRLCConnectToCorner.Text = "Border";
-            lblRLCConnectToCorner.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // lblRLBlock
-            // 
-            lblRLBlock.AutoSize = true;
-            lblRLBlock.BackColor = Color.White;
-            lblRLBlock.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblRLBlock.Location = new System.Drawing.Point(188, 40);
-            lblRLBlock.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblRLBlock.Name = "lblRLBlock";
-            lblRLBlock.Size = new System.Drawing.Size(34, 13);
-            lblRLBlock.TabIndex = 75;
-            lblRLBlock.Text = "Block";
-            lblRLBlock.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // CmbRLCBorderConnection
-            // 
-            CmbRLCBorderConnection.DropDownStyle = ComboBoxStyle.DropDownList;
-            CmbRLCBorderConnection.FormattingEnabled = true;
-            CmbRLCBorderConnection.Items.AddRange(new object[] { "LeftBottom", "LeftTop", "RightBottom", "RightTop" });
-            CmbRLCBorderConnection.Location = new System.Drawing.Point(20, 59);
-            CmbRLCBorderConnection.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            CmbRLCBorderConnection.Name = "CmbRLCBorderConnection";
-            CmbRLCBorderConnection.Size = new System.Drawing.Size(116, 23);
-            CmbRLCBorderConnection.TabIndex = 72;
-            // 
-            // btnRLChartFonts
-            // 
-            btnRLChartFonts.Location = new System.Drawing.Point(16, 294);
-            btnRLChartFonts.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnRLChartFonts.Name = "btnRLChartFonts";
-            btnRLChartFonts.Size = new System.Drawing.Size(92, 29);
-            btnRLChartFonts.TabIndex = 73;
-            btnRLChartFonts.Text = "Font";
-            btnRLChartFonts.UseVisualStyleBackColor = true;
-            btnRLChartFonts.Click += new System.EventHandler(btnRLChartFonts_Click);
-            // 
-            // btnRLChartSave
-            // 
-            btnRLChartSave.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            btnRLChartSave.Location = new System.Drawing.Point(115, 294);
-            btnRLChartSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnRLChartSave.Name = "btnRLChartSave";
-            btnRLChartSave.Size = new System.Drawing.Size(92, 29);
-            btnRLChartSave.TabIndex = 68;
-            btnRLChartSave.Text = "Save";
-            btnRLChartSave.UseVisualStyleBackColor = true;
-            btnRLChartSave.Click += new System.EventHandler(btnRLChartSave_Click);
-            // 
-            // btnSaveDataBlock
-            // 
-            btnSaveDataBlock.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            btnSaveDataBlock.Location = new System.Drawing.Point(114, 130);
-            btnSaveDataBlock.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnSaveDataBlock.Name = "btnSaveDataBlock";
-            btnSaveDataBlock.Size = new System.Drawing.Size(92, 29);
-            btnSaveDataBlock.TabIndex = 26;
-            btnSaveDataBlock.Text = "Save";
-            btnSaveDataBlock.UseVisualStyleBackColor = true;
-            btnSaveDataBlock.Click += new System.EventHandler(btnSaveDataBlock_Click);
-            // 
-            // btnBTRUpdate
-            // 
-            btnBTRUpdate.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            btnBTRUpdate.Location = new System.Drawing.Point(114, 294);
-            btnBTRUpdate.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnBTRUpdate.Name = "btnBTRUpdate";
-            btnBTRUpdate.Size = new System.Drawing.Size(92, 29);
-            btnBTRUpdate.TabIndex = 108;
-            btnBTRUpdate.Text = "Update";
-            btnBTRUpdate.UseVisualStyleBackColor = true;
-            btnBTRUpdate.Click += new System.EventHandler(btnBTRUpdate_Click);
-            // 
-            // btnBTRFonts
-            // 
-            btnBTRFonts.Location = new System.Drawing.Point(14, 242);
-            btnBTRFonts.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnBTRFonts.Name = "btnBTRFonts";
-            btnBTRFonts.Size = new System.Drawing.Size(92, 29);
-            btnBTRFonts.TabIndex = 107;
-            btnBTRFonts.Text = "Font";
-            btnBTRFonts.UseVisualStyleBackColor = true;
-            btnBTRFonts.Click += new System.EventHandler(btnBTRFonts_Click);
-            // 
-            // lblText
-            // 
-            lblText.AutoSize = true;
-            lblText.BackColor = Color.White;
-            lblText.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblText.Location = new System.Drawing.Point(19, 60);
-            lblText.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblText.Name = "lblText";
-            lblText.Size = new System.Drawing.Size(28, 13);
-            lblText.TabIndex = 105;
-            lblText.Text = "Text";
-            lblText.TextAlign = ContentAlignment.BottomLeft;
-            lblText.Visible = false;
-            // 
-            // lbldX
-            // 
-            lbldX.AutoSize = true;
-            lbldX.BackColor = Color.White;
-            lbldX.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lbldX.Location = new System.Drawing.Point(140, 43);
-            lbldX.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lbldX.Name = "lbldX";
-            lbldX.Size = new System.Drawing.Size(20, 13);
-            lbldX.TabIndex = 16;
-            lbldX.Text = "dX";
-            lbldX.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // TVBTRParam2
-            // 
-            TVBTRParam2.Dock = DockStyle.Fill;
-            TVBTRParam2.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            TVBTRParam2.HideSelection = false;
-            TVBTRParam2.Location = new System.Drawing.Point(0, 32);
-            TVBTRParam2.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            TVBTRParam2.Name = "TVBTRParam2"; 
-            TVBTRParam2.Size = new System.Drawing.Size(348, 171);
-            TVBTRParam2.TabIndex = 104;
-            TVBTRParam2.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TV_DrawNode);
-            TVBTRParam2.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(TVParameter2_MouseDoubleClick);
-            // 
-            // TVBTRParam1
-            // 
-            TVBTRParam1.Dock = DockStyle.Fill;
-            TVBTRParam1.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            TVBTRParam1.HideSelection = false;
-            TVBTRParam1.Location = new System.Drawing.Point(0, 32);
-            TVBTRParam1.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            TVBTRParam1.Name = "TVBTRParam1";
-            TVBTRParam1.Size = new System.Drawing.Size(348, 116);
-            TVBTRParam1.TabIndex = 103;
-            TVBTRParam1.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TV_DrawNode);
-            TVBTRParam1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(TVParameter1_MouseDoubleClick);
-            // 
-            // CmbBTRStyle
-            // 
-            CmbBTRStyle.Dock = DockStyle.Fill;
-            CmbBTRStyle.DropDownStyle = ComboBoxStyle.DropDownList;
-            CmbBTRStyle.Enabled = false;
-            CmbBTRStyle.FormattingEnabled = true;
-            CmbBTRStyle.Location = new System.Drawing.Point(0, 32);
-            CmbBTRStyle.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            CmbBTRStyle.Name = "CmbBTRStyle";
-            CmbBTRStyle.Size = new System.Drawing.Size(348, 23);
-            CmbBTRStyle.TabIndex = 102;
-            CmbBTRStyle.SelectedIndexChanged += new System.EventHandler(CmbBTRStyle_SelectedIndexChanged);
-            // 
-            // txtBTRRoundOff
-            // 
-            txtBTRRoundOff.Location = new System.Drawing.Point(14, 78);
-            txtBTRRoundOff.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            txtBTRRoundOff.Name = "txtBTRRoundOff";
-            txtBTRRoundOff.Size = new System.Drawing.Size(241, 23);
-            txtBTRRoundOff.TabIndex = 100;
-            // 
-            // btnBTRSave
-            // 
-            btnBTRSave.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            btnBTRSave.Location = new System.Drawing.Point(14, 294);
-            btnBTRSave.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnBTRSave.Name = "btnBTRSave";
-            btnBTRSave.Size = new System.Drawing.Size(92, 29);
-            btnBTRSave.TabIndex = 95;
-            btnBTRSave.Text = "Save";
-            btnBTRSave.UseVisualStyleBackColor = true;
-            btnBTRSave.Click += new System.EventHandler(btnAdd_Click);
-            // 
-            // lblParam2
-            // 
-            lblParam2.BackColor = Color.White;
-            lblParam2.Dock = DockStyle.Top;
-            lblParam2.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblParam2.Location = new System.Drawing.Point(0, 0);
-            lblParam2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblParam2.Name = "lblParam2";
-            lblParam2.Size = new System.Drawing.Size(348, 32);
-            lblParam2.TabIndex = 92;
-            lblParam2.Text = "Parameter 2";
-            lblParam2.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // lblFontVerticals
-            // 
-            lblFontVerticals.AutoSize = true;
-            lblFontVerticals.BackColor = Color.White;
-            lblFontVerticals.Location = new System.Drawing.Point(24, 250);
-            lblFontVerticals.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblFontVerticals.Name = "lblFontVerticals";
-            lblFontVerticals.Size = new System.Drawing.Size(31, 15);
-            lblFontVerticals.TabIndex = 97;
-            lblFontVerticals.Text = "Font";
-            // 
-            // btnVerticalsFonts
-            // 
-            btnVerticalsFonts.Location = new System.Drawing.Point(15, 277);
-            btnVerticalsFonts.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnVerticalsFonts.Name = "btnVerticalsFonts";
-            btnVerticalsFonts.Size = new System.Drawing.Size(92, 29);
-            btnVerticalsFonts.TabIndex = 92;
-            btnVerticalsFonts.Text = "Font";
-            btnVerticalsFonts.UseVisualStyleBackColor = true;
-            btnVerticalsFonts.Click += new System.EventHandler(btnVerticalsFonts_Click);
-            // 
-            // lblFontVariable
-            // 
-            lblFontVariable.AutoSize = true;
-            lblFontVariable.BackColor = Color.White;
-            lblFontVariable.Location = new System.Drawing.Point(23, 262);
-            lblFontVariable.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblFontVariable.Name = "lblFontVariable";
-            lblFontVariable.Size = new System.Drawing.Size(31, 15);
-            lblFontVariable.TabIndex = 94;
-            lblFontVariable.Text = "Font";
-            // 
-            // btnParamFonts
-            // 
-            btnParamFonts.Location = new System.Drawing.Point(15, 280);
-            btnParamFonts.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            btnParamFonts.Name = "btnParamFonts";
-            btnParamFonts.Size = new System.Drawing.Size(92, 29);
-            btnParamFonts.TabIndex = 92;
-            btnParamFonts.Text = "Font";
-            btnParamFonts.UseVisualStyleBackColor = true;
-            btnParamFonts.Click += new System.EventHandler(btnParamFonts_Click);
-            // 
-            // TVParamPointNo1
-            // 
-            TVParamPointNo1.Dock = DockStyle.Fill;
-            TVParamPointNo1.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            TVParamPointNo1.HideSelection = false;
-            TVParamPointNo1.Location = new System.Drawing.Point(0, 29);
-            TVParamPointNo1.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            TVParamPointNo1.Name = "TVParamPointNo1";
-            TVParamPointNo1.Size = new System.Drawing.Size(348, 331);
-            TVParamPointNo1.TabIndex = 64;
-            TVParamPointNo1.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TV_DrawNode);
-            // 
-            // tabBottomTextRow
-            // 
-            tabBottomTextRow.BackColor = Color.Transparent;
-            tabBottomTextRow.BorderStyle = BorderStyle.FixedSingle;
-            tabBottomTextRow.Controls.Add(splitContainer34);
-            tabBottomTextRow.Location = new System.Drawing.Point(4, 24);
-            tabBottomTextRow.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            tabBottomTextRow.Name = "tabBottomTextRow";
-            tabBottomTextRow.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            tabBottomTextRow.Size = new System.Drawing.Size(1043, 370);
-            tabBottomTextRow.TabIndex = 9;
-            tabBottomTextRow.Text = "BTR";
-            tabBottomTextRow.ToolTipText = "Bottom Text Rows";
-            tabBottomTextRow.UseVisualStyleBackColor = true;
-            // 
-            // splitContainer34
-            // 
-            splitContainer34.BorderStyle = BorderStyle.FixedSingle;
-            splitContainer34.Dock = DockStyle.Fill;
-            splitContainer34.FixedPanel = FixedPanel.Panel1;
-            splitContainer34.IsSplitterFixed = true;
-            splitContainer34.Location = new System.Drawing.Point(4, 3);
-            splitContainer34.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            splitContainer34.Name = "splitContainer34";
-            // 
-            // splitContainer34.Panel1
-            // 
-            splitContainer34.Panel1.Controls.Add(splitContainer35);
-            // 
-            // splitContainer34.Panel2
-            // 
-            splitContainer34.Panel2.Controls.Add(splitContainer36);
-            splitContainer34.Size = new System.Drawing.Size(1033, 362);
-            splitContainer34.SplitterDistance = 350;
-            splitContainer34.SplitterWidth = 5;
-            splitContainer34.TabIndex = 112;
-            // 
-            // splitContainer35
-            // 
-            splitContainer35.BorderStyle = BorderStyle.FixedSingle;
-            splitContainer35.Dock = DockStyle.Fill;
-            splitContainer35.FixedPanel = FixedPanel.Panel1;
-            splitContainer35.IsSplitterFixed = true;
-            splitContainer35.Location = new System.Drawing.Point(0, 0);
-            splitContainer35.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            splitContainer35.Name = "splitContainer35";
-            splitContainer35.Orientation = Orientation.Horizontal;
-            // 
-            // splitContainer35.Panel1
-            // 
-            splitContainer35.Panel1.Controls.Add(CmbBTRStyle);
-            splitContainer35.Panel1.Controls.Add(lblStyle);
-            // 
-            // splitContainer35.Panel2
-            // 
-            splitContainer35.Panel2.Controls.Add(TVBTR);
-            splitContainer35.Panel2.Controls.Add(lblBotTextRows);
-            splitContainer35.Size = new System.Drawing.Size(350, 362);
-            splitContainer35.SplitterDistance = 69;
-            splitContainer35.SplitterWidth = 5;
-            splitContainer35.TabIndex = 0;
-            // 
-            // lblStyle
-            // 
-            lblStyle.BackColor = Color.White;
-            lblStyle.BorderStyle = BorderStyle.FixedSingle;
-            lblStyle.Dock = DockStyle.Top;
-            lblStyle.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblStyle.Location = new System.Drawing.Point(0, 0);
-            lblStyle.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblStyle.Name = "lblStyle";
-            lblStyle.Size = new System.Drawing.Size(348, 32);
-            lblStyle.TabIndex = 89;
-            lblStyle.Text = "Style";
-            lblStyle.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // TVBTR
-            // 
-            TVBTR.Dock = DockStyle.Fill;
-            TVBTR.DrawMode = TreeViewDrawMode.OwnerDrawText;
-            TVBTR.HideSelection = false;
-            TVBTR.Location = new System.Drawing.Point(0, 32);
-            TVBTR.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            TVBTR.Name = "TVBTR";
-            TVBTR.Size = new System.Drawing.Size(348, 254);
-            TVBTR.TabIndex = 109;
-            TVBTR.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TV_DrawNode);
-            TVBTR.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(TVBTR_AfterSelect);
-            // 
-            // lblBotTextRows
-            // 
-            lblBotTextRows.BackColor = Color.White;
-            lblBotTextRows.BorderStyle = BorderStyle.FixedSingle;
-            lblBotTextRows.Dock = DockStyle.Top;
-            lblBotTextRows.Font = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblBotTextRows.Location = new System.Drawing.Point(0, 0);
-            lblBotTextRows.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            lblBotTextRows.Name = "lblBotTextRows";
-            lblBotTextRows.Size = new System.Drawing.Size(348, 32);
-            lblBotTextRows.TabIndex = 80;
-            lblBotTextRows.Text = "Bottom Text Rows";
-            lblBotTextRows.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // splitContainer36
-            // 
-            splitContainer36.Dock = DockStyle.Fill;
-            splitContainer36.FixedPanel = FixedPanel.Panel1;
-            splitContainer36.IsSplitterFixed = true;
-            splitContainer36.Location = new System.Drawing.Point(0, 0);
-            splitContainer36.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            splitContainer36.Name = "splitContainer36";
-            // 
-            // splitContainer36.Panel1
-            // 
-            splitContainer36.Panel1.Controls.Add(splitContainer37);
-            // 
-            // splitContainer36.Panel2
-            // 
-            splitContainer36.Panel2.Controls.Add(btnBTRDeletePoint);
-            splitContainer36.Panel2.Controls.Add(txtBTRMargin);
-            splitContainer36.Panel2.Controls.Add(lblFontBTR);
-            splitContainer36.Panel2.Controls.Add(chkBTRNoDataNoRow);
-            splitContainer36.Panel2.Controls.Add(btnBTRSave);
-            splitContainer36.Panel2.Controls.Add(btnBTRUpdate);
-            splitContainer36.Panel2.Controls.Add(lblMargin);
-            splitContainer36.Panel2.Controls.Add(btnBTRFonts);
-            splitContainer36.Panel2.Controls.Add(lblRowTitle);
-            splitContainer36.Panel2.Controls.Add(txtBTRRowTitle);
-            splitContainer36.Panel2.Controls.Add(txtBTRRoundOff);
-        }
-    }
+	public partial class frmDwgSetUp1 : Form
+	{
+		/// <summary>
+		/// Suspends every container's layout first; InitializeComponentPart2 through Part6 continue
+		/// this setup.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new Container();
+			this.txtBTRRowTitle = new TextBox();
+			this.lblASDHeaders = new Label();
+			this.txtASDHeaders = new TextBox();
+			this.txtASDRowHeight = new TextBox();
+			this.lblASDRowHt = new Label();
+			this.lblASDColW = new Label();
+			this.txtASDColWidth = new TextBox();
+			this.lblFontASD = new Label();
+			this.ChkASDShowGrid = new CheckBox();
+			this.lblASDNo = new Label();
+			this.btnASDDelete = new Button();
+			this.TV = new TreeView();
+			this.lblASDStyle = new Label();
+			this.CmbASDStyle = new ComboBox();
+			this.CmbDataBlockConnectToBlock = new ComboBox();
+			this.lblConnectToBlock = new Label();
+			this.tabAreaSecDetails = new TabPage();
+			this.splitContainer54 = new SplitContainer();
+			this.splitContainer53 = new SplitContainer();
+			this.splitContainer50 = new SplitContainer();
+			this.splitContainer51 = new SplitContainer();
+			this.TVASD = new TreeView();
+			this.splitContainer52 = new SplitContainer();
+			this.TVASDLevel1 = new TreeView();
+			this.lblLevel1 = new Label();
+			this.TVASDLevel2 = new TreeView();
+			this.lblLevel2 = new Label();
+			this.splitContainer55 = new SplitContainer();
+			this.label17 = new Label();
+			this.txtASDDX = new TextBox();
+			this.txtASDDY = new TextBox();
+			this.lblASDDX = new Label();
+			this.CmbASDConnectToCorner = new ComboBox();
+			this.lblASDDY = new Label();
+			this.lblASDBorder = new Label();
+			this.CmbASDConnectToBorder = new ComboBox();
+			this.lblASDBlock = new Label();
+			this.btnASDFont = new Button();
+			this.btnASDSave = new Button();
+			this.CmbDataBlockConnectToCorner = new ComboBox();
+			this.lblColWidth = new Label();
+			this.DGVDataBlock = new DataGridView();
+			this.lblRowHeight = new Label();
+			this.txtRLCHeight = new TextBox();
+			this.txtRLCWidth = new TextBox();
+			this.lblWidthOfCol1 = new Label();
+			this.chkRLCShowGrid = new CheckBox();
+			this.lblRLCHeight = new Label();
+			this.txtRLCWidthOfCol1 = new TextBox();
+			this.lblRLCWidth = new Label();
+			this.lblFontRLChart = new Label();
+			this.tabRLChart = new TabPage();
+			this.splitContainer42 = new SplitContainer();
+			this.lstRLCharts = new ListBox();
+			this.lblRLCharts = new Label();
+			this.splitContainer43 = new SplitContainer();
+			this.splitContainer44 = new SplitContainer();
+			this.label15 = new Label();
+			this.lblRLCdYCorner = new Label();
+			this.txtRLCdYCorner = new TextBox();
+			this.txtRLCdXCorner = new TextBox();
+			this.CmbRLCBlockConnection = new ComboBox();
+			this.lblRLCdXCorner = new Label();
+			this.lblRLCConnectToCorner = new Label();
+			this.lblRLBlock = new Label();
+			this.CmbRLCBorderConnection = new ComboBox();
+			this.btnRLChartFonts = new Button();
+			this.btnRLChartSave = new Button();
+			this.btnSaveDataBlock = new Button();
+			this.btnBTRUpdate = new Button();
+			this.btnBTRFonts = new Button();
+			this.lblText = new Label();
+			this.lbldX = new Label();
+			this.TVBTRParam2 = new TreeView();
+			this.TVBTRParam1 = new TreeView();
+			this.CmbBTRStyle = new ComboBox();
+			this.txtBTRRoundOff = new TextBox();
+			this.btnBTRSave = new Button();
+			this.lblParam2 = new Label();
+			this.lblFontVerticals = new Label();
+			this.btnVerticalsFonts = new Button();
+			this.lblFontVariable = new Label();
+			this.btnParamFonts = new Button();
+			this.TVParamPointNo1 = new TreeView();
+			this.tabBottomTextRow = new TabPage();
+			this.splitContainer34 = new SplitContainer();
+			this.splitContainer35 = new SplitContainer();
+			this.lblStyle = new Label();
+			this.TVBTR = new TreeView();
+			this.lblBotTextRows = new Label();
+			this.splitContainer36 = new SplitContainer();
+			this.splitContainer37 = new SplitContainer();
+			this.lblParam1 = new Label();
+			this.btnBTRDeletePoint = new Button();
+			this.txtBTRMargin = new TextBox();
+			this.lblFontBTR = new Label();
+			this.chkBTRNoDataNoRow = new CheckBox();
+			this.lblMargin = new Label();
+			this.lblRowTitle = new Label();
+			this.txtVerFixHt = new TextBox();
+			this.rbtVerFixHt = new RadioButton();
+			this.RBVerFull = new RadioButton();
+			this.RbtVerTopOnly = new RadioButton();
+			this.RBVerBotOnly = new RadioButton();
+			this.txtVPNAddText = new TextBox();
+			this.RBVerticalAddText = new RadioButton();
+			this.RBVerticalAddParameter = new RadioButton();
+			this.lstDataBlockNo = new ListBox();
+			this.btnDataBlockFonts = new Button();
+			this.txtDataBlockdY = new TextBox();
+			this.lbldY = new Label();
+			this.txtDataBlockdX = new TextBox();
+			this.lblConnectToBorder = new Label();
+			this.lblNo = new Label();
+			this.tabDataBlock = new TabPage();
+			this.splitContainer56 = new SplitContainer();
+			this.splitContainer57 = new SplitContainer();
+			this.splitContainer58 = new SplitContainer();
+			this.label18 = new Label();
+			this.txtDataBlockRowHeight = new TextBox();
+			this.lblFontDataBlock = new Label();
+			this.txtDataBlockColWidth = new TextBox();
+			this.ChkDataBlockShowGrid = new CheckBox();
+			this.lblFontASDLoop = new Label();
+			this.txtASDLoopsHeaders = new TextBox();
+			this.chkASDLoopShowGrid = new CheckBox();
+			this.lstBlocks = new ListBox();
+			this.lblASDLoopHeader = new Label();
+			this.lblASDLoop = new Label();
+			this.txtASDLoopRowH = new TextBox();
+			this.btnBlockSave = new Button();
+			this.CmbBlockBorderConnection = new ComboBox();
+			this.lblBlockBorder = new Label();
+			this.txtBlockdY = new TextBox();
+			this.lblBlockdY = new Label();
+			this.txtBlockdX = new TextBox();
+			this.lblBlockdX = new Label();
+			this.lblASDLoopRowHt = new Label();
+			this.lblASDLoopColW = new Label();
+			this.txtASDLoopColW = new TextBox();
+			this.tabASDLoops = new TabPage();
+			this.splitContainer46 = new SplitContainer();
+			this.splitContainer47 = new SplitContainer();
+			this.TVASDLoopNo = new TreeView();
+			this.splitContainer48 = new SplitContainer();
+			this.TVASDLoops = new TreeView();
+			this.lblASDLoopLevel = new Label();
+			this.splitContainer49 = new SplitContainer();
+			this.label16 = new Label();
+			this.cmbASDLoopBlockCon = new ComboBox();
+			this.lblASDLoopBlock = new Label();
+			this.txtASDLoopdY = new TextBox();
+			this.lblASDLoopdY = new Label();
+			this.txtASDLooddX = new TextBox();
+			this.lblASDLoopBorder = new Label();
+			this.lblASDLoopdX = new Label();
+			this.cmbASDLoopBorderCon = new ComboBox();
+			this.btnASDLoopFont = new Button();
+			this.btnASDLoopSave = new Button();
+			this.lblBlockXScale = new Label();
+			this.lblBlocks = new Label();
+			this.MSPopUpVD = new ContextMenuStrip(this.components);
+			this.MSVDPan = new ToolStripMenuItem();
+			this.MSVDZoomW = new ToolStripMenuItem();
+			this.MSVDZoomAll = new ToolStripMenuItem();
+			this.MSVDZoomIn = new ToolStripMenuItem();
+			this.MSVDZoomOut = new ToolStripMenuItem();
+			this.btnDelete = new Button();
+			this.btnExit = new Button();
+			this.txtBlockRotationAngle = new TextBox();
+			this.lblBlockRotationAngle = new Label();
+			this.txtBlockXScale = new TextBox();
+			this.txtBlockYScale = new TextBox();
+			this.lblBlockYScale = new Label();
+			this.ChkTrimRetainExt = new CheckBox();
+			this.CHKTrimCondition = new CheckBox();
+			this.RBTrimHigh = new RadioButton();
+			this.tabTrim = new TabPage();
+			this.splitContainer11 = new SplitContainer();
+			this.TVTrimLevelToTrim = new TreeView();
+			this.lblLevelToTrim = new Label();
+			this.splitContainer12 = new SplitContainer();
+			this.TVTrimCuttingEdge = new TreeView();
+			this.label4 = new Label();
+			this.btnTrimSave = new Button();
+			this.txtTrimCondition = new TextBox();
+			this.RBTrimLow = new RadioButton();
+			this.tabHatch = new TabPage();
+			this.splitContainer24 = new SplitContainer();
+			this.splitContainer27 = new SplitContainer();
+			this.TVHatchLevel1 = new TreeView();
+			this.label11 = new Label();
+			this.splitContainer28 = new SplitContainer();
+			this.TVHatchLevel2 = new TreeView();
+			this.label12 = new Label();
+			this.splitContainer29 = new SplitContainer();
+			this.txtHatchPatternName = new TextBox();
+			this.lstHatchPatterns = new ListBox();
+			this.label13 = new Label();
+			this.VDFCHatch = new vdFramedControl();
+			this.splitContainer25 = new SplitContainer();
+			this.RBHatchBoth = new RadioButton();
+			this.RBHatchHigh = new RadioButton();
+			this.RBHatchLow = new RadioButton();
+			this.splitContainer26 = new SplitContainer();
+			this.RBHatchLR = new RadioButton();
+			this.RBHatchSeq = new RadioButton();
+			this.chkHatchCondt = new CheckBox();
+			this.btnHatchSave = new Button();
+			this.txtHatchCondt = new TextBox();
+			this.txtHatchColor = new TextBox();
+			this.lblLevelColor = new Label();
+			this.txtHatchAngle = new TextBox();
+			this.lblScale = new Label();
+			this.txtHatchScale = new TextBox();
+			this.lblAngle = new Label();
+			this.tabBlocks = new TabPage();
+			this.splitContainer38 = new SplitContainer();
+			this.splitContainer39 = new SplitContainer();
+			this.splitContainer59 = new SplitContainer();
+			this.label14 = new Label();
+			this.chkBlockCondt = new CheckBox();
+			this.txtBlockCondt = new TextBox();
+			this.txtParamMF = new TextBox();
+			this.txtParameter = new TextBox();
+			this.lblVARMulFactor = new Label();
+			this.lblVarType = new Label();
+			this.txtParamdy = new TextBox();
+			this.txtParamdx = new TextBox();
+			this.lblvardy = new Label();
+			this.lblvardx = new Label();
+			this.lblVARConnectToPoint = new Label();
+			this.btnParamSave = new Button();
+			this.tabParameter = new TabPage();
+			this.splitContainer13 = new SplitContainer();
+			this.splitContainer14 = new SplitContainer();
+			this.label5 = new Label();
+			this.btnParamUpdate = new Button();
+			this.TC = new TabControl();
+			this.tabVerticals = new TabPage();
+			this.splitContainer31 = new SplitContainer();
+			this.TVVerticalsPointNo1 = new TreeView();
+			this.lblVPNPointNo1 = new Label();
+			this.splitContainer32 = new SplitContainer();
+			this.splitContainer33 = new SplitContainer();
+			this.cmbLineType = new ComboBox();
+			this.btnVerticalNSave = new Button();
+			this.txtVerColor = new TextBox();
+			this.btnVerticalUpdate = new Button();
+			this.lblLineType = new Label();
+			this.cmbLineWeight = new ComboBox();
+			this.lblVerColor = new Label();
+			this.lblVerLineWt = new Label();
+			this.tabTTR = new TabPage();
+			this.splitContainer40 = new SplitContainer();
+			this.TVTTRpointNo1 = new TreeView();
+			this.lblTTR = new Label();
+			this.splitContainer41 = new SplitContainer();
+			this.txtTTRText = new TextBox();
+			this.lblTTRTextSep = new Label();
+			this.splitContainer45 = new SplitContainer();
+			this.lblTTRLineNo = new Label();
+			this.txtTTRMargin = new TextBox();
+			this.txtTTRLineNo = new TextBox();
+			this.lblTTRMargin = new Label();
+			this.chkTTRCondt = new CheckBox();
+			this.txtTTRCondt = new TextBox();
+			this.lblFontTTR = new Label();
+			this.btnTTRFont = new Button();
+			this.btnTTRSave = new Button();
+			this.btnTTRUpDate = new Button();
+			this.tabCutWidth = new TabPage();
+			this.splitContainer61 = new SplitContainer();
+			this.TVCutWidthLv1 = new TreeView();
+			this.label20 = new Label();
+			this.splitContainer62 = new SplitContainer();
+			this.TVCutWidthLv2 = new TreeView();
+			this.label21 = new Label();
+			this.btnCutWidthSave = new Button();
+			this.btnCutWidthFont = new Button();
+			this.lblCutWidthFont = new Label();
+			this.txtCutWidthMargin = new TextBox();
+			this.label22 = new Label();
+			this.CmbType = new ComboBox();
+			this.lblType = new Label();
+			this.VD = new vdFramedControl();
+			this.splitContainer1 = new SplitContainer();
+			this.splitContainer2 = new SplitContainer();
+			this.splitContainer4 = new SplitContainer();
+			this.label2 = new Label();
+			this.splitContainer3 = new SplitContainer();
+			this.tabAreaSecDetails.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer54).BeginInit();
+			this.splitContainer54.Panel1.SuspendLayout();
+			this.splitContainer54.Panel2.SuspendLayout();
+			this.splitContainer54.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer53).BeginInit();
+			this.splitContainer53.Panel1.SuspendLayout();
+			this.splitContainer53.Panel2.SuspendLayout();
+			this.splitContainer53.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer50).BeginInit();
+			this.splitContainer50.Panel1.SuspendLayout();
+			this.splitContainer50.Panel2.SuspendLayout();
+			this.splitContainer50.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer51).BeginInit();
+			this.splitContainer51.Panel1.SuspendLayout();
+			this.splitContainer51.Panel2.SuspendLayout();
+			this.splitContainer51.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer52).BeginInit();
+			this.splitContainer52.Panel1.SuspendLayout();
+			this.splitContainer52.Panel2.SuspendLayout();
+			this.splitContainer52.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer55).BeginInit();
+			this.splitContainer55.Panel1.SuspendLayout();
+			this.splitContainer55.Panel2.SuspendLayout();
+			this.splitContainer55.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.DGVDataBlock).BeginInit();
+			this.tabRLChart.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer42).BeginInit();
+			this.splitContainer42.Panel1.SuspendLayout();
+			this.splitContainer42.Panel2.SuspendLayout();
+			this.splitContainer42.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer43).BeginInit();
+			this.splitContainer43.Panel1.SuspendLayout();
+			this.splitContainer43.Panel2.SuspendLayout();
+			this.splitContainer43.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer44).BeginInit();
+			this.splitContainer44.Panel1.SuspendLayout();
+			this.splitContainer44.Panel2.SuspendLayout();
+			this.splitContainer44.SuspendLayout();
+			this.tabBottomTextRow.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer34).BeginInit();
+			this.splitContainer34.Panel1.SuspendLayout();
+			this.splitContainer34.Panel2.SuspendLayout();
+			this.splitContainer34.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer35).BeginInit();
+			this.splitContainer35.Panel1.SuspendLayout();
+			this.splitContainer35.Panel2.SuspendLayout();
+			this.splitContainer35.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer36).BeginInit();
+			this.splitContainer36.Panel1.SuspendLayout();
+			this.splitContainer36.Panel2.SuspendLayout();
+			this.splitContainer36.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer37).BeginInit();
+			this.splitContainer37.Panel1.SuspendLayout();
+			this.splitContainer37.Panel2.SuspendLayout();
+			this.splitContainer37.SuspendLayout();
+			this.tabDataBlock.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer56).BeginInit();
+			this.splitContainer56.Panel1.SuspendLayout();
+			this.splitContainer56.Panel2.SuspendLayout();
+			this.splitContainer56.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer57).BeginInit();
+			this.splitContainer57.Panel1.SuspendLayout();
+			this.splitContainer57.Panel2.SuspendLayout();
+			this.splitContainer57.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer58).BeginInit();
+			this.splitContainer58.Panel1.SuspendLayout();
+			this.splitContainer58.Panel2.SuspendLayout();
+			this.splitContainer58.SuspendLayout();
+			this.tabASDLoops.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer46).BeginInit();
+			this.splitContainer46.Panel1.SuspendLayout();
+			this.splitContainer46.Panel2.SuspendLayout();
+			this.splitContainer46.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer47).BeginInit();
+			this.splitContainer47.Panel1.SuspendLayout();
+			this.splitContainer47.Panel2.SuspendLayout();
+			this.splitContainer47.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer48).BeginInit();
+			this.splitContainer48.Panel1.SuspendLayout();
+			this.splitContainer48.Panel2.SuspendLayout();
+			this.splitContainer48.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer49).BeginInit();
+			this.splitContainer49.Panel1.SuspendLayout();
+			this.splitContainer49.Panel2.SuspendLayout();
+			this.splitContainer49.SuspendLayout();
+			this.MSPopUpVD.SuspendLayout();
+			this.tabTrim.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer11).BeginInit();
+			this.splitContainer11.Panel1.SuspendLayout();
+			this.splitContainer11.Panel2.SuspendLayout();
+			this.splitContainer11.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer12).BeginInit();
+			this.splitContainer12.Panel1.SuspendLayout();
+			this.splitContainer12.Panel2.SuspendLayout();
+			this.splitContainer12.SuspendLayout();
+			this.tabHatch.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer24).BeginInit();
+			this.splitContainer24.Panel1.SuspendLayout();
+			this.splitContainer24.Panel2.SuspendLayout();
+			this.splitContainer24.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer27).BeginInit();
+			this.splitContainer27.Panel1.SuspendLayout();
+			this.splitContainer27.Panel2.SuspendLayout();
+			this.splitContainer27.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer28).BeginInit();
+			this.splitContainer28.Panel1.SuspendLayout();
+			this.splitContainer28.Panel2.SuspendLayout();
+			this.splitContainer28.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer29).BeginInit();
+			this.splitContainer29.Panel1.SuspendLayout();
+			this.splitContainer29.Panel2.SuspendLayout();
+			this.splitContainer29.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer25).BeginInit();
+			this.splitContainer25.Panel1.SuspendLayout();
+			this.splitContainer25.Panel2.SuspendLayout();
+			this.splitContainer25.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer26).BeginInit();
+			this.splitContainer26.Panel1.SuspendLayout();
+			this.splitContainer26.Panel2.SuspendLayout();
+			this.splitContainer26.SuspendLayout();
+			this.tabBlocks.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer38).BeginInit();
+			this.splitContainer38.Panel1.SuspendLayout();
+			this.splitContainer38.Panel2.SuspendLayout();
+			this.splitContainer38.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer39).BeginInit();
+			this.splitContainer39.Panel1.SuspendLayout();
+			this.splitContainer39.Panel2.SuspendLayout();
+			this.splitContainer39.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer59).BeginInit();
+			this.splitContainer59.Panel1.SuspendLayout();
+			this.splitContainer59.Panel2.SuspendLayout();
+			this.splitContainer59.SuspendLayout();
+			this.tabParameter.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer13).BeginInit();
+			this.splitContainer13.Panel1.SuspendLayout();
+			this.splitContainer13.Panel2.SuspendLayout();
+			this.splitContainer13.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer14).BeginInit();
+			this.splitContainer14.Panel1.SuspendLayout();
+			this.splitContainer14.Panel2.SuspendLayout();
+			this.splitContainer14.SuspendLayout();
+			this.TC.SuspendLayout();
+			this.tabVerticals.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer31).BeginInit();
+			this.splitContainer31.Panel1.SuspendLayout();
+			this.splitContainer31.Panel2.SuspendLayout();
+			this.splitContainer31.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer32).BeginInit();
+			this.splitContainer32.Panel1.SuspendLayout();
+			this.splitContainer32.Panel2.SuspendLayout();
+			this.splitContainer32.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer33).BeginInit();
+			this.splitContainer33.Panel1.SuspendLayout();
+			this.splitContainer33.Panel2.SuspendLayout();
+			this.splitContainer33.SuspendLayout();
+			this.tabTTR.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer40).BeginInit();
+			this.splitContainer40.Panel1.SuspendLayout();
+			this.splitContainer40.Panel2.SuspendLayout();
+			this.splitContainer40.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer41).BeginInit();
+			this.splitContainer41.Panel1.SuspendLayout();
+			this.splitContainer41.Panel2.SuspendLayout();
+			this.splitContainer41.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer45).BeginInit();
+			this.splitContainer45.Panel1.SuspendLayout();
+			this.splitContainer45.Panel2.SuspendLayout();
+			this.splitContainer45.SuspendLayout();
+			this.tabCutWidth.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer61).BeginInit();
+			this.splitContainer61.Panel1.SuspendLayout();
+			this.splitContainer61.Panel2.SuspendLayout();
+			this.splitContainer61.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer62).BeginInit();
+			this.splitContainer62.Panel1.SuspendLayout();
+			this.splitContainer62.Panel2.SuspendLayout();
+			this.splitContainer62.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer1).BeginInit();
+			this.splitContainer1.Panel1.SuspendLayout();
+			this.splitContainer1.Panel2.SuspendLayout();
+			this.splitContainer1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer2).BeginInit();
+			this.splitContainer2.Panel1.SuspendLayout();
+			this.splitContainer2.Panel2.SuspendLayout();
+			this.splitContainer2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer4).BeginInit();
+			this.splitContainer4.Panel1.SuspendLayout();
+			this.splitContainer4.Panel2.SuspendLayout();
+			this.splitContainer4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.splitContainer3).BeginInit();
+			this.splitContainer3.Panel1.SuspendLayout();
+			this.splitContainer3.Panel2.SuspendLayout();
+			this.splitContainer3.SuspendLayout();
+			this.SuspendLayout();
+			this.txtBTRRowTitle.Location = new Point(14, 127);
+			this.txtBTRRowTitle.Margin = new Padding(4, 3, 4, 3);
+			this.txtBTRRowTitle.Name = "txtBTRRowTitle";
+			this.txtBTRRowTitle.Size = new Size(241, 23);
+			this.txtBTRRowTitle.TabIndex = 88;
+			this.txtBTRRowTitle.MouseDoubleClick += this.txtBTRRowTitle_MouseDoubleClick;
+			this.lblASDHeaders.BackColor = Color.Transparent;
+			this.lblASDHeaders.BorderStyle = BorderStyle.FixedSingle;
+			this.lblASDHeaders.Dock = DockStyle.Top;
+			this.lblASDHeaders.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblASDHeaders.Location = new Point(0, 0);
+			this.lblASDHeaders.Margin = new Padding(4, 0, 4, 0);
+			this.lblASDHeaders.Name = "lblASDHeaders";
+			this.lblASDHeaders.Size = new Size(701, 29);
+			this.lblASDHeaders.TabIndex = 108;
+			this.lblASDHeaders.Text = "Headers";
+			this.lblASDHeaders.TextAlign = ContentAlignment.MiddleCenter;
+			this.txtASDHeaders.Dock = DockStyle.Fill;
+			this.txtASDHeaders.Location = new Point(0, 29);
+			this.txtASDHeaders.Margin = new Padding(4, 3, 4, 3);
+			this.txtASDHeaders.Name = "txtASDHeaders";
+			this.txtASDHeaders.Size = new Size(701, 23);
+			this.txtASDHeaders.TabIndex = 107;
+			this.txtASDRowHeight.Location = new Point(26, 36);
+			this.txtASDRowHeight.Margin = new Padding(4, 3, 4, 3);
+			this.txtASDRowHeight.Name = "txtASDRowHeight";
+			this.txtASDRowHeight.Size = new Size(116, 23);
+			this.txtASDRowHeight.TabIndex = 21;
+			this.txtASDRowHeight.Text = "2";
+			this.txtASDRowHeight.TextAlign = HorizontalAlignment.Center;
+			this.lblASDRowHt.AutoSize = true;
+			this.lblASDRowHt.BackColor = Color.White;
+			this.lblASDRowHt.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblASDRowHt.Location = new Point(28, 17);
+			this.lblASDRowHt.Margin = new Padding(4, 0, 4, 0);
+			this.lblASDRowHt.Name = "lblASDRowHt";
+			this.lblASDRowHt.Size = new Size(63, 13);
+			this.lblASDRowHt.TabIndex = 20;
+			this.lblASDRowHt.Text = "Row Height";
+			this.lblASDRowHt.TextAlign = ContentAlignment.BottomLeft;
+			this.lblASDColW.AutoSize = true;
+			this.lblASDColW.BackColor = Color.White;
+			this.lblASDColW.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblASDColW.Location = new Point(28, 67);
+			this.lblASDColW.Margin = new Padding(4, 0, 4, 0);
+			this.lblASDColW.Name = "lblASDColW";
+			this.lblASDColW.Size = new Size(53, 13);
+			this.lblASDColW.TabIndex = 22;
+			this.lblASDColW.Text = "Col Width";
+			this.lblASDColW.TextAlign = ContentAlignment.BottomLeft;
+			this.txtASDColWidth.Location = new Point(26, 85);
+			this.txtASDColWidth.Margin = new Padding(4, 3, 4, 3);
+			this.txtASDColWidth.Name = "txtASDColWidth";
+			this.txtASDColWidth.Size = new Size(116, 23);
+			this.txtASDColWidth.TabIndex = 23;
+			this.txtASDColWidth.Text = "4";
+			this.txtASDColWidth.TextAlign = HorizontalAlignment.Center;
+			this.lblFontASD.AutoSize = true;
+			this.lblFontASD.Location = new Point(28, 135);
+			this.lblFontASD.Margin = new Padding(4, 0, 4, 0);
+			this.lblFontASD.Name = "lblFontASD";
+			this.lblFontASD.Size = new Size(31, 15);
+			this.lblFontASD.TabIndex = 106;
+			this.lblFontASD.Text = "Font";
+			this.ChkASDShowGrid.AutoSize = true;
+			this.ChkASDShowGrid.Checked = true;
+			this.ChkASDShowGrid.CheckState = CheckState.Checked;
+			this.ChkASDShowGrid.Location = new Point(169, 36);
+			this.ChkASDShowGrid.Margin = new Padding(4, 3, 4, 3);
+			this.ChkASDShowGrid.Name = "ChkASDShowGrid";
+			this.ChkASDShowGrid.Size = new Size(80, 19);
+			this.ChkASDShowGrid.TabIndex = 62;
+			this.ChkASDShowGrid.Text = "Show Grid";
+			this.ChkASDShowGrid.UseVisualStyleBackColor = true;
+			this.lblASDNo.BackColor = Color.White;
+			this.lblASDNo.BorderStyle = BorderStyle.FixedSingle;
+			this.lblASDNo.Dock = DockStyle.Top;
+			this.lblASDNo.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblASDNo.Location = new Point(0, 0);
+			this.lblASDNo.Margin = new Padding(4, 0, 4, 0);
+			this.lblASDNo.Name = "lblASDNo";
+			this.lblASDNo.Size = new Size(103, 29);
+			this.lblASDNo.TabIndex = 98;
+			this.lblASDNo.Text = "No";
+			this.lblASDNo.TextAlign = ContentAlignment.MiddleCenter;
+			this.btnASDDelete.Location = new Point(546, 490);
+			this.btnASDDelete.Margin = new Padding(4, 3, 4, 3);
+			this.btnASDDelete.Name = "btnASDDelete";
+			this.btnASDDelete.Size = new Size(117, 35);
+			this.btnASDDelete.TabIndex = 103;
+			this.btnASDDelete.Text = "Delete";
+			this.btnASDDelete.UseVisualStyleBackColor = true;
+			this.TV.Dock = DockStyle.Fill;
+			this.TV.DrawMode = TreeViewDrawMode.OwnerDrawText;
+			this.TV.HideSelection = false;
+			this.TV.Location = new Point(0, 32);
+			this.TV.Margin = new Padding(4, 3, 4, 3);
+			this.TV.Name = "TV";
+			this.TV.Size = new Size(298, 560);
+			this.TV.TabIndex = 61;
+			this.TV.DrawNode += this.TV_DrawNode;
+			this.TV.AfterSelect += this.TV_AfterSelect;
+			this.lblASDStyle.BackColor = Color.White;
+			this.lblASDStyle.BorderStyle = BorderStyle.FixedSingle;
+			this.lblASDStyle.Dock = DockStyle.Top;
+			this.lblASDStyle.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblASDStyle.Location = new Point(0, 0);
+			this.lblASDStyle.Margin = new Padding(4, 0, 4, 0);
+			this.lblASDStyle.Name = "lblASDStyle";
+			this.lblASDStyle.Size = new Size(103, 29);
+			this.lblASDStyle.TabIndex = 77;
+			this.lblASDStyle.Text = "Style";
+			this.lblASDStyle.TextAlign = ContentAlignment.MiddleCenter;
+			this.CmbASDStyle.Dock = DockStyle.Fill;
+			this.CmbASDStyle.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.CmbASDStyle.FormattingEnabled = true;
+			this.CmbASDStyle.Location = new Point(0, 29);
+			this.CmbASDStyle.Margin = new Padding(4, 3, 4, 3);
+			this.CmbASDStyle.Name = "CmbASDStyle";
+			this.CmbASDStyle.Size = new Size(103, 23);
+			this.CmbASDStyle.TabIndex = 94;
+			this.CmbASDStyle.SelectedIndexChanged += this.CmbASDStyle_SelectedIndexChanged;
+			this.CmbDataBlockConnectToBlock.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.CmbDataBlockConnectToBlock.FormattingEnabled = true;
+			this.CmbDataBlockConnectToBlock.Location = new Point(15, 114);
+			this.CmbDataBlockConnectToBlock.Margin = new Padding(4, 3, 4, 3);
+			this.CmbDataBlockConnectToBlock.Name = "CmbDataBlockConnectToBlock";
+			this.CmbDataBlockConnectToBlock.Size = new Size(101, 23);
+			this.CmbDataBlockConnectToBlock.TabIndex = 60;
+			this.lblConnectToBlock.AutoSize = true;
+			this.lblConnectToBlock.BackColor = Color.White;
+			this.lblConnectToBlock.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblConnectToBlock.Location = new Point(19, 96);
+			this.lblConnectToBlock.Margin = new Padding(4, 0, 4, 0);
+			this.lblConnectToBlock.Name = "lblConnectToBlock";
+			this.lblConnectToBlock.Size = new Size(34, 13);
+			this.lblConnectToBlock.TabIndex = 59;
+			this.lblConnectToBlock.Text = "Block";
+			this.lblConnectToBlock.TextAlign = ContentAlignment.BottomLeft;
+			this.tabAreaSecDetails.BackColor = Color.Transparent;
+			this.tabAreaSecDetails.BorderStyle = BorderStyle.FixedSingle;
+			this.tabAreaSecDetails.Controls.Add(this.splitContainer54);
+			this.tabAreaSecDetails.Controls.Add(this.btnASDDelete);
+			this.tabAreaSecDetails.Location = new Point(4, 24);
+			this.tabAreaSecDetails.Margin = new Padding(4, 3, 4, 3);
+			this.tabAreaSecDetails.Name = "tabAreaSecDetails";
+			this.tabAreaSecDetails.Padding = new Padding(4, 3, 4, 3);
+			this.tabAreaSecDetails.Size = new Size(1043, 370);
+			this.tabAreaSecDetails.TabIndex = 11;
+			this.tabAreaSecDetails.Text = "ASD";
+			this.tabAreaSecDetails.UseVisualStyleBackColor = true;
+			this.splitContainer54.BorderStyle = BorderStyle.FixedSingle;
+			this.splitContainer54.Dock = DockStyle.Fill;
+			this.splitContainer54.Location = new Point(4, 3);
+			this.splitContainer54.Margin = new Padding(4, 3, 4, 3);
+			this.splitContainer54.Name = "splitContainer54";
+			this.splitContainer54.Panel1.Controls.Add(this.splitContainer53);
+			this.splitContainer54.Panel2.Controls.Add(this.splitContainer55);
+			this.splitContainer54.Size = new Size(1033, 362);
+			this.splitContainer54.SplitterDistance = 703;
+			this.splitContainer54.SplitterWidth = 5;
+			this.splitContainer54.TabIndex = 114;
+			this.splitContainer53.BorderStyle = BorderStyle.FixedSingle;
+			this.splitContainer53.Dock = DockStyle.Fill;
+			this.splitContainer53.FixedPanel = FixedPanel.Panel1;
+			this.splitContainer53.IsSplitterFixed = true;
+			this.splitContainer53.Location = new Point(0, 0);
+			this.splitContainer53.Margin = new Padding(4, 3, 4, 3);
+			this.splitContainer53.Name = "splitContainer53";
+			this.splitContainer53.Orientation = Orientation.Horizontal;
+			this.splitContainer53.Panel1.Controls.Add(this.splitContainer50);
+			this.splitContainer53.Panel2.Controls.Add(this.txtASDHeaders);
+			this.splitContainer53.Panel2.Controls.Add(this.lblASDHeaders);
+			this.splitContainer53.Size = new Size(703, 362);
+			this.splitContainer53.SplitterDistance = 280;
+			this.splitContainer53.SplitterWidth = 5;
+			this.splitContainer53.TabIndex = 113;
+			this.splitContainer50.Dock = DockStyle.Fill;
+			this.splitContainer50.Location = new Point(0, 0);
+			this.splitContainer50.Margin = new Padding(4, 3, 4, 3);
+			this.splitContainer50.Name = "splitContainer50";
+			this.splitContainer50.Panel1.Controls.Add(this.splitContainer51);
+			this.splitContainer50.Panel2.Controls.Add(this.splitContainer52);
+			this.splitContainer50.Size = new Size(701, 278);
+			this.splitContainer50.SplitterDistance = 105;
+			this.splitContainer50.SplitterWidth = 5;
+			this.splitContainer50.TabIndex = 112;
+			this.splitContainer51.BorderStyle = BorderStyle.FixedSingle;
+			this.splitContainer51.Dock = DockStyle.Fill;
+			this.splitContainer51.FixedPanel = FixedPanel.Panel1;
+			this.splitContainer51.IsSplitterFixed = true;
+			this.splitContainer51.Location = new Point(0, 0);
+			this.splitContainer51.Margin = new Padding(4, 3, 4, 3);
+			this.splitContainer51.Name = "splitContainer51";
+			this.splitContainer51.Orientation = Orientation.Horizontal;
+			this.splitContainer51.Panel1.Controls.Add(this.CmbASDStyle);
+			this.splitContainer51.Panel1.Controls.Add(this.lblASDStyle);
+			this.splitContainer51.Panel2.Controls.Add(this.TVASD);
+			this.splitContainer51.Panel2.Controls.Add(this.lblASDNo);
+			this.splitContainer51.Size = new Size(105, 278);
+			this.splitContainer51.SplitterDistance = 52;
+			this.splitContainer51.SplitterWidth = 5;
+			this.splitContainer51.TabIndex = 0;
+			this.TVASD.Dock = DockStyle.Fill;
+			this.TVASD.DrawMode = TreeViewDrawMode.OwnerDrawText;
+			this.TVASD.HideSelection = false;
+			this.TVASD.Location = new Point(0, 29);
+			this.TVASD.Margin = new Padding(4, 3, 4, 3);
+			this.TVASD.Name = "TVASD";
+			this.TVASD.Size = new Size(103, 190);
+			this.TVASD.TabIndex = 110;
+			this.TVASD.DrawNode += this.TV_DrawNode;
+			this.TVASD.AfterSelect += this.TVASD_AfterSelect;
+			this.splitContainer52.BorderStyle = BorderStyle.FixedSingle;
+			this.splitContainer52.Dock = DockStyle.Fill;
+			this.splitContainer52.FixedPanel = FixedPanel.Panel1;
+			this.splitContainer52.IsSplitterFixed = true;
+			this.splitContainer52.Location = new Point(0, 0);
+			this.splitContainer52.Margin = new Padding(4, 3, 4, 3);
+			this.splitContainer52.Name = "splitContainer52";
+			this.splitContainer52.Panel1.Controls.Add(this.TVASDLevel1);
+			this.splitContainer52.Panel1.Controls.Add(this.lblLevel1);
+			this.splitContainer52.Panel2.Controls.Add(this.TVASDLevel2);
+			this.splitContainer52.Panel2.Controls.Add(this.lblLevel2);
+			this.splitContainer52.Size = new Size(591, 278);
+			this.splitContainer52.SplitterDistance = 280;
+			this.splitContainer52.SplitterWidth = 5;
+			this.splitContainer52.TabIndex = 0;
+			this.TVASDLevel1.Dock = DockStyle.Fill;
+			this.TVASDLevel1.DrawMode = TreeViewDrawMode.OwnerDrawText;
+			this.TVASDLevel1.HideSelection = false;
+			this.TVASDLevel1.Location = new Point(0, 29);
+			this.TVASDLevel1.Margin = new Padding(4, 3, 4, 3);
+			this.TVASDLevel1.Name = "TVASDLevel1";
+			this.TVASDLevel1.Size = new Size(278, 247);
+			this.TVASDLevel1.TabIndex = 90;
+			this.TVASDLevel1.DrawNode += this.TV_DrawNode;
+			this.lblLevel1.BackColor = Color.White;
+			this.lblLevel1.BorderStyle = BorderStyle.FixedSingle;
+			this.lblLevel1.Dock = DockStyle.Top;
+			this.lblLevel1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblLevel1.Location = new Point(0, 0);
+			this.lblLevel1.Margin = new Padding(4, 0, 4, 0);
+			this.lblLevel1.Name = "lblLevel1";
+			this.lblLevel1.Size = new Size(278, 29);
+			this.lblLevel1.TabIndex = 75;
+			this.lblLevel1.Text = "Level1";
+			this.lblLevel1.TextAlign = ContentAlignment.MiddleCenter;
+			this.TVASDLevel2.Dock = DockStyle.Fill;
+			this.TVASDLevel2.DrawMode = TreeViewDrawMode.OwnerDrawText;
+			this.TVASDLevel2.HideSelection = false;
+			this.TVASDLevel2.Location = new Point(0, 29);
+			this.TVASDLevel2.Margin = new Padding(4, 3, 4, 3);
+			this.TVASDLevel2.Name = "TVASDLevel2";
+			this.TVASDLevel2.Size = new Size(304, 247);
+			this.TVASDLevel2.TabIndex = 91;
+			this.TVASDLevel2.DrawNode += this.TV_DrawNode;
+			this.lblLevel2.BackColor = Color.Transparent;
+			this.lblLevel2.BorderStyle = BorderStyle.FixedSingle;
+			this.lblLevel2.Dock = DockStyle.Top;
+			this.lblLevel2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblLevel2.Location = new Point(0, 0);
+			this.lblLevel2.Margin = new Padding(4, 0, 4, 0);
+			this.lblLevel2.Name = "lblLevel2";
+			this.lblLevel2.Size = new Size(304, 29);
+			this.lblLevel2.TabIndex = 76;
+			this.lblLevel2.Text = "Level2";
+			this.lblLevel2.TextAlign = ContentAlignment.MiddleCenter;
+			this.splitContainer55.BorderStyle = BorderStyle.FixedSingle;
+			this.splitContainer55.Dock = DockStyle.Fill;
+			this.splitContainer55.Location = new Point(0, 0);
+			this.splitContainer55.Margin = new Padding(4, 3, 4, 3);
+			this.splitContainer55.Name = "splitContainer55";
+			this.splitContainer55.Orientation = Orientation.Horizontal;
+			this.splitContainer55.Panel1.Controls.Add(this.label17);
+			this.splitContainer55.Panel1.Controls.Add(this.txtASDDX);
+			this.splitContainer55.Panel1.Controls.Add(this.txtASDDY);
+			this.splitContainer55.Panel1.Controls.Add(this.lblASDDX);
+			this.splitContainer55.Panel1.Controls.Add(this.CmbASDConnectToCorner);
+			this.splitContainer55.Panel1.Controls.Add(this.lblASDDY);
+			this.splitContainer55.Panel1.Controls.Add(this.lblASDBorder);
+			this.splitContainer55.Panel1.Controls.Add(this.CmbASDConnectToBorder);
+			this.InitializeComponentPart2();
+			this.InitializeComponentPart3();
+			this.InitializeComponentPart4();
+			this.InitializeComponentPart5();
+			this.InitializeComponentPart6();
+		}
+	}
 }
