@@ -14,7 +14,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 14: batch processing of the section drawings of a project folder on frmBPro (which
+    /// Batch processing of the section drawings of a project folder on frmBPro (which
     /// clsBProMain.ShowMain opens), its print and the merge of its PDF folder. The form is
     /// internal and its controls and handlers private, so they are reached by name.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 5: build definitions entered on frmBD (opened as the main window opens it, shown under
+    /// Build definitions entered on frmBD (opened as the main window opens it, shown under
     /// Xvfb) and the preview it draws. The form's controls and handlers are private, so they are
     /// reached by name; only handlers whose paths show no message box are run.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 11: the project's data tables viewed, copied and saved on frmKXDataImportExport, and
+    /// The project's data tables viewed, copied and saved on frmKXDataImportExport, and
     /// levels and parameter values extracted from a sheet on frmExtractData.
     /// </summary>
     public class DataTableTests : BoxGuarded

@@ -12,7 +12,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 8: cross-section drawings drawn by KXDwg into the framed control's document and written
+    /// Cross-section drawings drawn by KXDwg into the framed control's document and written
     /// as DXF, read back through the CAD stand-in's Open.
     /// </summary>
     public class DrawingTests : BoxGuarded

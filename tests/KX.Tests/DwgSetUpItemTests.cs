@@ -11,7 +11,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 7: the sixteen drawing set-up item forms, each opened as the main window opens it on a
+    /// The sixteen drawing set-up item forms, each opened as the main window opens it on a
     /// road project built from chainage 0 to 20, values entered and saved through its own
     /// handlers; the row lands in the project's settings file, the preview of chainage 0 shows
     /// the item, and the form opened again shows the saved values.

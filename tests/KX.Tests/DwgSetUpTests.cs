@@ -11,7 +11,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 7: the drawing set-up forms (shown under Xvfb as the main window opens them): a setting
+    /// The drawing set-up forms (shown under Xvfb as the main window opens them): a setting
     /// changed through the form's own handlers, saved as the form saves on closing, read back
     /// with the project, then the section drawn with it; and their data block grid.
     /// </summary>

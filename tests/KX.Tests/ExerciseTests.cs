@@ -11,7 +11,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 18: the demo data writers, through the LDT exercise dialog that the main window opens
+    /// The demo data writers, through the LDT exercise dialog that the main window opens
     /// from Help. Create writes the selected exercise's files into the project folder; the CSV
     /// loads in the spreadsheet as frmExtractData's Open File loads it, and the DXF opens in the
     /// drawing document.

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace KX.Tests
 {
-    /// <summary>Job 15: help videos, looked up as the Help menu's handler looks them up (here without opening the browser).</summary>
+    /// <summary>Help videos, looked up as the Help menu's handler looks them up (here without opening the browser).</summary>
     public class HelpVideoTests : BoxGuarded
     {
         [Fact]

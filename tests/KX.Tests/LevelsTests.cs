@@ -9,7 +9,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 2: levels declared, read from files, interpolated and extended on frmLevels (shown
+    /// Levels declared, read from files, interpolated and extended on frmLevels (shown
     /// under Xvfb as the main window shows it), its handlers reached by name.
     /// </summary>
     public class LevelsTests : BoxGuarded

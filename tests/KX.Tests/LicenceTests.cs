@@ -14,7 +14,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 16: registration, activation, password change and licence checks kept in force. Here
+    /// Registration, activation, password change and licence checks kept in force. Here
     /// there is no dongle library and no registration server, so every check and every
     /// registration mode refuses; these tests hold that, and that a wrong office key is refused.
     /// </summary>

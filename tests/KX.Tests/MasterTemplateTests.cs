@@ -10,7 +10,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 13: a master template saved by frmMT's own Save buttons (their confirmation answered)
+    /// A master template saved by frmMT's own Save buttons (their confirmation answered)
     /// gives parameters, levels, types, assignments and build definitions from which a section
     /// builds on the demo ground.
     /// </summary>

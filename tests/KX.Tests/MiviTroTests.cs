@@ -7,7 +7,7 @@ using Xunit;
 
 namespace KX.Tests
 {
-    /// <summary>Job 19: the CAD component slice as a library, through its own document code.</summary>
+    /// <summary>The CAD component slice as a library, through its own document code.</summary>
     public class MiviTroTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 3: parameters declared, given chainage and range values, lookup tables and AN
+    /// Parameters declared, given chainage and range values, lookup tables and AN
     /// parameters through frmParameters' own tabs and buttons. A timer answers the name box and
     /// (Mono's) open-file dialog that the buttons show, as a user would.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 1: projects created, deleted and filled with a demo through frmPrjSelKX's own buttons,
+    /// Projects created, deleted and filled with a demo through frmPrjSelKX's own buttons,
     /// on a temporary drive folder; a timer answers the name box as a user would, and the
     /// message boxes are answered Yes. (Opening a project is the start's test, MainWindowTests.)
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 9: area reports of computed sections written into spreadsheets, through frmReports'
+    /// Area reports of computed sections written into spreadsheets, through frmReports'
     /// worker (ReportData, saving to the Reports folder).
     /// </summary>
     public class ReportTests : BoxGuarded

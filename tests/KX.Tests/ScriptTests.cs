@@ -8,7 +8,7 @@ using Xunit;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 10: a script defined on frmKXAutoRunScript (kept by KXScripts) and run by its Auto Run
+    /// A script defined on frmKXAutoRunScript (kept by KXScripts) and run by its Auto Run
     /// button. The form's controls and handlers are private, so they are reached by name.
     /// </summary>
     public class ScriptTests : BoxGuarded

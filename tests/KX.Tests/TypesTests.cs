@@ -9,7 +9,7 @@ using static KX.Tests.ParametersTests;
 namespace KX.Tests
 {
     /// <summary>
-    /// Job 4: types assigned to chainages on the assignment sheet (as the network window saves it),
+    /// Types assigned to chainages on the assignment sheet (as the network window saves it),
     /// from CSV and to all chainages (as the script steps do); what is saved is what the project reads back.
     /// </summary>
     public class TypesTests : System.IDisposable
