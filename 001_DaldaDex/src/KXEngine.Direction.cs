@@ -238,7 +238,7 @@ namespace DaldaDex
         /// Changes rs in place: if the first check fails the list is reversed and renumbered, and
         /// stays that way even when the second check also fails.
         /// </summary>
-        public static bool xxCheckDirection( List<KXPoint> rs)
+        public static bool EnsureDirection( List<KXPoint> rs)
         {
             try
             {
@@ -317,7 +317,7 @@ namespace DaldaDex
                     return false;
                 }
 
-                return xxCheckDirection(rs);
+                return EnsureDirection(rs);
             }
             catch
             {
