@@ -136,7 +136,7 @@ namespace DaldaDex {
         /// on the factor keeps the loop short. A factor outside 0.0001..999 or a zero value returns
         /// the input unchanged.
         /// </summary>
-        private static double MyFloor(double xToBeRounded, double RoundFactor) {
+        private static double FloorToMultiple(double xToBeRounded, double RoundFactor) {
             double floor = 0;
 
             if (RoundFactor < 0.0001 || RoundFactor > 999) {
@@ -168,7 +168,7 @@ namespace DaldaDex {
         /// factor of 5 returns 15. Factors below 1 or above 999 and a zero value return the input
         /// unchanged.
         /// </summary>
-        private static double MyCeiling(double xToBeRounded, double RoundFactor) {
+        private static double CeilingToMultiple(double xToBeRounded, double RoundFactor) {
             double Ceil = 0;
 
             if (RoundFactor < 1 || RoundFactor > 999) {
@@ -529,10 +529,10 @@ namespace DaldaDex {
                     }
                 }
                 // Fixed sides skip the rounding so the exact value typed in is kept.
-                if (xDwgMargins?.V1 != "Fixed") { mMinX = MyFloor(mMinX, xHeavy); }
-                if (xDwgMargins?.V4 != "Fixed") { mMaxX = MyCeiling(mMaxX, xHeavy); }
-                if (xDwgMargins?.V10 != "Fixed") { mMinY = MyFloor(mMinY, YRlInc); }
-                if (xDwgMargins?.V7 != "Fixed") { mMaxY = MyCeiling(mMaxY, YRlInc); }
+                if (xDwgMargins?.V1 != "Fixed") { mMinX = FloorToMultiple(mMinX, xHeavy); }
+                if (xDwgMargins?.V4 != "Fixed") { mMaxX = CeilingToMultiple(mMaxX, xHeavy); }
+                if (xDwgMargins?.V10 != "Fixed") { mMinY = FloorToMultiple(mMinY, YRlInc); }
+                if (xDwgMargins?.V7 != "Fixed") { mMaxY = CeilingToMultiple(mMaxY, YRlInc); }
 
             }
             catch (Exception) { }
