@@ -1769,7 +1769,7 @@ public partial class frmLevels : System.Windows.Forms.Form
 		this.Text = "Level Data";
 		base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmLevels_FormClosing);
 		base.Load += new System.EventHandler(frmLevels_Load);
-		base.KeyDown += new System.Windows.Forms.KeyEventHandler(frmKXLevelData_KeyDown);
+		base.KeyDown += new System.Windows.Forms.KeyEventHandler(frmLevels_KeyDown);
 		this.tabDeclare.ResumeLayout(false);
 		this.splitContainer24.Panel1.ResumeLayout(false);
 		this.splitContainer24.Panel1.PerformLayout();

@@ -258,7 +258,7 @@ namespace DaldaDex
             }
         }
 
-        private void frmKXLevelData_KeyDown(object sender, KeyEventArgs e)
+        private void frmLevels_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
