@@ -6,10 +6,10 @@ namespace MiviTro.Professional.Exceptions
     {
         internal static string FixName(string name)
         {
-            int num = name.LastIndexOf(".");
+            int dotIndex = name.LastIndexOf(".");
             // Drops the namespace and any leading 'v' or 'd' characters, so "MiviTro.vdLine" gives
             // "Line"; TrimStart removes every leading v or d, so "vdDimension" gives "imension".
-            return name.Substring(num + 1).TrimStart(new char[] { 'v', 'd' });
+            return name.Substring(dotIndex + 1).TrimStart(new char[] { 'v', 'd' });
         }
 
         /// <summary>

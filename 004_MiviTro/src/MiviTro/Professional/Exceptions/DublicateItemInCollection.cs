@@ -7,8 +7,8 @@ namespace MiviTro.Professional.Exceptions
     {
         internal static string FixName(string name)
         {
-            int num = name.LastIndexOf(".");
-            return name.Substring(num + 1).TrimStart(new char[] { 'v', 'd' });
+            int dotIndex = name.LastIndexOf(".");
+            return name.Substring(dotIndex + 1).TrimStart(new char[] { 'v', 'd' });
         }
 
         public DublicateItemInCollection(vdObject obj) : base(MiviTro.Serialize.GlobalizedDictionary.Dictionary["Object "] + FixName(obj.GetType().FullName) + " " + MiviTro.Serialize.GlobalizedDictionary.Dictionary["with handle"] + " " + obj.Handle.ToString() + " " + MiviTro.Serialize.GlobalizedDictionary.Dictionary["has already been added in collection."])
