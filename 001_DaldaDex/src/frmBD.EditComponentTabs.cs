@@ -633,7 +633,7 @@ namespace DaldaDex
                 // 1. Example: "Kerb.dwg" becomes "Kerb".
                 if (TVComponents.SelectedNode.Parent.Text == "Dwg Block")
                 {
-                    string[] xArr = TVComponents.SelectedNode.Text.ToString().Split('.');
+                    string[] xArr = TVComponents.SelectedNode.Text.Split('.');
                     txtCompDef1.Text = xArr[0];
                 }
                 else

@@ -1193,12 +1193,12 @@ namespace DaldaDex
                 // the catch swallows it and the block is left partly saved.
                 DwgDetails1.DelByTypeItemV1(mTypeNo, "ASDLoopBlock", xASDLoopNo);
 
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", cmbASDLoopBorderCon.Text.ToString(), "Border Corner", xASDLoopNo, "ASDLoopBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", cmbASDLoopBlockCon.Text.ToString(), "Block Corner", xASDLoopNo, "ASDLoopBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLooddX.Text.ToString(), "dX", xASDLoopNo, "ASDLoopBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopdY.Text.ToString(), "dY", xASDLoopNo, "ASDLoopBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopRowH.Text.ToString(), "RowH", xASDLoopNo, "ASDLoopBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopColW.Text.ToString(), "ColW", xASDLoopNo, "ASDLoopBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", cmbASDLoopBorderCon.Text, "Border Corner", xASDLoopNo, "ASDLoopBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", cmbASDLoopBlockCon.Text, "Block Corner", xASDLoopNo, "ASDLoopBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLooddX.Text, "dX", xASDLoopNo, "ASDLoopBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopdY.Text, "dY", xASDLoopNo, "ASDLoopBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopRowH.Text, "RowH", xASDLoopNo, "ASDLoopBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopColW.Text, "ColW", xASDLoopNo, "ASDLoopBlock", mTypeNo));
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", xASDLoopNo, "ASDLoopBlock", mTypeNo));
                 string xShowGrid = "-1";
                 if (chkASDLoopShowGrid.Checked)
@@ -1209,7 +1209,7 @@ namespace DaldaDex
                 // the loop loader splits on. The empty-string check above guarantees there is a
                 // character to drop.
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", xGroupNo.Substring(1), "Level1", xASDLoopNo, "ASDLoopBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopsHeaders.Text.ToString(), "Headers", xASDLoopNo, "ASDLoopBlock", mTypeNo),true);
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDLoopsHeaders.Text, "Headers", xASDLoopNo, "ASDLoopBlock", mTypeNo),true);
                 PopNodeASDLoop();
                 TV.Nodes["120"].Expand();
                 TV.SelectedNode = TV.Nodes["120"].Nodes["120" + TVASDLoopNo.SelectedNode.Text];
@@ -1239,12 +1239,12 @@ namespace DaldaDex
                 // step, every save would add a second row for each key.
                 DwgDetails1.DelByTypeDBMisc(mTypeNo, "ASDBlock", xASDNo);
 
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", CmbASDConnectToBorder.Text.ToString(), "Border Corner", xASDNo, "ASDBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", CmbASDConnectToCorner.Text.ToString(), "Block Corner", xASDNo, "ASDBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDDX.Text.ToString(), "dX", xASDNo, "ASDBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDDY.Text.ToString(), "dY", xASDNo, "ASDBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDRowHeight.Text.ToString(), "RowH", xASDNo, "ASDBlock", mTypeNo));
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDColWidth.Text.ToString(), "ColW", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", CmbASDConnectToBorder.Text, "Border Corner", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", CmbASDConnectToCorner.Text, "Block Corner", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDDX.Text, "dX", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDDY.Text, "dY", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDRowHeight.Text, "RowH", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDColWidth.Text, "ColW", xASDNo, "ASDBlock", mTypeNo));
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", xASDNo, "ASDBlock", mTypeNo));
                 string xShowGrid = "-1";
 
@@ -1255,10 +1255,10 @@ namespace DaldaDex
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", TVASDLevel1.SelectedNode.Name, "Level1", xASDNo, "ASDBlock", mTypeNo));
                 DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", TVASDLevel2.SelectedNode.Name, "Level2", xASDNo, "ASDBlock", mTypeNo));
 
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", CmbASDStyle.Text.ToString(), "Style", xASDNo, "ASDBlock", mTypeNo));
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", CmbASDStyle.Text, "Style", xASDNo, "ASDBlock", mTypeNo));
                 // Only the last AddSingle passes true. Headers must therefore stay the final row
                 // written, and new keys belong above it.
-                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDHeaders.Text.ToString(), "Headers", xASDNo, "ASDBlock", mTypeNo),true);
+                DwgDetails1.AddSingle(new KXDwgDetails1("-", "-", "-", txtASDHeaders.Text, "Headers", xASDNo, "ASDBlock", mTypeNo),true);
                 PopNodeASD();
 
                 TV.Nodes["112"].Expand();

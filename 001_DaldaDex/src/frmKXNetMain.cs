@@ -869,7 +869,7 @@ namespace DaldaDex
 
                     // Drive and project name must be set first, because the calls below build
                     // paths from them.
-                    CQBVar.Path.Drive = CmbDrives.Text.ToString();
+                    CQBVar.Path.Drive = CmbDrives.Text;
                     CQBVar.PrjName = TVProjects.SelectedNode.Text;
 
                     BCFunctions.SetProjectName(TVProjects.SelectedNode.Text);

@@ -455,7 +455,7 @@ namespace DaldaDex
                 CreateProject(CQBVar.Misc.InputName);
                 // Clears the parameter data before the new project becomes current.
                 xClearData();
-                xSelect(CmbDrives.Text.ToString(), CQBVar.Misc.InputName, false);
+                xSelect(CmbDrives.Text, CQBVar.Misc.InputName, false);
                 PopProjects(TVSelPrj, CQBVar.Path.Drive);
                 // Selects by CQBVar.PrjName, not by the typed name.
                 TVSelPrj.SelectedNode = TVSelPrj.Nodes[CQBVar.PrjName];
@@ -855,7 +855,7 @@ namespace DaldaDex
 
                 // Close only starts closing the form. The switch below still runs and still reads
                 // the selected node.
-                xSelect(CmbDrives.Text.ToString(), xtext, true);
+                xSelect(CmbDrives.Text, xtext, true);
                 // Resets the remembered tab to the first one.
                 Application.UserAppDataRegistry.SetValue("SelPrjSelTab", "0");
                 // Some inital data 

@@ -31,8 +31,8 @@ namespace DaldaDex
                 // in lstLenStyle character for character.
                 if (lstLenStyle.Text == "Horizontal" || lstLenStyle.Text == "Vertical" || lstLenStyle.Text == "Aligned")
                 {
-                    if (!KXBuildDefs.PointExists(TVDLP1.SelectedNode.Text.ToString(), true) ||
-                    !KXBuildDefs.PointExists(TVDLP2.SelectedNode.Text.ToString(), true))
+                    if (!KXBuildDefs.PointExists(TVDLP1.SelectedNode.Text, true) ||
+                    !KXBuildDefs.PointExists(TVDLP2.SelectedNode.Text, true))
                     {
                         MessageBox.Show("Points Not Selected");
                         return false;

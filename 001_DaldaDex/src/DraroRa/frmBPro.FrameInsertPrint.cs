@@ -472,7 +472,7 @@ namespace DraroRa
                 double xMIRescalingFactor = 1;
 
                 // get offset and MF of current drawing
-                if (!GetRefPtOfDwg(xFFDwgPath, xRefPt, cmbMIHorAln.Text.ToString(), cmbMIVerAln.Text.ToString(), RowHeight, ColWidth, out xMIRescalingFactor))
+                if (!GetRefPtOfDwg(xFFDwgPath, xRefPt, cmbMIHorAln.Text, cmbMIVerAln.Text, RowHeight, ColWidth, out xMIRescalingFactor))
                 {
                     return false;
                 }
@@ -496,30 +496,30 @@ namespace DraroRa
                 // The cell's top is at NewInsPoint.y. "Top" puts the drawing's top there. "Bottom"
                 // subtracts RowHeight so the drawing's bottom sits on the cell's bottom edge.
                 // "Center" subtracts half a row.
-                if (cmbMIVerAln.Text.ToString() == "Top")
+                if (cmbMIVerAln.Text == "Top")
                 {
                     NewInsPoint.y = NewInsPoint.y - xMIRescalingFactor * xRefPt.y;
                 }
-                else if (cmbMIVerAln.Text.ToString() == "Bottom")
+                else if (cmbMIVerAln.Text == "Bottom")
                 {
                     NewInsPoint.y = NewInsPoint.y - (xMIRescalingFactor * xRefPt.y) - RowHeight;
                 }
-                else if (cmbMIVerAln.Text.ToString() == "Center")
+                else if (cmbMIVerAln.Text == "Center")
                 {
                     NewInsPoint.y = NewInsPoint.y - (xMIRescalingFactor * xRefPt.y) - RowHeight / 2;
                 }
 
                 // The cell's left edge is at NewInsPoint.x. "Right" adds ColWidth so the drawing's
                 // right edge meets the cell's right edge, and "Center" adds half a column.
-                if (cmbMIHorAln.Text.ToString() == "Left")
+                if (cmbMIHorAln.Text == "Left")
                 {
                     NewInsPoint.x = NewInsPoint.x - xMIRescalingFactor * xRefPt.x;
                 }
-                else if (cmbMIHorAln.Text.ToString() == "Right")
+                else if (cmbMIHorAln.Text == "Right")
                 {
                     NewInsPoint.x = NewInsPoint.x - xMIRescalingFactor * xRefPt.x + ColWidth;
                 }
-                else if (cmbMIHorAln.Text.ToString() == "Center")
+                else if (cmbMIHorAln.Text == "Center")
                 {
                     NewInsPoint.x = NewInsPoint.x - xMIRescalingFactor * xRefPt.x + ColWidth / 2;
                 }

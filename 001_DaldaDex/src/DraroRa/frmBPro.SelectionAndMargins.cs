@@ -89,12 +89,12 @@ namespace DraroRa
                         else
                         {
 
-                            if (!double.TryParse(txtDwgUnits.Text.ToString(), out xDwgUnits))
+                            if (!double.TryParse(txtDwgUnits.Text, out xDwgUnits))
                             {
                                 txtDwgUnits.Text = "1";
                                 xDwgUnits = 1.0;
                             }
-                            if (!double.TryParse(txtPrintUnits.Text.ToString(), out xPrintUnits))
+                            if (!double.TryParse(txtPrintUnits.Text, out xPrintUnits))
                             {
                                 txtPrintUnits.Text = "1";
                                 xPrintUnits = 1.0;
@@ -115,12 +115,12 @@ namespace DraroRa
                         else
                         {
 
-                            if (!double.TryParse(txtDwgUnits.Text.ToString(), out xDwgUnits))
+                            if (!double.TryParse(txtDwgUnits.Text, out xDwgUnits))
                             {
                                 txtDwgUnits.Text = "1";
                                 xDwgUnits = 1.0;
                             }
-                            if (!double.TryParse(txtPrintUnits.Text.ToString(), out xPrintUnits))
+                            if (!double.TryParse(txtPrintUnits.Text, out xPrintUnits))
                             {
                                 txtPrintUnits.Text = "1";
                                 xPrintUnits = 1.0;
@@ -167,19 +167,19 @@ namespace DraroRa
             {
 
                 double Left = 0, Right = 0, Top = 0, Bottom = 0;
-                if (!double.TryParse(txtPrintMarginLeft.Text.ToString(), out Left))
+                if (!double.TryParse(txtPrintMarginLeft.Text, out Left))
                 {
                     txtPrintMarginLeft.Text = "0";
                 }
-                if (!double.TryParse(txtPrintMarginRight.Text.ToString(), out Right))
+                if (!double.TryParse(txtPrintMarginRight.Text, out Right))
                 {
                     txtPrintMarginRight.Text = "0";
                 }
-                if (!double.TryParse(txtPrintMarginTop.Text.ToString(), out Top))
+                if (!double.TryParse(txtPrintMarginTop.Text, out Top))
                 {
                     txtPrintMarginTop.Text = "0";
                 }
-                if (!double.TryParse(txtPrintMarginBottom.Text.ToString(), out Bottom))
+                if (!double.TryParse(txtPrintMarginBottom.Text, out Bottom))
                 {
                     txtPrintMarginBottom.Text = "0";
                 }
