@@ -338,56 +338,56 @@ public class frmDwgSetUpVertical : Form
 			{
 				return;
 			}
-			string text = TVVerticalsPointNo1.SelectedNode.Text;
-			string text2 = TVVerticalsPointNo1.SelectedNode.Text;
-			string text3 = "-";
-			string text4 = "0";
+			string xPointName1 = TVVerticalsPointNo1.SelectedNode.Text;
+			string xPointName2 = TVVerticalsPointNo1.SelectedNode.Text;
+			string xAddText = "-";
+			string xLabelMode = "0";
 			// Mode "0" means the label comes from a parameter and "1" means plain text.
 			if (!RBVerticalAddParameter.Checked)
 			{
-				text4 = "1";
+				xLabelMode = "1";
 			}
 			if (txtVPNAddText.Text.Trim() != "")
 			{
-				text3 = txtVPNAddText.Text.Trim();
+				xAddText = txtVPNAddText.Text.Trim();
 			}
 			string text5 = "-";
 			string text6 = "-";
 			string text7 = "-";
 			string text8 = "-";
-			string text9 = "0";
+			string xExtent = "0";
 			// The extent codes match those read back in RePopVerticalsPtName.
 			if (RBVerBotOnly.Checked)
 			{
-				text9 = "1";
+				xExtent = "1";
 			}
 			if (RbtVerTopOnly.Checked)
 			{
-				text9 = "2";
+				xExtent = "2";
 			}
 			if (rbtVerFixHt.Checked)
 			{
-				text9 = "3";
+				xExtent = "3";
 			}
-			string text10 = "SOLID";
+			string xLineType = "SOLID";
 			if (cmbLineType.SelectedIndex != -1)
 			{
-				text10 = cmbLineType.Text;
+				xLineType = cmbLineType.Text;
 			}
-			string text11 = "LW_20";
+			string xLineWeight = "LW_20";
 			if (cmbLineWeight.SelectedIndex != -1)
 			{
-				text11 = cmbLineWeight.Text;
+				xLineWeight = cmbLineWeight.Text;
 			}
-			string xV = text10;
+			string xV = xLineType;
 			string xV2 = Convert.ToString(mVerticalColorInd);
-			string xV3 = text11;
+			string xV3 = xLineWeight;
 			string xV4 = txtVerFixHt.Text;
 			string xEntName = "--";
 			int childEntKey = GetChildEntKey(1071);
 			// These are the values Update writes to V13, V12, V11, V10, V9, V8, then V7 to V4 as
 			// "-", then V3, V2, V1, passed in that descending order.
-			DrareRel.KXDwgDetails xDwgDetail = new DrareRel.KXDwgDetails(xEntName, xV4, xV3, xV2, xV, text4, text9, text8, text7, text6, text5, text3, text2, text, mVPNItem, mCurFontName, childEntKey, mTypeNo);
+			DrareRel.KXDwgDetails xDwgDetail = new DrareRel.KXDwgDetails(xEntName, xV4, xV3, xV2, xV, xLabelMode, xExtent, text8, text7, text6, text5, xAddText, xPointName2, xPointName1, mVPNItem, mCurFontName, childEntKey, mTypeNo);
 			DwgDetails.AddSingle(xDwgDetail);
 			PopTV1();
 			xDrawCS(xFirst: false);
@@ -420,45 +420,45 @@ public class frmDwgSetUpVertical : Form
 			}
 			xDwgDetail.V1 = TVVerticalsPointNo1.SelectedNode.Text;
 			xDwgDetail.V2 = TVVerticalsPointNo1.SelectedNode.Text;
-			string text = "-";
-			string text2 = "0";
+			string xAddText = "-";
+			string xLabelMode = "0";
 			if (!RBVerticalAddParameter.Checked)
 			{
-				text2 = "1";
+				xLabelMode = "1";
 			}
 			if (txtVPNAddText.Text.Trim() != "")
 			{
-				text = txtVPNAddText.Text.Trim();
+				xAddText = txtVPNAddText.Text.Trim();
 			}
-			xDwgDetail.V3 = text;
-			string text3 = "0";
+			xDwgDetail.V3 = xAddText;
+			string xExtent = "0";
 			if (RBVerBotOnly.Checked)
 			{
-				text3 = "1";
+				xExtent = "1";
 			}
 			if (RbtVerTopOnly.Checked)
 			{
-				text3 = "2";
+				xExtent = "2";
 			}
 			if (rbtVerFixHt.Checked)
 			{
-				text3 = "3";
+				xExtent = "3";
 			}
-			xDwgDetail.V8 = text3;
-			xDwgDetail.V9 = text2;
-			string text4 = "SOLID";
+			xDwgDetail.V8 = xExtent;
+			xDwgDetail.V9 = xLabelMode;
+			string xLineType = "SOLID";
 			if (cmbLineType.SelectedIndex != -1)
 			{
-				text4 = cmbLineType.Text;
+				xLineType = cmbLineType.Text;
 			}
-			string text5 = "LW_20";
+			string xLineWeight = "LW_20";
 			if (cmbLineWeight.SelectedIndex != -1)
 			{
-				text5 = cmbLineWeight.Text;
+				xLineWeight = cmbLineWeight.Text;
 			}
-			xDwgDetail.V10 = text4;
+			xDwgDetail.V10 = xLineType;
 			xDwgDetail.V11 = Convert.ToString(mVerticalColorInd);
-			xDwgDetail.V12 = text5;
+			xDwgDetail.V12 = xLineWeight;
 			xDwgDetail.V13 = txtVerFixHt.Text;
 			xDwgDetail.xID = mCurFontName;
 			PopTV1();
