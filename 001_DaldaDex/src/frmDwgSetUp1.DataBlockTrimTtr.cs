@@ -600,14 +600,14 @@ public partial class frmDwgSetUp1 : Form
             }
 
             KXDwgDetails kXDwgDetails = DwgDetails.GetListType(mTypeNo).Find((KXDwgDetails p) => p.xItem == "Trim" && p.EntKey == Key);
-            string text = kXDwgDetails.V1;
+            string xLevelKey = kXDwgDetails.V1;
             // This strips "Line". The first three characters of the number are the key of the
             // group node in the level tree, and the full number is the key of the child node.
-            text = text.Substring(4);
-            TVTrimLevelToTrim.SelectedNode = TVTrimLevelToTrim.Nodes[text.Substring(0, 3)].Nodes[text];
-            string text2 = kXDwgDetails.V2;
-            text2 = text2.Substring(4);
-            TVTrimCuttingEdge.SelectedNode = TVTrimCuttingEdge.Nodes[text2.Substring(0, 3)].Nodes[text2];
+            xLevelKey = xLevelKey.Substring(4);
+            TVTrimLevelToTrim.SelectedNode = TVTrimLevelToTrim.Nodes[xLevelKey.Substring(0, 3)].Nodes[xLevelKey];
+            string xEdgeKey = kXDwgDetails.V2;
+            xEdgeKey = xEdgeKey.Substring(4);
+            TVTrimCuttingEdge.SelectedNode = TVTrimCuttingEdge.Nodes[xEdgeKey.Substring(0, 3)].Nodes[xEdgeKey];
             if (kXDwgDetails.V3 == "1")
             {
                 RBTrimHigh.Checked = true;
@@ -791,18 +791,18 @@ public partial class frmDwgSetUp1 : Form
                             {
                                 if (node4.Checked && IsPoint(node4.Text))
                                 {
-                                    string text = node4.Text;
-                                    string text2 = node4.Text;
-                                    KXDwgDetails dwgCls = new KXDwgDetails(xV12, xV11, xV10, xV9, xV8, xV7, xV6, xV5, xV4, xV3, xV2, text2, text, xV, mTTRItem, mCurFontName, childEntKey, (int)mTypeNo);
+                                    string xPointName1 = node4.Text;
+                                    string xPointName2 = node4.Text;
+                                    KXDwgDetails dwgCls = new KXDwgDetails(xV12, xV11, xV10, xV9, xV8, xV7, xV6, xV5, xV4, xV3, xV2, xPointName2, xPointName1, xV, mTTRItem, mCurFontName, childEntKey, (int)mTypeNo);
                                     DwgDetails.AddSingle(dwgCls);
                                 }
                             }
                         }
                         else if (node3.Checked && IsPoint(node3.Text))
                         {
-                            string text3 = node3.Text;
-                            string text4 = node3.Text;
-                            KXDwgDetails dwgCls2 = new KXDwgDetails(xV12, xV11, xV10, xV9, xV8, xV7, xV6, xV5, xV4, xV3, xV2, text4, text3, xV, mTTRItem, mCurFontName, childEntKey, (int)mTypeNo);
+                            string xPointName1 = node3.Text;
+                            string xPointName2 = node3.Text;
+                            KXDwgDetails dwgCls2 = new KXDwgDetails(xV12, xV11, xV10, xV9, xV8, xV7, xV6, xV5, xV4, xV3, xV2, xPointName2, xPointName1, xV, mTTRItem, mCurFontName, childEntKey, (int)mTypeNo);
                             DwgDetails.AddSingle(dwgCls2);
                         }
                     }
