@@ -154,9 +154,9 @@ namespace DaldaDex
 		{
 			try
 			{
-				// Row 0 holds the headers. num is raised before each write, so data starts at row
-				// 1 and num ends equal to the count of data rows.
-				int num = 0;
+				// Row 0 holds the headers. xRow is raised before each write, so data starts at row
+				// 1 and xRow ends equal to the count of data rows.
+				int xRow = 0;
 				// Every BeginUpdate here is matched in finally, so the sheet redraws even when a
 				// read fails part way.
 				SpSh.Document.BeginUpdate();
@@ -178,8 +178,8 @@ namespace DaldaDex
 				List<KXLevel> list = KXLevels.GetList3();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 9, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 9, xRow);
 					cellRange2[0].Value = list[i].xNo;
 					cellRange2[1].Value = list[i].xName;
 					cellRange2[2].Value = list[i].xLineWeight;
@@ -189,13 +189,13 @@ namespace DaldaDex
 					cellRange2[6].Value = list[i].xLock;
 					cellRange2[7].Value = list[i].SeqNo;
 					// Each parent row from GetList3 is followed directly by its rows from
-					// GetList6, and both share the row counter num. For example, a parent with two
+					// GetList6, and both share the row counter xRow. For example, a parent with two
 					// children fills rows 1 to 3, and the next parent starts at row 4.
 					List<KXLevel> list2 = KXLevels.GetList6(list[i].xNo.ToString());
 					for (int j = 0; j < list2.Count; j++)
 					{
-						num++;
-						CellRange cellRange3 = mWS.Range.FromLTRB(0, num, 9, num);
+						xRow++;
+						CellRange cellRange3 = mWS.Range.FromLTRB(0, xRow, 9, xRow);
 						cellRange3[0].Value = list2[j].xNo;
 						cellRange3[1].Value = list2[j].xName;
 						cellRange3[2].Value = list2[j].xLineWeight;
@@ -223,7 +223,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -236,8 +236,8 @@ namespace DaldaDex
 				List<KXParameter> list = KXParameters.GetList3();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 6, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 6, xRow);
 					cellRange2[0].Value = list[i].GroupNo;
 					cellRange2[1].Value = list[i].SeqNo;
 					cellRange2[2].Value = list[i].ParaName;
@@ -248,8 +248,8 @@ namespace DaldaDex
 					List<KXParameter> list2 = KXParameters.GetList6(list[i].GroupNo.ToString());
 					for (int j = 0; j < list2.Count; j++)
 					{
-						num++;
-						CellRange cellRange3 = mWS.Range.FromLTRB(0, num, 6, num);
+						xRow++;
+						CellRange cellRange3 = mWS.Range.FromLTRB(0, xRow, 6, xRow);
 						cellRange3[0].Value = list2[j].GroupNo;
 						cellRange3[1].Value = list2[j].SeqNo;
 						cellRange3[2].Value = list2[j].ParaName;
@@ -273,7 +273,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -286,8 +286,8 @@ namespace DaldaDex
 				List<KXParamRangeValue> list = KXParamRangeValues.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 6, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 6, xRow);
 					cellRange2[0].Value = list[i].ParamName;
 					cellRange2[1].Value = list[i].ChFrom;
 					cellRange2[2].Value = list[i].ChTo;
@@ -308,7 +308,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -319,8 +319,8 @@ namespace DaldaDex
 				List<KXParamChValue> list = KXParamChValues.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].CH;
 					cellRange2[1].Value = list[i].ParamName;
 					cellRange2[2].Value = list[i].ParamValue;
@@ -339,7 +339,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -350,8 +350,8 @@ namespace DaldaDex
 				List<KXType> list = KXTypes.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].Show;
 					// No is cast to int so the cell holds a plain number.
 					cellRange2[1].Value = (int)list[i].No;
@@ -371,7 +371,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -382,8 +382,8 @@ namespace DaldaDex
 				List<KXTypeAssign> list = KXTypeAssigns.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].CH;
 					cellRange2[1].Value = list[i].TypeNo;
 					cellRange2[2].Value = list[i].SeqNo;
@@ -402,7 +402,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -413,8 +413,8 @@ namespace DaldaDex
 				List<KXTypeAssignRanges1> list = KXTypeAssignRangess.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].From;
 					cellRange2[1].Value = list[i].To;
 					cellRange2[2].Value = string.Join(",", list[i].LstTypeNos);
@@ -433,7 +433,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -445,8 +445,8 @@ namespace DaldaDex
 				List<KXTypeCondition> list = KXTypeConditions.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 5, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 5, xRow);
 					cellRange2[0].Value = list[i].SeqNo;
 					cellRange2[1].Value = list[i].ConditionName;
 					cellRange2[2].Value = list[i].TypeNo;
@@ -466,7 +466,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -490,8 +490,8 @@ namespace DaldaDex
 				List<KXCondition1> list = KXCondition1s.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 16, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 16, xRow);
 					cellRange2[0].Value = list[i].SeqNo;
 					cellRange2[1].Value = list[i].CondName;
 					cellRange2[2].Value = list[i].xStyle1;
@@ -523,7 +523,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -538,8 +538,8 @@ namespace DaldaDex
 				List<KXAreaDefn> list = KXAreaDefns.GetList3();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 8, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 					cellRange2[0].Value = list[i].xID;
 					cellRange2[1].Value = list[i].xSeqNo;
 					cellRange2[2].Value = list[i].Tb1;
@@ -552,8 +552,8 @@ namespace DaldaDex
 					List<KXAreaDefn> list2 = KXAreaDefns.GetList6(list[i].xID);
 					for (int j = 0; j < list2.Count; j++)
 					{
-						num++;
-						CellRange cellRange3 = mWS.Range.FromLTRB(0, num, 8, num);
+						xRow++;
+						CellRange cellRange3 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 						cellRange3[0].Value = list2[j].xID;
 						cellRange3[1].Value = list2[j].xSeqNo;
 						cellRange3[2].Value = list2[j].Tb1;
@@ -580,7 +580,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -593,8 +593,8 @@ namespace DaldaDex
 				List<KXRepDeduction> list = KXRepDeductions.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 8, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 					cellRange2[0].Value = list[i].mItemID;
 					cellRange2[1].Value = list[i].mCHFrom;
 					cellRange2[2].Value = list[i].mCHTo;
@@ -616,7 +616,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -631,8 +631,8 @@ namespace DaldaDex
 				List<KXLenDef> list = KXLengthDefs.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 8, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 					cellRange2[0].Value = list[i].xID;
 					cellRange2[1].Value = list[i].xSeqNo;
 					cellRange2[2].Value = list[i].Tb1;
@@ -645,8 +645,8 @@ namespace DaldaDex
 					List<KXLenDef> list2 = KXLengthDefs.GetList6(list[i].xID);
 					for (int j = 0; j < list2.Count; j++)
 					{
-						num++;
-						CellRange cellRange3 = mWS.Range.FromLTRB(0, num, 8, num);
+						xRow++;
+						CellRange cellRange3 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 						cellRange3[0].Value = list2[j].xID;
 						cellRange3[1].Value = list2[j].xSeqNo;
 						cellRange3[2].Value = list2[j].Tb1;
@@ -673,7 +673,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -684,8 +684,8 @@ namespace DaldaDex
 				List<KXGrpArea> list = KXGrpAreas.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].xSeqNo;
 					cellRange2[1].Value = list[i].xID;
 					cellRange2[2].Value = list[i].xItemId;
@@ -704,7 +704,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -715,8 +715,8 @@ namespace DaldaDex
 				List<KXLookUpDef> list = KXLookUpDefs.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].xSeqNo;
 					cellRange2[1].Value = list[i].xID;
 					cellRange2[2].Value = list[i].xName;
@@ -735,7 +735,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -747,8 +747,8 @@ namespace DaldaDex
 				List<KXLookUpData> list = KXLookUpDatas.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 5, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 5, xRow);
 					cellRange2[0].Value = list[i].TBName;
 					cellRange2[1].Value = list[i].RowNo;
 					cellRange2[2].Value = list[i].VariName;
@@ -768,7 +768,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -783,8 +783,8 @@ namespace DaldaDex
 				List<KXCustomRep> list = KXCustomReps.GetList3();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 8, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 					cellRange2[0].Value = list[i].SeqNo;
 					cellRange2[1].Value = list[i].ID;
 					cellRange2[2].Value = list[i].xName;
@@ -797,8 +797,8 @@ namespace DaldaDex
 					List<KXCustomRep> list2 = KXCustomReps.GetList6(list[i].ID);
 					for (int j = 0; j < list2.Count; j++)
 					{
-						num++;
-						CellRange cellRange3 = mWS.Range.FromLTRB(0, num, 8, num);
+						xRow++;
+						CellRange cellRange3 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 						cellRange3[0].Value = list2[j].SeqNo;
 						cellRange3[1].Value = list2[j].ID;
 						cellRange3[2].Value = list2[j].xName;
@@ -822,7 +822,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -833,8 +833,8 @@ namespace DaldaDex
 				List<KXANParameter> list = KXANParams.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 4, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 4, xRow);
 					cellRange2[0].Value = list[i].SeqNo;
 					cellRange2[1].Value = list[i].xName;
 					cellRange2[2].Value = list[i].xValue;
@@ -853,7 +853,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -865,8 +865,8 @@ namespace DaldaDex
 				List<KXANParamRangeValue> list = KXANParamsRangeValues.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 5, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 5, xRow);
 					cellRange2[0].Value = list[i].ParamName;
 					cellRange2[1].Value = list[i].ChFrom;
 					cellRange2[2].Value = list[i].ChTo;
@@ -886,7 +886,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -905,8 +905,8 @@ namespace DaldaDex
 				List<KXRLChart> list = KXRLCharts.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 12, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 12, xRow);
 					cellRange2[0].Value = list[i].xName;
 					cellRange2[1].Value = list[i].V1;
 					cellRange2[2].Value = list[i].V2;
@@ -933,7 +933,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -959,8 +959,8 @@ namespace DaldaDex
 				List<KXDwgDetails> list = DwgDetails.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 20, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 20, xRow);
 					cellRange2[0].Value = list[i].xType;
 					cellRange2[1].Value = list[i].EntKey;
 					cellRange2[2].Value = list[i].xID;
@@ -994,7 +994,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1010,8 +1010,8 @@ namespace DaldaDex
 				List<KXDwgDetails1> list = DwgDetails1.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 9, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 9, xRow);
 					cellRange2[0].Value = list[i].xType;
 					cellRange2[1].Value = list[i].xItem;
 					cellRange2[2].Value = list[i].V1;
@@ -1035,7 +1035,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1068,8 +1068,8 @@ namespace DaldaDex
 				mWS.FreezeRows(0);
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					Row row2 = mWS.Rows[num];
+					xRow++;
+					Row row2 = mWS.Rows[xRow];
 					row2[0].Value = list[i].xType;
 					row2[1].Value = list[i].xBDName;
 					row2[2].Value = list[i].xBDKey;
@@ -1105,7 +1105,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1127,8 +1127,8 @@ namespace DaldaDex
 				List<gFont> list = gFonts.GetList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 15, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 15, xRow);
 					cellRange2[0].Value = list[i].xNo;
 					cellRange2[1].Value = list[i].xName;
 					cellRange2[2].Value = list[i].Size;
@@ -1197,7 +1197,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1226,8 +1226,8 @@ namespace DaldaDex
 				}
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 15, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 15, xRow);
 					cellRange2[0].Value = list[i].LvNo;
 					cellRange2[1].Value = list[i].PktFlag;
 					cellRange2[2].Value = list[i].TypeNo;
@@ -1255,7 +1255,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1270,8 +1270,8 @@ namespace DaldaDex
 				List<KXMiscLines> list = KXCS.CS.mMiscLines.ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 8, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 					cellRange2[0].Value = list[i].OS1;
 					cellRange2[1].Value = list[i].RL1;
 					cellRange2[2].Value = list[i].OS2;
@@ -1294,7 +1294,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1309,8 +1309,8 @@ namespace DaldaDex
 				List<KXMiscPLines> list = KXCS.CS.mMiscPLines.ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 8, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 8, xRow);
 					cellRange2[0].Value = list[i].LvNo;
 					cellRange2[1].Value = list[i].TypeNo;
 					cellRange2[2].Value = list[i].SeqNo;
@@ -1333,7 +1333,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1349,8 +1349,8 @@ namespace DaldaDex
 				List<KXCircle> list = KXCS.CS.mCircles.ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 9, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 9, xRow);
 					cellRange2[0].Value = list[i].OS1;
 					cellRange2[1].Value = list[i].RL1;
 					cellRange2[2].Value = list[i].Radious;
@@ -1374,7 +1374,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1391,8 +1391,8 @@ namespace DaldaDex
 				List<KXDwgBlocks> list = KXCS.CS.mDwgBlocks.ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 10, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 10, xRow);
 					cellRange2[0].Value = list[i].xName;
 					cellRange2[1].Value = list[i].xInsPoint;
 					cellRange2[2].Value = list[i].xScale;
@@ -1421,7 +1421,7 @@ namespace DaldaDex
 		{
 			try
 			{
-				int num = 0;
+				int xRow = 0;
 				SpSh.Document.BeginUpdate();
 				mWS.GetUsedRange().Clear();
 				mLstHideColumns.Clear();
@@ -1445,8 +1445,8 @@ namespace DaldaDex
 				List<KXCondition1> list = KXCS.CS.mConditions.ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
-					num++;
-					CellRange cellRange2 = mWS.Range.FromLTRB(0, num, 18, num);
+					xRow++;
+					CellRange cellRange2 = mWS.Range.FromLTRB(0, xRow, 18, xRow);
 					cellRange2[0].Value = list[i].SeqNo;
 					cellRange2[1].Value = list[i].CondName;
 					cellRange2[2].Value = list[i].xStyle1;
