@@ -35,22 +35,22 @@ namespace DaldaDex
                 KXParameter byName = KXParameters.GetByName(CQBVar.KX.ParameterFlag);
                 if (byName == null)
                     return;
-                int num;
+                int xGroupIndex;
                 if (byName.GroupNo < 999)
                 {
-                    num = this.TV.Nodes.IndexOfKey(Convert.ToString(byName.GroupNo));
-                    this.TV.Nodes[num].Expand();
-                    this.TV.SelectedNode = this.TV.Nodes[num];
-                    this.TV.Nodes[num].BackColor = Color.Yellow;
+                    xGroupIndex = this.TV.Nodes.IndexOfKey(Convert.ToString(byName.GroupNo));
+                    this.TV.Nodes[xGroupIndex].Expand();
+                    this.TV.SelectedNode = this.TV.Nodes[xGroupIndex];
+                    this.TV.Nodes[xGroupIndex].BackColor = Color.Yellow;
                 }
                 else
                 {
                     // A group number of 999 or more is found through its first three digits, so
                     // 1005 expands the node keyed "100".
-                    num = this.TV.Nodes.IndexOfKey(Convert.ToString(byName.GroupNo).Substring(0, 3));
-                    this.TV.Nodes[num].Expand();
-                    this.TV.Nodes[num].Nodes.IndexOfKey(Convert.ToString(byName.GroupNo));
-                    this.TV.SelectedNode = this.TV.Nodes[num];
+                    xGroupIndex = this.TV.Nodes.IndexOfKey(Convert.ToString(byName.GroupNo).Substring(0, 3));
+                    this.TV.Nodes[xGroupIndex].Expand();
+                    this.TV.Nodes[xGroupIndex].Nodes.IndexOfKey(Convert.ToString(byName.GroupNo));
+                    this.TV.SelectedNode = this.TV.Nodes[xGroupIndex];
                 }
             }
             catch (Exception ex)
