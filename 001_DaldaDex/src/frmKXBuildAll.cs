@@ -103,15 +103,15 @@ namespace DaldaDex
                 // the first pass and nothing runs.
                 StopFlag = false;
 
-                double num;
+                double xFromCH;
 
                 // Text that does not parse keeps the previous value, which comes from Load or the
                 // field defaults.
-                if (double.TryParse(this.txtCHFrom.Text, out num)) this.mFromCH = num;
+                if (double.TryParse(this.txtCHFrom.Text, out xFromCH)) this.mFromCH = xFromCH;
 
-                double num2;
+                double xToCH;
 
-                if (double.TryParse(this.txtCHTo.Text, out num2)) this.mToCH = num2;
+                if (double.TryParse(this.txtCHTo.Text, out xToCH)) this.mToCH = xToCH;
 
                 bool schecked = this.ChkSingleDrawingMultipleCS.Checked;
 
