@@ -205,9 +205,9 @@ namespace DaldaDex
                     return;
                 string name1 = TVCutWidthLv1.SelectedNode.Name;
                 string name2 = TVCutWidthLv2.SelectedNode.Name;
-                string text1 = txtCutWidthMargin.Text;
+                string xMargin = txtCutWidthMargin.Text;
                 int childEntKey = GetChildEntKey(1221);
-                KXDwgDetails kxDwgDetails = new KXDwgDetails("-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", text1, name2, name1, this.mLinItem, this.mCurFontName, childEntKey, (int)mTypeNo);
+                KXDwgDetails kxDwgDetails = new KXDwgDetails("-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", xMargin, name2, name1, this.mLinItem, this.mCurFontName, childEntKey, (int)mTypeNo);
                 DwgDetails.AddSingle(kxDwgDetails);
                 PopNodeCutWidth();
                 xDrawCS(false);
