@@ -402,32 +402,32 @@ namespace DaldaDex
                         return;
                     }
 
-                    string text2 = txtName.Text;
+                    string xBlockName = txtName.Text;
                     // Remove this block's rows before adding them again, so saving an existing
                     // name replaces its settings rather than duplicating them.
-                    DwgDetails1.DelByTypeItemV1(mTypeNo, "ASDLoopBlock", text2);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", cmbASDLoopBorderCon.Text, "Border Corner", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", cmbASDLoopBlockCon.Text, "Block Corner", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLooddX.Text, "dX", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopdY.Text, "dY", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopRowH.Text, "RowH", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopColW.Text, "ColW", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", text2, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.DelByTypeItemV1(mTypeNo, "ASDLoopBlock", xBlockName);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", cmbASDLoopBorderCon.Text, "Border Corner", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", cmbASDLoopBlockCon.Text, "Block Corner", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLooddX.Text, "dX", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopdY.Text, "dY", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopRowH.Text, "RowH", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopColW.Text, "ColW", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", Convert.ToString(mCurFontName), "FontID", xBlockName, "ASDLoopBlock", mTypeNo), false);
                     string value = "-1";
                     if (chkASDLoopShowGrid.Checked)
                     {
                         value = "1";
                     }
 
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", value, "ShowGrid", text2, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", value, "ShowGrid", xBlockName, "ASDLoopBlock", mTypeNo), false);
                     // Substring(1) drops the leading comma, so ",A,B" is stored as "A,B". The
                     // empty check above makes this safe.
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", text.Substring(1), "Level1", text2, "ASDLoopBlock", mTypeNo), false);
-                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopsHeaders.Text, "Headers", text2, "ASDLoopBlock", mTypeNo), true);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", text.Substring(1), "Level1", xBlockName, "ASDLoopBlock", mTypeNo), false);
+                    DwgDetails1.AddSingle(new DrareRel.KXDwgDetails1("-", "-", "-", txtASDLoopsHeaders.Text, "Headers", xBlockName, "ASDLoopBlock", mTypeNo), true);
                     PopTV1();
                     // Selecting the node raises TV_AfterSelect, which reloads the fields from the
                     // rows just saved.
-                    TV.SelectedNode = TV.Nodes[text2];
+                    TV.SelectedNode = TV.Nodes[xBlockName];
                     // These values are read back by LoadSettings to pre-fill the next session.
                     Application.UserAppDataRegistry.SetValue("KXASDLoopRowHeight", txtASDLoopRowH.Text);
                     Application.UserAppDataRegistry.SetValue("KXASDLoopColumnWidth", txtASDLoopColW.Text);
