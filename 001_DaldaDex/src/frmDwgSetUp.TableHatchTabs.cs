@@ -651,11 +651,6 @@ namespace DaldaDex
         {
             if (!CheckNodeSelection()) return;
             if (!TTRPtNameValidation(true)) return;
-            if (DwgDetails.GetListType(mTypeNo).Exists(p => p.EntKey.ToString().Substring(0, 3) == "121" && p.EntKey.ToString() != TV.SelectedNode.Name && p.V1 == txtTTRLineNo.Text.Trim()))
-            {
-                MessageBox.Show("Line No Already Used");
-                return;
-            }
             // An update deletes the selected entry and saves the form again under a new EntKey,
             // rather than editing the record in place.
             DeleteSelectedNodeByKey();

@@ -442,8 +442,9 @@ namespace DaldaDex
 
                 List<KXDwgDetails> xList = DwgDetails.GetListType(mTypeNo).FindAll(delegate (KXDwgDetails p) { return (p.EntKey.ToString().Substring(0, 3) == "121"); });
 
-                if (!UpdateFlag && xList != null)
-                    if (xList.Find(delegate (KXDwgDetails p) { return (p.V1 == txtTTRLineNo.Text.Trim()); }) != null)
+                // On update the selected entry itself is left out, so it keeps its own number.
+                if (xList != null)
+                    if (xList.Find(delegate (KXDwgDetails p) { return (p.V1 == txtTTRLineNo.Text.Trim() && !(UpdateFlag && p.EntKey.ToString() == TV.SelectedNode.Name)); }) != null)
                     {
                         MessageBox.Show("Line No Already Used");
                         return false;

@@ -251,13 +251,6 @@ namespace DaldaDex
                 // count, and it is removed only once validation passes.
                 if (!HorWidthPtNameValidation(true)) return;
 
-                string OldKey = TV.SelectedNode.Name;
-                if (DwgDetails.GetListType(mTypeNo).Exists(p => p.EntKey.ToString() != OldKey && p.EntKey.ToString().Substring(0, 3) == "102" && p.V1 == txtHWNLineNo.Text.Trim()))
-                {
-                    MessageBox.Show("Line No Already Used");
-                    return;
-                }
-
                 DeleteSelectedNodeByKey();
 
                 string hWnLineNo = txtHWNLineNo.Text;
@@ -543,11 +536,11 @@ namespace DaldaDex
                 List<KXDwgDetails> lstHorWidth = DwgDetails.GetListType(mTypeNo).
                                      FindAll(p => p.EntKey.ToString().Substring(0, 3) == "102");
 
-                if (!UpdateFlag && lstHorWidth != null)
+                if (lstHorWidth != null)
                 {
                     // Duplicates are matched as trimmed text against V1, so "1" and "1.0" count as
-                    // different line numbers.
-                    if (lstHorWidth.Find(p => p.V1 == txtHWNLineNo.Text.Trim()) != null)
+                    // different line numbers. On update the selected entry itself is left out.
+                    if (lstHorWidth.Find(p => p.V1 == txtHWNLineNo.Text.Trim() && !(UpdateFlag && p.EntKey.ToString() == TV.SelectedNode.Name)) != null)
                     {
                         MessageBox.Show("Line No Already Used");
                         return false;

@@ -317,11 +317,6 @@ namespace DaldaDex
         {
             if (!CheckNodeSelection()) { return; }
             if (!TTRPtNameValidation(true)) { return; }
-            if (DwgDetails.GetListType(mTypeNo).Exists(p => p.EntKey.ToString().Substring(0, 3) == "121" && p.EntKey.ToString() != TV.SelectedNode.Name && p.V1 == txtTTRLineNo.Text.Trim()))
-            {
-                MessageBox.Show("Line No Already Used");
-                return;
-            }
 
             // Deleting first matters because Save always validates with UpdateFlag false, so the
             // entry's own line number would otherwise be reported as already used. The rewritten
@@ -418,9 +413,10 @@ namespace DaldaDex
                 }
 
                 List<KXDwgDetails> xDwgDetailsExisting = DwgDetails.GetListType(mTypeNo).FindAll(p => p.EntKey.ToString().Substring(0, 3) == "121");
-                if (!UpdateFlag && xDwgDetailsExisting != null)
+                // On update the selected entry itself is left out, so it keeps its own number.
+                if (xDwgDetailsExisting != null)
                 {
-                    if (xDwgDetailsExisting.Find(p => p.V1 == txtTTRLineNo.Text.Trim()) != null)
+                    if (xDwgDetailsExisting.Find(p => p.V1 == txtTTRLineNo.Text.Trim() && !(UpdateFlag && p.EntKey.ToString() == TV.SelectedNode.Name)) != null)
                     {
                         MessageBox.Show("Line No Already Used");
                         return false;
