@@ -52,49 +52,36 @@ namespace DaldaDex
             try
             {
                 var xLst1 = KXAreaDefns.GetList();
-                if (File.Exists(GNetVar.Path.AreaDef + ".tmp"))
-                    File.Delete(GNetVar.Path.AreaDef + ".tmp");
-                BaseFunctions.xXMLSerialize<KXAreaDefn>(xLst1, GNetVar.Path.AreaDef + ".tmp");
-                if (File.Exists(GNetVar.Path.AreaDef))
-                    File.Delete(GNetVar.Path.AreaDef);
-                File.Move(GNetVar.Path.AreaDef + ".tmp", GNetVar.Path.AreaDef);
+                xSaveViaTmp(xLst1, GNetVar.Path.AreaDef);
 
                 var xLst2 = KXLengthDefs.GetList();
-                if (File.Exists(GNetVar.Path.LenDef + ".tmp"))
-                    File.Delete(GNetVar.Path.LenDef + ".tmp");
-                BaseFunctions.xXMLSerialize<KXLenDef>(xLst2, GNetVar.Path.LenDef + ".tmp");
-                if (File.Exists(GNetVar.Path.LenDef))
-                    File.Delete(GNetVar.Path.LenDef);
-                File.Move(GNetVar.Path.LenDef + ".tmp", GNetVar.Path.LenDef);
+                xSaveViaTmp(xLst2, GNetVar.Path.LenDef);
 
                 var xLst3 = KXGrpAreas.GetList();
-                if (File.Exists(GNetVar.Path.GrpArea + ".tmp"))
-                    File.Delete(GNetVar.Path.GrpArea + ".tmp");
-                BaseFunctions.xXMLSerialize<KXGrpArea>(xLst3, GNetVar.Path.GrpArea + ".tmp");
-                if (File.Exists(GNetVar.Path.GrpArea))
-                    File.Delete(GNetVar.Path.GrpArea);
-                File.Move(GNetVar.Path.GrpArea + ".tmp", GNetVar.Path.GrpArea);
+                xSaveViaTmp(xLst3, GNetVar.Path.GrpArea);
 
                 var xLst4 = KXRLCharts.GetList();
-                if (File.Exists(GNetVar.Path.RLChart + ".tmp"))
-                    File.Delete(GNetVar.Path.RLChart + ".tmp");
-                BaseFunctions.xXMLSerialize<KXRLChart>(xLst4, GNetVar.Path.RLChart + ".tmp");
-                if (File.Exists(GNetVar.Path.RLChart))
-                    File.Delete(GNetVar.Path.RLChart);
-                File.Move(GNetVar.Path.RLChart + ".tmp", GNetVar.Path.RLChart);
+                xSaveViaTmp(xLst4, GNetVar.Path.RLChart);
 
                 var xLst5 = KXCustomReps.GetList();
-                if (File.Exists(GNetVar.Path.CustRep + ".tmp"))
-                    File.Delete(GNetVar.Path.CustRep + ".tmp");
-                BaseFunctions.xXMLSerialize<KXCustomRep>(xLst5, GNetVar.Path.CustRep + ".tmp");
-                if (File.Exists(GNetVar.Path.CustRep))
-                    File.Delete(GNetVar.Path.CustRep);
-                File.Move(GNetVar.Path.CustRep + ".tmp", GNetVar.Path.CustRep);
+                xSaveViaTmp(xLst5, GNetVar.Path.CustRep);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Writes the list to a temporary file beside xFile and only then replaces xFile, so a
+        /// failed write leaves the saved file as it was. Errors go to the caller.
+        /// </summary>
+        private static void xSaveViaTmp<T>(List<T> xLst, string xFile)
+        {
+            BaseFunctions.xXMLSerialize<T>(xLst, xFile + ".tmp");
+            if (File.Exists(xFile))
+                File.Delete(xFile);
+            File.Move(xFile + ".tmp", xFile);
         }
 
         #endregion
