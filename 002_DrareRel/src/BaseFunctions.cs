@@ -1,8 +1,10 @@
 using System;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 
 namespace DrareRel
@@ -16,7 +18,7 @@ namespace DrareRel
             FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.Read);
             try
             {
-                return (new BinaryFormatter()).Deserialize(MyFileStream);
+                return (new BinaryFormatter { Binder = new KXBinder() }).Deserialize(MyFileStream);
             }
             catch (Exception e)
             {
@@ -59,7 +61,7 @@ namespace DrareRel
                 FileStream MyFileStream = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    return (new BinaryFormatter()).Deserialize(MyFileStream);
+                    return (new BinaryFormatter { Binder = new KXBinder() }).Deserialize(MyFileStream);
                 }
                 catch (Exception e)
                 {
@@ -140,6 +142,43 @@ namespace DrareRel
                 MyFileStream.Flush();
                 MyFileStream.Dispose();
             }
+        }
+    }
+    /// <summary>
+    /// Binder of the BinaryFormatter loads of the older .CQB and .CQD files: a file may name only the
+    /// data classes those files hold, each alone, in a List or in an array (as a List keeps it), plus
+    /// the types the caller adds. Any other type is refused with a SerializationException before it is
+    /// built. Assembly names and versions are left out of the match, so files of earlier builds still read.
+    /// </summary>
+    public class KXBinder : SerializationBinder
+    {
+        private static readonly Type[] mDataTypes = { typeof(double), typeof(KXSettings), typeof(KXLevel), typeof(KXBuildDef),
+            typeof(KXParameter), typeof(KXParamChValue), typeof(KXANParameter), typeof(KXANParamRangeValue), typeof(KXType),
+            typeof(KXTypeAssign), typeof(KXTypeCondition), typeof(KXCondition1), typeof(KXDwgDetails), typeof(KXDwgDetails1),
+            typeof(KXAreaDefn), typeof(KXLenDef), typeof(KXGrpArea), typeof(KXRLChart), typeof(KXCustomRep), typeof(KXScript),
+            typeof(KXLookUpDef), typeof(KXLookUpData), typeof(gFont), typeof(gEntity), typeof(LSDwgDef), typeof(LSDesDef),
+            typeof(gPointsPlan), typeof(KXEntity), typeof(KXPoint), typeof(KXMiscLines), typeof(KXMiscPLines), typeof(KXCircle),
+            typeof(KXDwgBlocks) };
+        private readonly Dictionary<string, Type> mTypes = new Dictionary<string, Type>();
+        public KXBinder(params Type[] xMoreTypes)
+        {
+            foreach (Type[] xTypes in new[] { mDataTypes, xMoreTypes })
+                foreach (Type xType in xTypes)
+                    foreach (Type xAllowed in new[] { xType, xType.MakeArrayType(), typeof(List<>).MakeGenericType(xType) })
+                        mTypes[xTypeName(xAllowed.FullName)] = xAllowed;
+        }
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type xType;
+            if (mTypes.TryGetValue(xTypeName(typeName), out xType))
+                return xType;
+            throw new SerializationException("The file names a type it may not hold: " + typeName);
+        }
+        // The type name without the assembly names of its generic arguments,
+        // e.g. "System.Collections.Generic.List`1[[DrareRel.KXLevel]]".
+        private static string xTypeName(string xName)
+        {
+            return Regex.Replace(xName, @",[^\[\]]*\]", "]");
         }
     }
     [Serializable]

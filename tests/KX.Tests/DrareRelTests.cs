@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using DrareRel;
 using Xunit;
 
@@ -34,6 +35,36 @@ namespace KX.Tests
             File.WriteAllText(xBad, "not a settings file");
             Assert.Empty(BaseFunctions.xXMLDeSerialize<KXBuildDef>(xBad));
             Assert.Empty(BaseFunctions.xXMLDeSerialize<KXBuildDef>(Path.Combine(mDir, "none.XML")));
+        }
+
+        [Fact]
+        public void OlderBinaryFilesReadTheirOwnTypesAndRefuseOthers()
+        {
+            string xFile = Path.Combine(mDir, "LevelNames.CQB");
+            xWriteBinary(xFile, new List<KXLevel> { new KXLevel("CONTINUOUS", 255, "Existing Ground", 1, 1) });
+            Assert.Equal("Existing Ground", ((List<KXLevel>)BaseFunctions.BinDeserialise(xFile))[0].xName);
+
+            string xSettings = Path.Combine(mDir, "KXSettings.CQD");
+            KXSettings xKXSettings = new KXSettings();
+            xKXSettings.mParameters.Add(new KXParameter());
+            xWriteBinary(xSettings, xKXSettings);
+            Assert.Single(((KXSettings)BaseFunctions.xBinDeSerializeKXSettings1(xSettings)).mParameters);
+
+            string xCQD = Path.Combine(mDir, "CS-120.CQD");
+            DaldaDex.gcKXCS xCS = new DaldaDex.gcKXCS { mCH = 120 };
+            xCS.mPoints.Add(new KXPoint(1, 2, true, 1, "P1", "-", -3.5, 120, 10.25, 0, 0));
+            xWriteBinary(xCQD, xCS);
+            Assert.Equal(10.25, DaldaDex.CQ_KX_DLL.DeserialiseCS(120, xCQD).mPoints[0].Z);
+
+            // A file naming a type these files never hold is refused, not built.
+            xWriteBinary(xFile, new System.Collections.Hashtable { { "Existing Ground", 1 } });
+            Assert.IsNotType<System.Collections.Hashtable>(BaseFunctions.BinDeserialise(xFile));
+        }
+
+        private static void xWriteBinary(string xFile, object xData)
+        {
+            using (FileStream xStream = File.Create(xFile))
+                new BinaryFormatter().Serialize(xStream, xData);
         }
     }
 }
