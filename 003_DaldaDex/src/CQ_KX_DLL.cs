@@ -18,7 +18,7 @@ namespace DaldaDex
                 var xFile = new FileStream(CSFileName, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    IFormatter xFormatter = new BinaryFormatter();
+                    IFormatter xFormatter = new BinaryFormatter { Binder = new KXBinder(typeof(gcKXCS)) };
                     xKXCS = (gcKXCS)xFormatter.Deserialize(xFile);
                 }
                 catch (Exception) { return xKXCS; }
@@ -39,7 +39,7 @@ namespace DaldaDex
             var xFile = new FileStream(xFileNameWithPath, FileMode.Open, FileAccess.Read);
             try
             {
-                return (List<KXANParamRangeValue>)new BinaryFormatter().Deserialize(xFile);
+                return (List<KXANParamRangeValue>)new BinaryFormatter { Binder = new KXBinder() }.Deserialize(xFile);
             }
             catch (Exception) { return new List<KXANParamRangeValue>(); }
             // Always close the file.
