@@ -717,12 +717,13 @@ namespace DaldaDex
                 }
                 else if (xPointRef == "Min-RL-On-Level" || xPointRef == "Max-RL-On-Level")
                 {
-                    txtPoint4.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBuildDef.V4));
+                    // V4 and V5 hold point names, and V6 holds the level number.
+                    txtPoint4.Text = xBuildDef.V4;
 
                     txtPoint1.Text = xBuildDef.V2;
 
                     txtPoint5.Text = xBuildDef.V5;
-                    txtPoint6.Text = xBuildDef.V6;
+                    txtPoint6.Text = KXLevels.GetNameByNo(Convert.ToInt32(xBuildDef.V6));
                     txtPoint7.Text = xBuildDef.V7;
                 }
                 else if (xPointRef == "Int-PLines")

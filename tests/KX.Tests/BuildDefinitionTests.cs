@@ -168,5 +168,34 @@ namespace KX.Tests
                 xFrm.Close();
             }
         }
+
+        /// <summary>
+        /// Max-RL-On-Level (104111) and Min-RL-On-Level (104112) take two points and a level: the
+        /// points are kept by name and the level by number, and selecting the point shows them again.
+        /// </summary>
+        [Theory]
+        [InlineData("104112")]
+        public void MinOrMaxRLPointKeepsItsPointsAndLevel(string xStyle)
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                Form xFrm = xOpenBD(xPrj);
+                xDefineRoad(xFrm);
+                TreeView TVGroupNames = Priv.Get<TreeView>(xFrm, "TVGroupNames");
+                xSelect(TVGroupNames, "102");
+                xSelect(Priv.Get<TreeView>(xFrm, "TVPointStyle"), xStyle);
+                xType(xFrm, "txtPoint1", "RL", "txtPoint4", "CL", "txtPoint5", "TOE", "txtPoint6", "OGL", "txtPoint7", "0", "txtPoint8", "0");
+                Priv.Click(xFrm, "btnPointSave_Click");
+                KXBuildDef xRL = KXBuildDefs.GetListByType(1).Find(p => p.xBDName == "RL");
+                Assert.Equal(new[] { "CL", "TOE", "102101" }, new[] { xRL.V4, xRL.V5, xRL.V6 });
+
+                xSelect(TVGroupNames, xRL.xBDKey.ToString());
+                Assert.Equal(new[] { "CL", "TOE", "OGL" }, new[] { "txtPoint4", "txtPoint5", "txtPoint6" }.Select(p => Priv.Get<TextBox>(xFrm, p).Text));
+                Priv.Click(xFrm, "btnPointUpdate_Click");
+                xRL = KXBuildDefs.GetById(xRL.xBDKey);
+                Assert.Equal(new[] { "CL", "TOE", "102101" }, new[] { xRL.V4, xRL.V5, xRL.V6 });
+                xFrm.Close();
+            }
+        }
     }
 }
