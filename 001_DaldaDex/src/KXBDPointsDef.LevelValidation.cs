@@ -788,9 +788,6 @@ namespace DaldaDex
                     if (!double.TryParse(txtPoint8.Text, out tstVal))
                         return false;
                 }
-                mLineNo1 = KXLevels.GetNoByName(txtPoint4.Text);
-                mLineName1 = Convert.ToString(mLineNo1);
-                txtPoint4.Text = mLineName1;
                 // txtPoint6 is rewritten with the level's number, as a string.
                 mLineNo2 = KXLevels.GetNoByName(txtPoint6.Text);
                 mLineName2 = Convert.ToString(mLineNo2);

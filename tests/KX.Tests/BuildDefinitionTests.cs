@@ -174,6 +174,7 @@ namespace KX.Tests
         /// points are kept by name and the level by number, and selecting the point shows them again.
         /// </summary>
         [Theory]
+        [InlineData("104111")]
         [InlineData("104112")]
         public void MinOrMaxRLPointKeepsItsPointsAndLevel(string xStyle)
         {
