@@ -45,6 +45,22 @@ namespace KX.Tests
             Assert.Equal("ABC", string.Concat(xArc.Explode().Cast<vdText>().OrderBy(p => p.InsertionPoint.x).Select(p => p.TextString)));
         }
 
+        /// <summary>Each text run of a multi-line text as "text@x", line by line.</summary>
+        static string[] xRuns(vdMText note)
+        {
+            return note.Explode().Cast<vdText>().Select(p => p.TextString + "@" + p.InsertionPoint.x.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        }
+
+        [Fact]
+        public void MTextLaidOutAgainAfterAnEditKeepsNoIndentOfTheEarlierText()
+        {
+            vdMText note = new vdMText(new vdDocument(), "\\pxi7;X\\PY", new gPoint(0, 0), 2.5);
+            Assert.Equal(new[] { "X@9.975", "Y@9.975" }, xRuns(note));
+            note.TextString = "A\\PB";
+            note.Update();
+            Assert.Equal(new[] { "A@0", "B@0" }, xRuns(note));
+        }
+
         [Fact]
         public void PrintStyleDescriptionWithCommaKeepsFillStyleAndLineType()
         {

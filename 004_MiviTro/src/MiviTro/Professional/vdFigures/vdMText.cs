@@ -4864,9 +4864,17 @@ namespace MiviTro.Professional.vdFigures
             {
                 Text = FixAggyles(Text);
             }
-            // Lineparagraphs and StartLines start with one entry for the first line. Addline later
-            // overwrites the last entry and appends one more, so each array always holds one entry
-            // per line plus one for the line being built.
+            // Each layout starts from empty per-line arrays and the default paragraph settings, so
+            // nothing of an earlier text is read. Lineparagraphs and StartLines then start with one
+            // entry for the first line. Addline later overwrites the last entry and appends one
+            // more, so each array always holds one entry per line plus one for the line being built.
+            Lineparagraphs.RemoveAll();
+            StartLines.RemoveAll();
+            tabs.RemoveAll();
+            paragraph = 0;
+            startline = 0;
+            mParagraphType = 0;
+            mIsLastParagraph = false;
             Lineparagraphs.AddItem(0);
             StartLines.AddItem(0);
             try
