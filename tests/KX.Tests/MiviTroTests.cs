@@ -62,6 +62,13 @@ namespace KX.Tests
         }
 
         [Fact]
+        public void MTextWrappedLineKeepsTheIndentOfItsOwnLineAndTheNextLineItsOwn()
+        {
+            vdMText note = new vdMText(new vdDocument(), "aa\\P\\pxi3;cc dd ee ff gg hh\\P\\pxi0;kk", new gPoint(0, 0), 2.5) { BoxWidth = 12 };
+            Assert.Equal(new[] { "aa@0", "cc dd@4.275", "ee ff@4.275", "gg hh@4.275", "kk@0" }, xRuns(note));
+        }
+
+        [Fact]
         public void PrintStyleDescriptionWithCommaKeepsFillStyleAndLineType()
         {
             vdPrintStyle xStyle = new vdPrintStyle();

@@ -1719,12 +1719,12 @@ namespace MiviTro.Professional.vdFigures
                     }
                     t.InternalSetTextString(t.TextString.TrimStart());
                     // The per-line arrays get a duplicate entry at this index so they stay aligned
-                    // with the extra line. The overflow line keeps the source line's tabs, indent
-                    // and startline.
+                    // with the extra line. The overflow line, at the next index, keeps the source
+                    // line's tabs, indent and startline.
                     tabs.InsertAt(grammhcount, tabs[grammhcount]);
                     Lineparagraphs.InsertAt(grammhcount, Lineparagraphs[grammhcount]);
                     StartLines.InsertAt(grammhcount, StartLines[grammhcount]);
-                    ultragammh.AddRange(FixWidths(newgrammh, 0, isCharAWord));
+                    ultragammh.AddRange(FixWidths(newgrammh, grammhcount + 1, isCharAWord));
                 }
                 return ultragammh;
             }
@@ -4002,7 +4002,8 @@ namespace MiviTro.Professional.vdFigures
                 {
                     temp.AddItem(line);
                 }
-                i++;
+                // The lines this one wrapped into took their own entries in the per-line arrays.
+                i += newlines.Count;
             }
             mLines = temp;
             int tt1 = Environment.TickCount - tt0;
