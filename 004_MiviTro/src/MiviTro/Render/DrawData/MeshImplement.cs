@@ -11,11 +11,13 @@ namespace MiviTro.Render.DrawData
     {
         /// <summary>
         /// Returns the unit normal of the triangle p1,p2,p3 via (p1-p2)x(p3-p2), plus 0 for a
-        /// degenerate triangle, otherwise the sign of the raw cross product against that normal.
+        /// degenerate triangle, otherwise the sign of that normal against the vector from the
+        /// mesh midpoint m to the face.
         /// </summary>
         public static int getnormal(double p1x, double p1y, double p1z,
       double p2x,double p2y,double p2z,
       double p3x,double p3y,double p3z,
+      double mx,double my,double mz,
       out double x,out double y,out double z)
         {
             double v1x,v1y,v1z,v2x,v2y,v2z;
@@ -51,9 +53,9 @@ namespace MiviTro.Render.DrawData
             }
             else
             {
-                // The unnormalized cross product is dotted with its own normalized copy, so this
-                // is negative only when that product does not hold a real number.
-                if ((nx * x + ny * y + nz * z) * 0.5 < 0.0)
+                // The cross product is dotted with the vector from the midpoint to p2; any point of
+                // the face's plane gives the same sign. Negative means the normal faces the midpoint.
+                if ((nx * (p2x - mx) + ny * (p2y - my) + nz * (p2z - mz)) * 0.5 < 0.0)
                     return -1;
                 else
                     return 1;
@@ -127,6 +129,7 @@ namespace MiviTro.Render.DrawData
                 orientation = utils.getnormal(vertices[ind[0]].x, vertices[ind[0]].y, vertices[ind[0]].z,
                     vertices[ind[1]].x, vertices[ind[1]].y, vertices[ind[1]].z,
                     vertices[ind[2]].x, vertices[ind[2]].y, vertices[ind[2]].z,
+                    midpoint.x, midpoint.y, midpoint.z,
                     out nx, out ny, out nz);
 
                 // Faces whose winding disagrees with the renderer's front-face convention get
