@@ -622,10 +622,11 @@ internal static NativeTag* AssignGraphicsElement(NativeTag* a, NativeTag* pObjec
 [System.Runtime.CompilerServices.SpecialNameAttribute()]
 internal static HatchLineArray* AssignHatchLines(HatchLineArray* a, HatchLineArray* source)
 {
+    // The source buffer takes its reference before the destination's old buffer is dropped, and
+    // that old buffer is dropped before its data pointer is overwritten, as in AssignFaceLoops.
+    ReleaseBufferRef2(GetHatchBufferHeader(source));
+    ReleaseHatchBuffer(GetHatchBufferHeader(a));
     *(long*)a = *(long*)source;
-    // The source data pointer is copied first, and the buffer now reached through this handle then
-    // goes to ReleaseBufferRef2.
-    ReleaseBufferRef2(GetHatchBufferHeader(a));
     return a;
 }
 
