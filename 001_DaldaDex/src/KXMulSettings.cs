@@ -162,7 +162,7 @@ namespace DaldaDex
                         }
                         else if (xLstNextLevel[p].xCMDType == "Trim By Entity")
                         {
-                            xLst.Add(xReviseLE_TrimPLSeq(xLstNextLevel[p], RevTypeNo));
+                            xLst.Add(xReviseLE_TrimPLSeqByEntity(xLstNextLevel[p], RevTypeNo));
                         }
                         else if (xLstNextLevel[p].xCMDType == "Sort Level")
                         {
