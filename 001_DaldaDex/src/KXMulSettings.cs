@@ -1460,7 +1460,7 @@ namespace DaldaDex
                 else if (xBD.V1 == "301103")
                 {
                     xBD.V2 = xReviseLevelNo(xBD.V2);
-                    xBD.V9 = xReviseLevelNo(xBD.V8);
+                    xBD.V9 = xReviseLevelNo(xBD.V9);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
                 }
