@@ -1244,6 +1244,7 @@ namespace DaldaDex
                 else if (xBD.V1 == "601113")
                 {
                     xBD.V2 = xReviseLevelNo(xBD.V2);
+                    xBD.V8 = xReviseLevelNo(xBD.V8);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
                 }
@@ -1252,6 +1253,7 @@ namespace DaldaDex
                     xBD.V2 = xReviseLevelNo(xBD.V2);
                     xBD.V4 = xReviseLevelNo(xBD.V4);
                     xBD.V5 = xReviseLevelNo(xBD.V5);
+                    xBD.V8 = xReviseLevelNo(xBD.V8);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
                 }
@@ -1376,6 +1378,7 @@ namespace DaldaDex
                 else if (xBD.V1 == "105142")
                 {
                     xBD.V2 = xReviseLevelNo(xBD.V2);
+                    xBD.V7 = xReviseLevelNo(xBD.V7);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
                 }
@@ -1403,6 +1406,7 @@ namespace DaldaDex
                 else if (xBD.V1 == "201102")
                 {
                     xBD.V2 = xReviseLevelNo(xBD.V2);
+                    xBD.V6 = xReviseLevelNo(xBD.V6);
                     xBD.V8 = xReviseLevelNo(xBD.V8);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
@@ -1467,6 +1471,8 @@ namespace DaldaDex
                 else if (xBD.V1 == "301104")
                 {
                     xBD.V2 = xReviseLevelNo(xBD.V2);
+                    xBD.V4 = xReviseLevelNo(xBD.V4);
+                    xBD.V5 = xReviseLevelNo(xBD.V5);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
                 }
@@ -1542,6 +1548,9 @@ namespace DaldaDex
                 else if (xBD.V1 == "621104")
                 {
                     xBD.V2 = xReviseLevelNo(xBD.V2);
+                    xBD.V4 = xReviseLevelNo(xBD.V4);
+                    xBD.V5 = xReviseLevelNo(xBD.V5);
+                    xBD.V6 = xReviseLevelNo(xBD.V6);
                     xLst.Add(new KXBuildDef(RevTypeNo, xBD));
                     xLst.AddRange(xReviseComponent7(xLstNew, xBD, RevTypeNo));
                 }
