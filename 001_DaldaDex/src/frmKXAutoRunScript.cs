@@ -2170,10 +2170,11 @@ namespace DaldaDex
 
         /// <summary>
         /// Walks the chainages in order and collects those that have no value for the parameter.
-        /// Each time a chainage with a value is reached, the collected run goes through
-        /// RangeVariableGetN and a new run starts. xFV keeps the first value found and xLV the
-        /// latest one. The step fails for an unknown parameter or one with no values. With no
-        /// chainages at all, xChs[0] throws and the step fails.
+        /// Each time a chainage with a value is reached, the collected run is filled through
+        /// RangeVariableGetN between the previous value xFV at xFmCh and this one xLV, and a new
+        /// run starts. Blanks before the first value take that value; blanks after the last
+        /// value stay blank. The step fails for an unknown parameter or one with no values. With
+        /// no chainages at all, xChs[0] throws and the step fails.
         /// </summary>
         private bool ARParamFillBlanks(string VariName)
         {
@@ -2210,8 +2211,10 @@ namespace DaldaDex
                         xLV = Convert.ToString(xPV.ParamValue);
                         for (int j = 0; j < xCH.Count; j++)
                         {
-                            RangeVariableGetN(Convert.ToDouble(xFV), xCH[0], Convert.ToDouble(xLV), xCH[xCH.Count - 1], xCH[j]);
+                            KXParamChValues.Add(xCH[j], VariName, RangeVariableGetN(Convert.ToDouble(xFV), xFmCh, Convert.ToDouble(xLV), xChs[i], xCH[j]), false);
                         }
+                        xFV = xLV;
+                        xFmCh = xChs[i];
                         xCH = new List<double>();
                     }
                     else

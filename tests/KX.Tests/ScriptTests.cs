@@ -70,5 +70,34 @@ namespace KX.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ParamFillBlankStepStoresTheValuesBetweenItsChainages()
+        {
+            using (TestProject xPrj = new TestProject())
+            {
+                KXParameters.Add(new KXParameter(114, 10014, "Drain", 0, false));
+                KXParameters.Add(new KXParameter(114101, 10015, "DrainW", 0, true));
+                KXChainages.AddRange1(new List<double> { 0, 10, 20, 30, 40, 50, 60 }, false);
+                KXParamChValues.Add(10, "DrainW", 1, false);
+                KXParamChValues.Add(40, "DrainW", 4, false);
+                KXParamChValues.Add(60, "DrainW", 8, false);
+                KXScripts.Add3("Widths");
+                KXScripts.Add6("101", "Param-Fill-Blank", "102103", "DrainW", "-", "-", "-", "-");
+
+                using (Form xFrm = new frmKXAutoRunScript(null))
+                {
+                    Priv.Click(xFrm, "frmKXExportImport_Load");
+                    TreeView xScripts = Priv.Get<TreeView>(xFrm, "TVAutoKXScript");
+                    xScripts.SelectedNode = xScripts.Nodes["101"];
+                    Priv.Click(xFrm, "btnAutoRun_Click");
+                }
+                // Blanks before the first value take it; the others lie on the line between their neighbours.
+                double[] xValues = new double[6];
+                double[] xChs = { 0, 10, 20, 30, 50, 60 };
+                for (int i = 0; i < xChs.Length; i++) Assert.True(KXParamChValues.GetValue("DrainW", xChs[i], out xValues[i]));
+                Assert.Equal(new double[] { 1, 1, 2, 3, 6, 8 }, xValues);
+            }
+        }
     }
 }
