@@ -514,13 +514,14 @@ namespace DaldaDex
             try
             {
                 double xMutliply = Math.Abs(GetParametervalue(BD.V6));
+                if (Math.Abs(xMutliply) < 0.0000001) xMutliply = 1;
                 double xAreaVal = 0;
                 string xID3;
                 // If the area name is unknown, nothing is stored and the result is still true. The
-                // multiplier read above is not used in what is stored.
+                // area is stored scaled by the multiplier read above.
                 if (KXAreaDefns.GetID3ByName(BD.V4, out xID3) == false) return true;
                 gKXArea.GetAreaOfItem(mCH, xID3, out xAreaVal);
-                KXParamChValues.Add(mCH, BD.V7, Math.Round(xAreaVal, 4), false, true);
+                KXParamChValues.Add(mCH, BD.V7, Math.Round(xAreaVal * xMutliply, 4), false, true);
                 return true;
             }
             catch (Exception) { return false; }
@@ -531,12 +532,13 @@ namespace DaldaDex
             try
             {
                 double xMutliply = Math.Abs(GetParametervalue(BD.V6));
+                if (Math.Abs(xMutliply) < 0.0000001) xMutliply = 1;
                 double xLengthVal = 0;
                 string xID3;
                 // If the length name is unknown, nothing is stored and the result is still true.
                 if (KXLengthDefs.GetID3ByName(BD.V4, out xID3) == false) return true;
                 gKXArea.GetLengthOfItem(mCH, xID3, out xLengthVal);
-                KXParamChValues.Add(mCH, BD.V7, Math.Round(xLengthVal, 4), false, true);
+                KXParamChValues.Add(mCH, BD.V7, Math.Round(xLengthVal * xMutliply, 4), false, true);
                 return true;
             }
             catch (Exception) { return false; }
