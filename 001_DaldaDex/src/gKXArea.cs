@@ -177,11 +177,10 @@ namespace DaldaDex
                     {
                         if (CalculateArea(xLevel1[i], xLevel1[i + 1], xLevel2[j], xLevel2[j + 1], out dCutArea, out dFillArea, ref RepAreaDetails))
                         {
-                            // PktFlag on the level 1 start point scales each piece; Abs after
-                            // rounding keeps the running totals non-negative even if PktFlag is
-                            // negative.
-                            CutArea = Math.Abs(Math.Round(CutArea + dCutArea * xLevel1[i].PktFlag, 4));
-                            FillArea = Math.Abs(Math.Round(FillArea + dFillArea * xLevel1[i].PktFlag, 4));
+                            // PktFlag on the level 1 start point scales each piece, so a negative
+                            // PktFlag takes its piece off the running totals.
+                            CutArea = Math.Round(CutArea + dCutArea * xLevel1[i].PktFlag, 4);
+                            FillArea = Math.Round(FillArea + dFillArea * xLevel1[i].PktFlag, 4);
                         }
                     }
                 }
@@ -588,8 +587,7 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Like GetAreaLayer but orders by offset, keeps earlier totals and detail rows, and keeps
-        /// signs from PktFlag.
+        /// Like GetAreaLayer but orders by offset and keeps earlier totals and detail rows.
         /// </summary>
         public static bool GetAreaLayerForMisc(List<DrareRel.KXPoint> xLevel1, List<DrareRel.KXPoint> xLevel2, ref double CutArea, ref double FillArea, ref List<DrareRel.gRepAreaDetails> RepAreaDetails)
         {

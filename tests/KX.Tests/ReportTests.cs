@@ -97,5 +97,19 @@ namespace KX.Tests
                 Assert.Equal("20;0;30;-;-;-;-;0;150", xLine(3));
             }
         }
+
+        [Fact]
+        public void APocketPieceOfTheLowerLevelIsTakenOffTheFillArea()
+        {
+            // The lower level flat at 100 from offset 0 to 11, its first piece (0 to 1) a pocket;
+            // the upper level flat at 101: the fill from 1 to 11 (10) less the pocket's 1.
+            List<KXPoint> xLower = new List<KXPoint> { new KXPoint(1, 0, true, 1, "0", "0", 0, 0, 100, 0, 0) { PktFlag = -1 },
+                new KXPoint(1, 0, true, 2, "0", "0", 1, 0, 100, 1, 0), new KXPoint(1, 0, true, 3, "0", "0", 11, 0, 100, 11, 0) };
+            List<KXPoint> xUpper = new List<KXPoint> { new KXPoint(2, 0, true, 1, "0", "0", 0, 0, 101, 0, 0), new KXPoint(2, 0, true, 2, "0", "0", 11, 0, 101, 11, 0) };
+            double xCut = 0, xFill = 0;
+            List<gRepAreaDetails> xDetails = null;
+            Assert.True(gKXArea.GetAreaLayer(xLower, xUpper, ref xCut, ref xFill, ref xDetails));
+            Assert.Equal(new[] { 0.0, 9.0 }, new[] { xCut, xFill });
+        }
     }
 }
