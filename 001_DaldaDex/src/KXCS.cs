@@ -67,9 +67,8 @@ public class KXCS
             }
             catch
             {
-                // A file that cannot be parsed leaves an empty section rather than failing the
-                // load.
-                ;
+                // A file that cannot be parsed fails the load, as one that cannot be opened does.
+                throw;
             }
             finally
             {
@@ -79,7 +78,10 @@ public class KXCS
         }
         catch
         {
-            CS = new DaldaDex.gcKXCS();
+            // A file that cannot be opened or parsed leaves no section and the failure is shown,
+            // so a later save cannot write an empty section over the file.
+            CS = null;
+            System.Windows.Forms.MessageBox.Show("Error Reading Section CS-" + mCH);
         }
     }
 
@@ -95,6 +97,9 @@ public class KXCS
                 try
                 {
                     CS = (DaldaDex.gcKXCS)DaldaDex.KXFunctions.XMLDeserialize(new DaldaDex.gcKXCS(), xFilePath);
+                    // A file that cannot be read gives null. CS stays null, so a later save fails
+                    // and keeps the file, and the failure is shown.
+                    if (CS == null) System.Windows.Forms.MessageBox.Show("Error Reading Section CS-" + mCH);
                 }
                 catch (Exception ex)
                 {
