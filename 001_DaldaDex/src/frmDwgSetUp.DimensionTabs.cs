@@ -16,10 +16,10 @@ namespace DaldaDex
 
         private void btnLinearUpdate_Click(object sender, EventArgs e)
         {
-            int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
-
             // Check no node is selected
             if (!CheckNodeSelection()) return;
+
+            int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
 
             // Check validation
             if (!LinearValidation()) return;
@@ -509,11 +509,11 @@ namespace DaldaDex
         {
             try
             {
-                // Get the TV selected node and convert to string
-                int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
-
                 // Check no node is selected
                 if (!CheckNodeSelection()) return;
+
+                // Get the TV selected node and convert to string
+                int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
 
                 // Check validation
                 if (!PerSlopNameValidation()) return;
@@ -676,11 +676,11 @@ namespace DaldaDex
         {
             try
             {
-                // Get the TV selected node and convert to string
-                int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
-
                 // Check no node is selected
                 if (!CheckNodeSelection()) return;
+
+                // Get the TV selected node and convert to string
+                int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
 
                 // Check validation
                 if (!LeaderNameValidation()) return;
@@ -850,11 +850,11 @@ namespace DaldaDex
         {
             try
             {
-                // Get the TV selected node and convert to string
-                int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
-
                 // Check no node is selected
                 if (!CheckNodeSelection()) return;
+
+                // Get the TV selected node and convert to string
+                int selIndex = System.Convert.ToInt32(TV.SelectedNode.Name);
 
                 // Check validation
                 if (!VerticalNameValidation()) return;

@@ -179,10 +179,9 @@ public partial class frmDwgSetUp1 : Form
     {
         try
         {
-            // This reads SelectedNode.Name before CheckNodeSelection runs. A null or non-numeric
-            // root selection throws here and the catch swallows it.
-            int xEntKey = Convert.ToInt32(TV.SelectedNode.Name);
             if (!CheckNodeSelection()) return;
+            // A non-numeric root selection throws here and the catch swallows it.
+            int xEntKey = Convert.ToInt32(TV.SelectedNode.Name);
             if (!VerticalNameValidation()) return;
             if (!GetDwgDetailForUpdate(xEntKey, out KXDwgDetails xobjDetail)) return;
             // Editing is in place on the stored object, so the change is seen without a save call.

@@ -317,10 +317,8 @@ namespace DaldaDex
         {
             try
             {
-                // Converting the node name comes before CheckNodeSelection. With nothing selected,
-                // the outer catch ends the click silently.
-                int xKey = Convert.ToInt32(TV.SelectedNode.Name);
                 if (!CheckNodeSelection()) return;
+                int xKey = Convert.ToInt32(TV.SelectedNode.Name);
                 if (!PerSlopNameValidation()) return;
 
                 KXDwgDetails objDwgDetail = new KXDwgDetails();

@@ -74,5 +74,34 @@ namespace KX.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// An update with no item selected in the tree (as after a change of type) says so,
+        /// on each tab of both set-up windows and on the slope item form.
+        /// </summary>
+        [Fact]
+        public void UpdateWithNoItemSelectedSaysSo()
+        {
+            foreach (Tuple<Func<Form>, string> xCase in new[]
+            {
+                Tuple.Create<Func<Form>, string>(() => new frmDwgSetUp("101"), "btnLinearUpdate_Click"),
+                Tuple.Create<Func<Form>, string>(() => new frmDwgSetUp("101"), "btnSlopeUpdate_Click"),
+                Tuple.Create<Func<Form>, string>(() => new frmDwgSetUp("101"), "btnLeaderUpdate_Click"),
+                Tuple.Create<Func<Form>, string>(() => new frmDwgSetUp("101"), "btnVerticalUpdate_Click"),
+                Tuple.Create<Func<Form>, string>(() => new frmDwgSetUp1("General"), "btnVerticalUpdate_Click"),
+                Tuple.Create<Func<Form>, string>(() => new frmDwgSetUpSlope("Slope"), "btnSlopeUpdate_Click"),
+            })
+            {
+                using (TestProject xPrj = new TestProject())
+                using (Form xFrm = xCase.Item1())
+                {
+                    KXTypes.GetList();
+                    xFrm.Show();
+                    Priv.Get<TreeView>(xFrm, "TV").SelectedNode = null;
+                    Priv.Click(xFrm, xCase.Item2);
+                    Assert.Contains("No Item Is Selected", xSeen());
+                }
+            }
+        }
     }
 }
