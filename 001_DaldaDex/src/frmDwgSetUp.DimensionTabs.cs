@@ -87,8 +87,8 @@ namespace DaldaDex
         {
             try
             {
-                // The false argument is passed on to the validator unchanged. The update handler
-                // passes the same value.
+                // A new entry: every record of the group counts in the duplicate check. The update
+                // handler passes true.
                 if (!HorWidthPtNameValidation(false)) return;
 
                 // ParamSetupCD_ID 
@@ -219,8 +219,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// The update works as delete-then-add. The selected record is removed first, and new
-        /// records are built from the current check marks.
+        /// The update works as delete-then-add. Once validation passes, the selected record is
+        /// removed, and new records are built from the current check marks.
         /// </summary>
         private void btnHorWidthUpdate_Click(object sender, EventArgs e)
         {
@@ -229,12 +229,12 @@ namespace DaldaDex
                 // Check no node is selected
                 if (!CheckNodeSelection()) return;
 
+                // The selected record is left out of the duplicate check, so its own line number
+                // does not count; a failed validation returns with it kept.
+                if (!HorWidthPtNameValidation(true)) return;
+
                 // Delete the selected record
                 this.DeleteSelectedNodeByKey();
-
-                // Validation runs only after the delete. A failed validation returns with the old
-                // record already removed.
-                if (!HorWidthPtNameValidation(false)) return;
 
                 // ParamSetupCD_ID 
                 string psCD = txtHWNLineNo.Text;

@@ -408,10 +408,10 @@ namespace DaldaDex
 
                 List<KXDwgDetails> xList = DwgDetails.GetListType(mTypeNo).FindAll(delegate (KXDwgDetails p) { return (p.EntKey.ToString().Substring(0, 3) == "102"); });
 
-                // On a new entry the line number must not already be used in this group; on update
-                // the check is skipped so the entry keeps its own number.
-                if (!UpdateFlag && xList != null)
-                    if (xList.Find(delegate (KXDwgDetails p) { return (p.V1 == txtHWNLineNo.Text.Trim()); }) != null)
+                // The line number must not already be used in this group; on update the selected
+                // entry itself is left out, so it keeps its own number.
+                if (xList != null)
+                    if (xList.Find(delegate (KXDwgDetails p) { return (p.V1 == txtHWNLineNo.Text.Trim() && !(UpdateFlag && p.EntKey.ToString() == TV.SelectedNode.Name)); }) != null)
                     {
                         MessageBox.Show("Line No Already Used");
                         return false;

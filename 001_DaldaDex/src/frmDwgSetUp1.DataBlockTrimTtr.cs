@@ -855,9 +855,8 @@ public partial class frmDwgSetUp1 : Form
     {
         if (CheckNodeSelection() && TTRPtNameValidation(true))
         {
-            // An update deletes the selected entry and saves it again. Validation is called with
-            // false, so the entry's own line number must already be gone or the "already used"
-            // check will block it.
+            // An update deletes the selected entry and saves it again, only once the entry has
+            // passed the same checks with itself left out, so a refused save cannot lose it.
             DeleteSelectedNodeByKey();
             btnTTRSave_Click(sender, e);
         }
@@ -952,9 +951,10 @@ public partial class frmDwgSetUp1 : Form
             }
 
             List<KXDwgDetails> list = DwgDetails.GetListType(mTypeNo).FindAll((KXDwgDetails p) => p.EntKey.ToString().Substring(0, 3) == "121");
-            // The line number must be unique among the TTR lines of this type unless this is an
-            // update. It is compared as trimmed text, so "1" and "01" count as different numbers.
-            if (!UpdateFlag && list != null && list.Find((KXDwgDetails p) => p.V1 == txtTTRLineNo.Text.Trim()) != null)
+            // The line number must be unique among the TTR lines of this type; on update the
+            // selected entry itself is left out. It is compared as trimmed text, so "1" and "01"
+            // count as different numbers.
+            if (list != null && list.Find((KXDwgDetails p) => p.V1 == txtTTRLineNo.Text.Trim() && !(UpdateFlag && p.EntKey.ToString() == TV.SelectedNode.Name)) != null)
             {
                 MessageBox.Show("Line No Already Used");
                 return false;

@@ -548,6 +548,41 @@ namespace KX.Tests
             });
         }
 
+        /// <summary>
+        /// In the set-up windows, an update of a width string or a text-to-row line to a line
+        /// number that another entry uses is refused, and the entry stays as it was.
+        /// </summary>
+        [Fact]
+        public void UpdateToALineNoInUseKeepsTheEntry()
+        {
+            foreach (object[] xCase in new[]
+            {
+                new object[] { "frmDwgSetUp", "101", "102", "TVHorWidthPointNo1", "txtHWNLineNo", "btnHorWidthNSave_Click", "btnHorWidthUpdate_Click" },
+                new object[] { "frmDwgSetUp1", "General", "121", "TVTTRpointNo1", "txtTTRLineNo", "btnTTRSave_Click", "btnTTRUpDate_Click" },
+            })
+            {
+                string xGroup = (string)xCase[2];
+                xRun((string)xCase[0], new object[] { xCase[1] }, f =>
+                {
+                    xSelectKey(f, xGroup);
+                    foreach (string xLineNo in new[] { "1", "2" })
+                    {
+                        xCheck(f, (string)xCase[3], "EP");
+                        xCheck(f, (string)xCase[3], "TOE");
+                        xText(f, (string)xCase[4], xLineNo);
+                        Priv.Click(f, (string)xCase[5]);
+                    }
+                    xSelectKey(f, xGroup + "102");
+                    xText(f, (string)xCase[4], "1");
+                    Priv.Click(f, (string)xCase[6]);
+                    Assert.Contains("Line No Already Used", xSeen());
+                }, f =>
+                {
+                    Assert.Equal(new[] { "EP:2", "TOE:2" }, DwgDetails.GetListByTypeEntKey(1, xGroup + "102").Select(p => p.V2 + ":" + p.V1));
+                }, f => { });
+            }
+        }
+
         [Fact]
         public void LeaderHeadBlockIsListedByFileName()
         {
