@@ -483,7 +483,6 @@ namespace DaldaDex
             this.lstLeaderHeadBlock.Name = "lstLeaderHeadBlock";
             this.lstLeaderHeadBlock.Size = new Size(348, 139);
             this.lstLeaderHeadBlock.TabIndex = 55;
-            this.lstLeaderHeadBlock.SelectedIndexChanged += new EventHandler(btnASDLoopSave_Click);
             this.label9.BackColor = Color.White;
             this.label9.BorderStyle = BorderStyle.FixedSingle;
             this.label9.Dock = DockStyle.Top;

@@ -76,6 +76,29 @@ namespace KX.Tests
         }
 
         /// <summary>
+        /// A leader head block picked after a loop number was picked on the area loops tab only
+        /// picks the block: no area loop block is saved or checked.
+        /// </summary>
+        [Fact]
+        public void PickingALeaderHeadBlockSavesNoAreaLoopBlock()
+        {
+            using (TestProject xPrj = new TestProject())
+            using (Form xFrm = new frmDwgSetUp("101"))
+            {
+                KXTypes.GetList();
+                xFrm.Show();
+                TreeView TV = Priv.Get<TreeView>(xFrm, "TV");
+                TV.SelectedNode = TV.Nodes["120"];
+                TreeView xLoopNo = Priv.Get<TreeView>(xFrm, "TVASDLoopNo");
+                xLoopNo.SelectedNode = xLoopNo.Nodes["1"];
+                TV.SelectedNode = TV.Nodes["105"];
+                Priv.Get<ListBox>(xFrm, "lstLeaderHeadBlock").SelectedIndex = 0;
+                Assert.Null(xSeen());
+                Assert.DoesNotContain(DwgDetails1.GetList(), p => p.xItem == "ASDLoopBlock");
+            }
+        }
+
+        /// <summary>
         /// An update with no item selected in the tree (as after a change of type) says so,
         /// on each tab of both set-up windows and on the slope item form.
         /// </summary>
