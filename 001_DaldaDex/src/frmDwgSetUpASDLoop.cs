@@ -427,7 +427,7 @@ namespace DaldaDex
                     PopTV1();
                     // Selecting the node raises TV_AfterSelect, which reloads the fields from the
                     // rows just saved.
-                    TV.SelectedNode = TV.Nodes[xBlockName];
+                    TV.SelectedNode = TV.Nodes["120" + xBlockName];
                     // These values are read back by LoadSettings to pre-fill the next session.
                     Application.UserAppDataRegistry.SetValue("KXASDLoopRowHeight", txtASDLoopRowH.Text);
                     Application.UserAppDataRegistry.SetValue("KXASDLoopColumnWidth", txtASDLoopColW.Text);
@@ -449,9 +449,9 @@ namespace DaldaDex
                                      select p.V1).Distinct().ToList();
                 for (int i = 0; i < list.Count; i++)
                 {
-                    // The node key and the text are both the block name, so TV.Nodes[name] lookups
-                    // elsewhere find the node.
-                    TV.Nodes.Add(Convert.ToString(list[i]), list[i]);
+                    // The node key is "120" plus the block name and the text is the name alone, so a
+                    // key of three characters never names a block when one is deleted.
+                    TV.Nodes.Add("120" + Convert.ToString(list[i]), list[i]);
                 }
             }
             catch (Exception ex)

@@ -362,10 +362,29 @@ namespace KX.Tests
                 Assert.Equal("FRL-R", xTexts(f)[12]);
             }, f =>
             {
-                xSelectKey(f, "Loop1");
+                xSelectKey(f, "120Loop1");
                 Assert.Equal("2", Priv.Get<TextBox>(f, "txtASDLoopdY").Text);
                 Assert.Equal(new[] { "OGL", "FRL-R" }, xAll(Priv.Get<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
             });
+        }
+
+        [Fact]
+        public void AreaSectionLoopDeleteRemovesOnlyTheSelectedBlock()
+        {
+            xRun("frmDwgSetUpASDLoop", new object[0], f =>
+            {
+                xCheck(f, "TVASDLoops", "OGL");
+                foreach (string xName in new[] { "Abc", "Loop2" })
+                {
+                    xText(f, "txtName", xName);
+                    Priv.Click(f, "btnASDLoopSave_Click");
+                }
+                xPick(f, "TV", "Abc");
+                Priv.Click(f, "btnDelete_Click");
+            }, f =>
+            {
+                Assert.Equal(new[] { "Loop2" }, DwgDetails1.GetListType(1).FindAll(p => p.xItem == "ASDLoopBlock").Select(p => p.V1).Distinct());
+            }, f => { });
         }
 
         [Fact]
