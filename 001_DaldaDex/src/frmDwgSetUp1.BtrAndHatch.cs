@@ -255,7 +255,7 @@ namespace DaldaDex
 		
 		/// <summary>
 		/// Only point-based rows go through this path. Level, height, area and Text styles return
-		/// before anything is written.
+		/// before anything is deleted.
 		/// </summary>
 		internal void xDelBTRPoint()
 		{
@@ -292,10 +292,8 @@ namespace DaldaDex
 					mNoData = "1";
 				}
 				
-				// Adds a new record under the selected row's parent slot, the same way xSaveBTR
-				// does.
-				int mKey = GetChildEntKey(1101);
-				DwgDetails.AddSingle(new KXDwgDetails("--", "--", "-", "-", "--", "-", txtBTRMargin.Text, "-", txtBTRRowTitle.Text, mNoData, mV2, mV1, CmbBTRStyle.Text, mCode, "BotTextRow", mCurFontName,mKey,mTypeNo));
+				// The selected point entry is removed by its key, as the Delete Point button does.
+				DwgDetails.DelSingle(mTypeNo, Convert.ToInt32(TVBTR.SelectedNode.Name));
 				
 				PopTVBTR(mCode);
 				TVBTR.SelectedNode = TVBTR.Nodes[mCode];

@@ -850,9 +850,8 @@ namespace DaldaDex
                     chkNoDataNoRow = "1";
                 }
 
-                int xEntKey = this.GetChildEntKey(1101);
-                DwgDetails.AddSingle(new KXDwgDetails("--", "--", "-", "-", "--", "-", txtBTRMargin.Text,
-                    "-", txtBTRRowTitle.Text, chkNoDataNoRow, Tag3, xTag2, CmbBTRStyle.Text, xIndex, "BotTextRow", mCurFontName, xEntKey, mTypeNo));
+                // The selected point entry is removed by its key, as btnBTRDeletePoint_Click does.
+                DwgDetails.DelSingle(mTypeNo, Convert.ToInt32(TVBTR.SelectedNode.Name));
 
                 this.PopTVBTR(xIndex);
                 TVBTR.SelectedNode = TVBTR.Nodes[xIndex];

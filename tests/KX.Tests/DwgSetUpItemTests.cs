@@ -286,6 +286,38 @@ namespace KX.Tests
             });
         }
 
+        /// <summary>
+        /// The point delete of a point row (on the item form and the set-up window) removes the
+        /// selected point and keeps the row's others.
+        /// </summary>
+        [Fact]
+        public void BottomTextRowPointDeleteRemovesThePoint()
+        {
+            foreach (object[] xCase in new[] { new object[] { "frmDwgSetUpBTR", new object[0] }, new object[] { "frmDwgSetUp1", new object[] { "General" } } })
+            {
+                xRun((string)xCase[0], (object[])xCase[1], f =>
+                {
+                    // The set-up window's tree has the rows under group 110, which opens their tab.
+                    TreeView TV = Priv.Get<TreeView>(f, "TV");
+                    if (TV.Nodes.ContainsKey("110")) { TV.SelectedNode = TV.Nodes["110"]; }
+                    TreeView TVBTR = Priv.Get<TreeView>(f, "TVBTR");
+                    TVBTR.SelectedNode = TVBTR.Nodes["12"];
+                    Priv.Get<ComboBox>(f, "CmbBTRStyle").Text = "Point-RLs";
+                    foreach (string xPt in new[] { "EP", "TOE" })
+                    {
+                        xPick(f, "TVBTRParam1", xPt);
+                        Priv.Click(f, "btnAdd_Click");
+                    }
+                    TVBTR.SelectedNode = TVBTR.Nodes["12"].Nodes.Cast<TreeNode>().First(p => p.Text == "EP");
+                    Priv.Call(f, "xDelBTRPoint");
+                    Assert.Equal(new[] { "TOE" }, TVBTR.Nodes["12"].Nodes.Cast<TreeNode>().Select(p => p.Text));
+                }, f =>
+                {
+                    Assert.Equal(new[] { "TOE" }, DwgDetails.GetListType(1).FindAll(p => p.xItem == "BotTextRow").Select(p => p.V3));
+                }, f => { });
+            }
+        }
+
         [Fact]
         public void DataBlock()
         {
