@@ -21,7 +21,9 @@ namespace DaldaDex
                     IFormatter xFormatter = new BinaryFormatter { Binder = new KXBinder(typeof(gcKXCS)) };
                     xKXCS = (gcKXCS)xFormatter.Deserialize(xFile);
                 }
-                catch (Exception) { return xKXCS; }
+                // A file that cannot be read gives no section, as the XML loader does, so it is
+                // not saved over with an empty one.
+                catch (Exception) { return null; }
                 // Always close the file.
                 finally
                 {
