@@ -65,11 +65,6 @@ public class KXCS
                 System.Xml.Serialization.XmlSerializer m_oXML = new System.Xml.Serialization.XmlSerializer(CS.GetType());
                 CS = (DaldaDex.gcKXCS)m_oXML.Deserialize(fts);
             }
-            catch
-            {
-                // A file that cannot be parsed fails the load, as one that cannot be opened does.
-                throw;
-            }
             finally
             {
                 fts.Flush();
