@@ -76,5 +76,21 @@ namespace KX.Tests
             Assert.Equal("Walls, thick", xStyle.Description);
             Assert.Equal(MiviTro.Render.PSLineTypeFlag.Dashed, xStyle.LineType);
         }
+
+        [Fact]
+        public void PrintManagerGreyscaleUntickedGivesTrueColourBack()
+        {
+            vdPrint xPrinter = new vdDocument().ActiveLayOut.Printer;
+            xPrinter.ColorPalette = MiviTro.Render.vdRender.ColorDisplay.GrayScale;
+            using (MiviTro.Professional.Dialogs.frmPrintManager f = new MiviTro.Professional.Dialogs.frmPrintManager())
+            {
+                f.InitializeExtra(xPrinter);
+                f.LoadDialog();
+                System.Windows.Forms.CheckBox xGrey = Priv.Get<System.Windows.Forms.CheckBox>(f, "checkGrayScale");
+                Assert.True(xGrey.Checked);
+                xGrey.Checked = false;
+            }
+            Assert.Equal(MiviTro.Render.vdRender.ColorDisplay.TrueColor, xPrinter.ColorPalette);
+        }
     }
 }

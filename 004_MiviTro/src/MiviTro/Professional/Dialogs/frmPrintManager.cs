@@ -977,11 +977,15 @@ namespace MiviTro.Professional.Dialogs
 				mprinter.OutInBlackWhite = false;
 			}
 			mprinter.PrintAsAPIWhenPossible= !checkAsBitmap.Checked;
-			// Unchecking greyscale does not restore the palette here; the previous palette stays
-			// until something else sets it.
+			// Unchecking greyscale turns a greyscale palette back to true colour; any other palette
+			// is kept.
 			if (checkGrayScale.Checked)
 			{
 				mprinter.ColorPalette = vdRender.ColorDisplay.GrayScale;
+			}
+			else if (mprinter.ColorPalette == vdRender.ColorDisplay.GrayScale)
+			{
+				mprinter.ColorPalette = vdRender.ColorDisplay.TrueColor;
 			}
 			if (this.chkIgnoreGradientBG.Enabled)
 				mprinter.IgnoreGradientBG = chkIgnoreGradientBG.Checked;
