@@ -2006,7 +2006,7 @@ namespace DaldaDex
                             xSettings.mParameters.Add(xPM2);
                             MapKXLevels.Add(new KeyValuePair<string, string>(x1.ToString(), xGrNo.ToString()));
                         }
-                        else { MapKXLevels.Add(new KeyValuePair<string, string>(x1.ToString(), x1.ToString())); }
+                        else { MapKXLevels.Add(new KeyValuePair<string, string>(x1.ToString(), xPM1.GroupNo.ToString())); }
                     }
                 }
             }
@@ -2296,11 +2296,18 @@ namespace DaldaDex
                     if (xKXRLChart == null)
                     {
                         KXRLChart xLKXRLCharts = new KXRLChart(xKXRLCharts[p]);
-                        string[] Xvs = xLKXRLCharts.V1.Split(',');
-                        string xVs = "";
-                        for (int k = 0; k < Xvs.Length; k++)
+                        // V1 holds comma-separated level numbers, or "-" when the chart has none,
+                        // which is kept as it is. For example, with 112101->113101 and 113->112,
+                        // "112101,113" becomes "113101,112".
+                        if (xLKXRLCharts.V1.Trim() != "-")
                         {
-                            xVs = xVs + "-" + xReviseLevelNo(Xvs[k]);
+                            string[] Xvs = xLKXRLCharts.V1.Split(',');
+                            string xVs = "";
+                            for (int k = 0; k < Xvs.Length; k++)
+                            {
+                                xVs = xVs + "," + xReviseLevelNo(Xvs[k]);
+                            }
+                            xLKXRLCharts.V1 = xVs.Substring(1);
                         }
                         xSettings.mCQRLCharts.Add(xLKXRLCharts);
                     }
