@@ -25,7 +25,8 @@ namespace DaldaDex {
                 XmlSerializer XSer = new XmlSerializer(typeof(List<KXRepDeduction>));
                 XSer.Serialize(XFile, mLst);
                 XFile.Close();
-            } catch (System.Exception ) {
+            } catch (System.Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
         internal static void DeSerialize() {
@@ -133,8 +134,8 @@ namespace DaldaDex {
                 MessageBox.Show("File Created : " + xFileName);
                 xS.Write(strLine);
                 xS.Close();
-            } catch {
-
+            } catch (System.Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
         internal static void ReadFromFile() {

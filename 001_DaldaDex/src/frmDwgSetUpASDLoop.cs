@@ -311,6 +311,11 @@ namespace DaldaDex
                 SelectTypeName();
                 // The tree must be filled before LoadSettings selects a node from it by name.
                 PopTV1();
+                // The levels tree and the corner combos are filled before LoadSettings, so the
+                // remembered block's stored levels and corners can be set on them.
+                KXLevels.PopTV(TVASDLoops, false, false);
+                DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBorderCon);
+                DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBlockCon);
                 LoadSettings();
                 VD.SetLayoutStyle(vdFramedControl.LayoutStyle.CommandLine, false);
                 VD.SetLayoutStyle(vdFramedControl.LayoutStyle.PropertyGrid, false);
@@ -318,15 +323,18 @@ namespace DaldaDex
                 mDocument.Palette.Background = Color.White;
                 VD.BaseControl.vdMouseUp += BaseCont_MouseUp;
                 xDrawCS(true);
-                // The levels tree is filled after LoadSettings has run.
-                KXLevels.PopTV(TVASDLoops, false, false);
-                DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBorderCon);
-                DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBlockCon);
-                // This runs after any block was loaded, so both corner combos end up on their
-                // first entry. With an empty list it throws, and the font label line below is
-                // skipped.
-                cmbASDLoopBorderCon.SelectedIndex = 0;
-                cmbASDLoopBlockCon.SelectedIndex = 0;
+                // A combo no block set falls back to its first entry. With an empty list it
+                // throws, and the font label line below is skipped.
+                if (cmbASDLoopBorderCon.SelectedIndex == -1)
+                {
+                    cmbASDLoopBorderCon.SelectedIndex = 0;
+                }
+
+                if (cmbASDLoopBlockCon.SelectedIndex == -1)
+                {
+                    cmbASDLoopBlockCon.SelectedIndex = 0;
+                }
+
                 lblFontASDLoop.Text = mCurFontName;
             }
             catch (Exception ex)

@@ -401,6 +401,25 @@ namespace KX.Tests
         }
 
         [Fact]
+        public void AreaSectionLoopOpensOnTheRememberedBlockWithItsCornersAndLevels()
+        {
+            using (new KeptSettings("CSDetailsSelTVNode"))
+            {
+                xRun("frmDwgSetUpASDLoop", new object[0], f =>
+                {
+                    xText(f, "txtName", "Loop1", "cmbASDLoopBorderCon", "RightTop", "cmbASDLoopBlockCon", "CentreTop");
+                    xCheck(f, "TVASDLoops", "OGL");
+                    Priv.Click(f, "btnASDLoopSave_Click");
+                }, f => { }, f =>
+                {
+                    Assert.Equal("Loop1", Priv.Get<TreeView>(f, "TV").SelectedNode.Text);
+                    Assert.Equal(new[] { "RightTop", "CentreTop" }, new[] { Priv.Get<ComboBox>(f, "cmbASDLoopBorderCon").Text, Priv.Get<ComboBox>(f, "cmbASDLoopBlockCon").Text });
+                    Assert.Equal(new[] { "OGL" }, xAll(Priv.Get<TreeView>(f, "TVASDLoops").Nodes).Where(p => p.Checked).Select(p => p.Text));
+                }, () => Application.UserAppDataRegistry.SetValue("CSDetailsSelTVNode", "120Loop1"));
+            }
+        }
+
+        [Fact]
         public void AreaSectionLoopDeleteRemovesOnlyTheSelectedBlock()
         {
             xRun("frmDwgSetUpASDLoop", new object[0], f =>

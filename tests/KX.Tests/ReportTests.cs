@@ -99,6 +99,35 @@ namespace KX.Tests
         }
 
         [Fact]
+        public void DeductionsThatCannotBeWrittenOutSaySo()
+        {
+            using (TestProject xPrj = new TestProject())
+            using (Form xFrm = (Form)Priv.New("DaldaDex.frmReports", "Areas"))
+            {
+                KXRepDeductions.AddRange(new List<KXRepDeduction> { new KXRepDeduction(5, 15, true, "bridge") }, true);
+                // A folder where the file goes stops the write, as a locked file does.
+                Directory.CreateDirectory(xPrj.File("Reports/RepDeductions.csv"));
+                Priv.Click(xFrm, "btnDeductionWrite_Click");
+                Assert.Contains("RepDeductions.csv", xSeen());
+            }
+        }
+
+        [Fact]
+        public void DeductionsThatCannotBeSavedSaySo()
+        {
+            using (TestProject xPrj = new TestProject())
+            using (Form xFrm = (Form)Priv.New("DaldaDex.frmReports", "Areas"))
+            {
+                DataGridView DGV = Priv.Get<DataGridView>(xFrm, "DGVDeduction");
+                Priv.Call("DaldaDex.KXRepDeductions", "PopDGV", DGV);
+                DGV.Rows[0].SetValues(true, "5", "15", "bridge");
+                Directory.CreateDirectory(xPrj.File("RepDeductions.XML"));
+                Priv.Click(xFrm, "btnDeductionSave_Click");
+                Assert.Contains("RepDeductions.XML", xSeen());
+            }
+        }
+
+        [Fact]
         public void APocketPieceOfTheLowerLevelIsTakenOffTheFillArea()
         {
             // The lower level flat at 100 from offset 0 to 11, its first piece (0 to 1) a pocket;
