@@ -1,5 +1,6 @@
 using System.Linq;
 using MiviTro.Geometry;
+using MiviTro.Professional.Constants;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
@@ -66,6 +67,35 @@ namespace KX.Tests
         {
             vdMText note = new vdMText(new vdDocument(), "aa\\P\\pxi3;cc dd ee ff gg hh\\P\\pxi0;kk", new gPoint(0, 0), 2.5) { BoxWidth = 12 };
             Assert.Equal(new[] { "aa@0", "cc dd@4.275", "ee ff@4.275", "gg hh@4.275", "kk@0" }, xRuns(note));
+        }
+
+        [Fact]
+        public void MTextWithExactLineSpacingGivesTheStartPointOfTheLineAskedFor()
+        {
+            vdMText note = new vdMText(new vdDocument(), "A\\PB\\PC", new gPoint(0, 0), 2.5) { LineSpaceStyle = vdMText.LineSpaceFlag.Exact };
+            System.Reflection.MethodInfo xStart = typeof(vdMText).GetMethod("GetLineStartPoint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.Equal(new[] { -2.5, -6.667 }, new[] { 0, 1 }.Select(i => System.Math.Round(((gPoint)xStart.Invoke(note, new object[] { i })).y, 3)));
+        }
+
+        [Fact]
+        public void RightJustifiedMTextWithNoBoxWidthEditedAfterLayoutIsNotWrappedAtTheEarlierWidth()
+        {
+            vdMText note = new vdMText(new vdDocument(), "aa bb", new gPoint(0, 0), 2.5) { HorJustify = VdConstHorJust.VdTextHorRight };
+            Assert.Single(xRuns(note));
+            note.TextString = "aa bb cc dd";
+            note.Update();
+            Assert.Single(xRuns(note));
+            Assert.Equal(0.0, note.BoxWidth);
+        }
+
+        [Theory]
+        [InlineData(VdConstHorJust.VdTextHorLeft, "\\pxqr;aa\\Pbbbb", "aa@3|bbbb@0")]
+        [InlineData(VdConstHorJust.VdTextHorCenter, "\\pxql;aa\\Pbbbb", "aa@-3|bbbb@-3")]
+        [InlineData(VdConstHorJust.VdTextHorRight, "\\pxql;aa\\Pbbbb", "aa@-6|bbbb@-6")]
+        public void MTextWithNoBoxWidthAlignsItsParagraphsOnTheWidestLine(VdConstHorJust hor, string text, string expected)
+        {
+            vdMText note = new vdMText(new vdDocument(), text, new gPoint(0, 0), 2.5) { HorJustify = hor };
+            Assert.Equal(expected, string.Join("|", xRuns(note)));
         }
 
         [Fact]

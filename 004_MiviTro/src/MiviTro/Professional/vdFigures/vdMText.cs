@@ -3565,7 +3565,7 @@ namespace MiviTro.Professional.vdFigures
                             {
                                 linewidth = Calclinewidth(line, line.Count);
                                 maxwidth = Math.Max(maxwidth, linewidth);
-                                tmp = (BoxWidth / 2) - (linewidth / 2);
+                                tmp = (mtmpBoxWidth / 2) - (linewidth / 2);
                                 foreach (vdFigure fig in line)
                                 {
                                     valuetext = fig as vdText;
@@ -3591,7 +3591,7 @@ namespace MiviTro.Professional.vdFigures
                             {
                                 linewidth = Calclinewidth(line, line.Count);
                                 maxwidth = Math.Max(maxwidth, linewidth);
-                                tmp = (BoxWidth) - (linewidth);
+                                tmp = (mtmpBoxWidth) - (linewidth);
                                 foreach (vdFigure fig in line)
                                 {
                                     valuetext = fig as vdText;
@@ -3632,7 +3632,7 @@ namespace MiviTro.Professional.vdFigures
                             {
                                 linewidth = Calclinewidth(line, line.Count);
                                 maxwidth = Math.Max(maxwidth, linewidth);
-                                tmp = -(BoxWidth / 2);
+                                tmp = -(mtmpBoxWidth / 2);
                                 foreach (vdFigure fig in line)
                                 {
                                     valuetext = fig as vdText;
@@ -3658,7 +3658,7 @@ namespace MiviTro.Professional.vdFigures
                             {
                                 linewidth = Calclinewidth(line, line.Count);
                                 maxwidth = Math.Max(maxwidth, linewidth);
-                                tmp = (BoxWidth / 2) - (linewidth);
+                                tmp = (mtmpBoxWidth / 2) - (linewidth);
                                 foreach (vdFigure fig in line)
                                 {
                                     valuetext = fig as vdText;
@@ -3735,7 +3735,7 @@ namespace MiviTro.Professional.vdFigures
                             }
                             foreach (vdEntities line in mLines)
                             {
-                                tmp = -mBoxWidth;
+                                tmp = -mtmpBoxWidth;
                                 foreach (vdFigure fig in line)
                                 {
                                     valuetext = fig as vdText;
@@ -3764,7 +3764,7 @@ namespace MiviTro.Professional.vdFigures
                             {
                                 linewidth = Calclinewidth(line, line.Count);
                                 maxwidth = Math.Max(maxwidth, linewidth);
-                                tmp = -(mBoxWidth / 2) - (linewidth / 2);
+                                tmp = -(mtmpBoxWidth / 2) - (linewidth / 2);
                                 foreach (vdFigure fig in line)
                                 {
                                     valuetext = fig as vdText;
@@ -3821,9 +3821,6 @@ namespace MiviTro.Professional.vdFigures
                         {
                             mTextBox.AddPoint(new gPoint(maxwidth, 0.0, 0.0));
                             mtmpBoxWidth = mTextBox.Width;
-                            // With right justification and no box width, mBoxWidth itself is set
-                            // to the measured width. That affects later wrapping and grips.
-                            mBoxWidth = mTextBox.Width;
                             cyka = mtmpBoxWidth;
                         }
                         testmatrix = new Matrix();
@@ -4048,7 +4045,7 @@ namespace MiviTro.Professional.vdFigures
             else
             {
                 double ly = ((mLineSpacingFactor * 5) / 3) * Height - Height;
-                foreach (vdEntities entities in mLines)
+                for (int i = 0; i < line + 1; i++)
                 {
                     y -= Height;
                     temppoint.y = y;
