@@ -175,6 +175,10 @@ namespace DaldaDex
 
                 PopTV1();
 
+                // The levels, corner and style lists are filled, on their first entries, before
+                // LoadSettings, so the remembered block's stored values are set on them.
+                PopTabAreaSecDetails();
+
                 // This runs after PopTV1 so the saved tree key can be found. A missing key yields
                 // null and no selection. The registry row height and column width then replace
                 // whatever Pop loaded.
@@ -187,10 +191,6 @@ namespace DaldaDex
                 VD.BaseControl.vdMouseUp += BaseCont_MouseUp;
 
                 xDrawCS(true);
-                // This runs after LoadSettings. The index resets below, and the style-0 headers
-                // written by CmbASDStyle_SelectedIndexChanged, replace values Pop filled in during
-                // load.
-                PopTabAreaSecDetails();
 
                 lblFontASD.Text = mCurFontName;
             }

@@ -351,28 +351,35 @@ namespace KX.Tests
         [Fact]
         public void AreaSectionData()
         {
-            xRun("frmDwgSetUpASD", new object[0], f =>
+            using (new KeptSettings("CSDetailsSelTVNode"))
             {
-                xPick(f, "TVASDLevel1", "OGL");
-                xPick(f, "TVASDLevel2", "FRL-R");
-                Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex = 3;
-                xText(f, "txtASDDX", "1.5");
-                Priv.Click(f, "btnASDSave_Click");
-            }, f =>
-            {
-                List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "OGL_FRL-R" && p.xItem == "ASDBlock");
-                Assert.Equal("1.5", xRows.Find(p => p.V2 == "dX").V3);
-                Assert.Equal("OffSet,RL-1,RL-2,Width,Height,Avg-Ht,Area", xRows.Find(p => p.V2 == "Headers").V3);
-                // The table of the area between the two levels, under its headers, with its total.
-                List<string> xTable = xTexts(f);
-                Assert.Equal(new[] { "OffSet", "RL-1", "RL-2", "Width", "Height", "Avg-Ht", "Area" }, xTable.Take(7));
-                Assert.Equal(new[] { "Total ", "9.371" }, xTable.Skip(xTable.Count - 2));
-            }, f =>
-            {
-                xSelectKey(f, "112OGL_FRL-R");
-                Assert.Equal("1.5", Priv.Get<TextBox>(f, "txtASDDX").Text);
-                Assert.Equal(3, Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex);
-            });
+                xRun("frmDwgSetUpASD", new object[0], f =>
+                {
+                    xPick(f, "TVASDLevel1", "OGL");
+                    xPick(f, "TVASDLevel2", "FRL-R");
+                    Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex = 3;
+                    Priv.Get<ComboBox>(f, "CmbASDConnectToBorder").Text = "RightTop";
+                    xText(f, "txtASDDX", "1.5");
+                    Priv.Click(f, "btnASDSave_Click");
+                }, f =>
+                {
+                    List<KXDwgDetails1> xRows = DwgDetails1.GetListType(1).FindAll(p => p.V1 == "OGL_FRL-R" && p.xItem == "ASDBlock");
+                    Assert.Equal("1.5", xRows.Find(p => p.V2 == "dX").V3);
+                    Assert.Equal("OffSet,RL-1,RL-2,Width,Height,Avg-Ht,Area", xRows.Find(p => p.V2 == "Headers").V3);
+                    // The table of the area between the two levels, under its headers, with its total.
+                    List<string> xTable = xTexts(f);
+                    Assert.Equal(new[] { "OffSet", "RL-1", "RL-2", "Width", "Height", "Avg-Ht", "Area" }, xTable.Take(7));
+                    Assert.Equal(new[] { "Total ", "9.371" }, xTable.Skip(xTable.Count - 2));
+                }, f =>
+                {
+                    // Opened on the remembered block, its stored style and corner are kept.
+                    Assert.Equal(3, Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex);
+                    Assert.Equal("RightTop", Priv.Get<ComboBox>(f, "CmbASDConnectToBorder").Text);
+                    xSelectKey(f, "112OGL_FRL-R");
+                    Assert.Equal("1.5", Priv.Get<TextBox>(f, "txtASDDX").Text);
+                    Assert.Equal(3, Priv.Get<ComboBox>(f, "CmbASDStyle").SelectedIndex);
+                }, () => Application.UserAppDataRegistry.SetValue("CSDetailsSelTVNode", "112OGL_FRL-R"));
+            }
         }
 
         [Fact]
