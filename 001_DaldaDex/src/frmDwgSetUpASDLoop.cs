@@ -311,11 +311,14 @@ namespace DaldaDex
                 SelectTypeName();
                 // The tree must be filled before LoadSettings selects a node from it by name.
                 PopTV1();
-                // The levels tree and the corner combos are filled before LoadSettings, so the
-                // remembered block's stored levels and corners can be set on them.
+                // The levels tree and the corner combos are filled, on their first entries, before
+                // LoadSettings, so the remembered block's stored levels and corners are set on
+                // them. With an empty list it throws, and the rest of the load is skipped.
                 KXLevels.PopTV(TVASDLoops, false, false);
                 DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBorderCon);
                 DrareRel.BCFunctions.Pop.BlockLocation(cmbASDLoopBlockCon);
+                cmbASDLoopBorderCon.SelectedIndex = 0;
+                cmbASDLoopBlockCon.SelectedIndex = 0;
                 LoadSettings();
                 VD.SetLayoutStyle(vdFramedControl.LayoutStyle.CommandLine, false);
                 VD.SetLayoutStyle(vdFramedControl.LayoutStyle.PropertyGrid, false);
@@ -323,18 +326,6 @@ namespace DaldaDex
                 mDocument.Palette.Background = Color.White;
                 VD.BaseControl.vdMouseUp += BaseCont_MouseUp;
                 xDrawCS(true);
-                // A combo no block set falls back to its first entry. With an empty list it
-                // throws, and the font label line below is skipped.
-                if (cmbASDLoopBorderCon.SelectedIndex == -1)
-                {
-                    cmbASDLoopBorderCon.SelectedIndex = 0;
-                }
-
-                if (cmbASDLoopBlockCon.SelectedIndex == -1)
-                {
-                    cmbASDLoopBlockCon.SelectedIndex = 0;
-                }
-
                 lblFontASDLoop.Text = mCurFontName;
             }
             catch (Exception ex)
