@@ -73,8 +73,7 @@ namespace KX.Tests
         public void MTextWithExactLineSpacingGivesTheStartPointOfTheLineAskedFor()
         {
             vdMText note = new vdMText(new vdDocument(), "A\\PB\\PC", new gPoint(0, 0), 2.5) { LineSpaceStyle = vdMText.LineSpaceFlag.Exact };
-            System.Reflection.MethodInfo xStart = typeof(vdMText).GetMethod("GetLineStartPoint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            Assert.Equal(new[] { -2.5, -6.667 }, new[] { 0, 1 }.Select(i => System.Math.Round(((gPoint)xStart.Invoke(note, new object[] { i })).y, 3)));
+            Assert.Equal(new[] { -2.5, -6.667 }, new[] { 0, 1 }.Select(i => System.Math.Round(((gPoint)Priv.Call(note, "GetLineStartPoint", i)).y, 3)));
         }
 
         [Fact]
